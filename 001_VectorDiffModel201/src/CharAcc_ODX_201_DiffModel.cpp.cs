@@ -1,0 +1,2 @@
+namespace Vector.DiffModel201 {
+}

@@ -1,0 +1,139 @@
+using Vector.ODXStudio.Patterns;
+using Vector.ODXToolset.ODX220Model;
+
+namespace Vector.ODXStudio.ModelCommands
+{
+    /// <summary>
+    /// Sets or clears one boolean flag of an audience.
+    /// </summary>
+    public class CmdSetAudienceFlag : Command
+    {
+        public enum Enum_AudienceFlag
+        {
+            /// <summary>
+            /// None is the field default; Execute, Undo and the comment treat it and unknown values
+            /// as no change.
+            /// </summary>
+            None = -1,
+            IsSupplier,
+            IsAftersales,
+            IsDevelopment,
+            IsAftermarket,
+            IsManufacturing,
+        }
+
+        /// <summary>
+        /// Only the new state is stored; Undo writes its negation and does not restore the value
+        /// read before.
+        /// </summary>
+        private readonly bool mNewFlagState;
+        private readonly VAudience mAudience;
+        private readonly Enum_AudienceFlag mAudienceFlag = Enum_AudienceFlag.None;
+
+        public CmdSetAudienceFlag(VAudience audience, Enum_AudienceFlag audienceFlag, bool newFlagState, ModelCategory impacts)
+            : base(audience, impacts)
+        {
+            mAudience = audience;
+            mAudienceFlag = audienceFlag;
+            mNewFlagState = newFlagState;
+        }
+
+        public override bool Execute()
+        {
+            if (mAudience == null)
+            {
+                return false;
+            }
+
+            switch (mAudienceFlag)
+            {
+                case Enum_AudienceFlag.IsSupplier:
+                    mAudience.IsSupplier(mNewFlagState);
+                    break;
+                case Enum_AudienceFlag.IsAftersales:
+                    mAudience.IsAftersales(mNewFlagState);
+                    break;
+                case Enum_AudienceFlag.IsDevelopment:
+                    mAudience.IsDevelopment(mNewFlagState);
+                    break;
+                case Enum_AudienceFlag.IsAftermarket:
+                    mAudience.IsAftermarket(mNewFlagState);
+                    break;
+                case Enum_AudienceFlag.IsManufacturing:
+                    mAudience.IsManufacturing(mNewFlagState);
+                    break;
+                default:
+                    // An unknown flag leaves the audience untouched and skips building the
+                    // comment.
+                    return false;
+            }
+
+            InitializeComment();
+            return true;
+        }
+
+        public override bool Undo()
+        {
+            if (mAudience == null)
+            {
+                return false;
+            }
+
+            switch (mAudienceFlag)
+            {
+                case Enum_AudienceFlag.IsSupplier:
+                    // If the flag already had the new state, Undo flips it to the opposite of its
+                    // original value.
+                    mAudience.IsSupplier(!mNewFlagState);
+                    break;
+                case Enum_AudienceFlag.IsAftersales:
+                    mAudience.IsAftersales(!mNewFlagState);
+                    break;
+                case Enum_AudienceFlag.IsDevelopment:
+                    mAudience.IsDevelopment(!mNewFlagState);
+                    break;
+                case Enum_AudienceFlag.IsAftermarket:
+                    mAudience.IsAftermarket(!mNewFlagState);
+                    break;
+                case Enum_AudienceFlag.IsManufacturing:
+                    mAudience.IsManufacturing(!mNewFlagState);
+                    break;
+                default:
+                    return false;
+            }
+
+            return true;
+        }
+
+        public override void InitializeCommandName()
+        {
+            CommandName = "Changing of Audience Flag";
+
+        }
+
+        public override void InitializeComment()
+        {
+            // Example: setting IsAftersales to false gives "Reset Aftersales"; None gives just
+            // "Reset".
+            Comment = mNewFlagState ? "Set" : "Reset";
+            switch (mAudienceFlag)
+            {
+                case Enum_AudienceFlag.IsSupplier:
+                    Comment += " Supplier";
+                    break;
+                case Enum_AudienceFlag.IsAftersales:
+                    Comment += " Aftersales";
+                    break;
+                case Enum_AudienceFlag.IsDevelopment:
+                    Comment += " Development";
+                    break;
+                case Enum_AudienceFlag.IsAftermarket:
+                    Comment += " Aftermarket";
+                    break;
+                case Enum_AudienceFlag.IsManufacturing:
+                    Comment += " Manufacturing";
+                    break;
+            }
+        }
+    }
+}

@@ -1,0 +1,61 @@
+using Vector.ODXStudio.Patterns;
+using Vector.ODXToolset.ODX220Model;
+
+namespace Vector.ODXStudio.ModelCommands
+{
+	/// <summary>
+	/// Sets a checksum's algorithm. Undo writes back the value read just before the change.
+	/// </summary>
+	public class CmdSetChecksumAlg : Command
+	{
+		private string mOldChecksumAlg;
+		private readonly string mNewChecksumAlg;
+		private readonly VChecksum mParent = null;
+
+		public CmdSetChecksumAlg(VChecksum iParent, string iNewChecksumAlg, ModelCategory iImpacts) :
+			base(iParent, iImpacts)
+		{
+			mParent = iParent;
+			mNewChecksumAlg = iNewChecksumAlg;
+		}
+
+		public override bool Execute()
+		{
+			// Must be read before SetChecksumAlg, or Undo would restore the new value.
+			mOldChecksumAlg = mParent.GetChecksumAlg();
+			mParent.SetChecksumAlg(mNewChecksumAlg);
+			InitializeComment();
+			return true;
+		}
+
+		public override bool Undo()
+		{
+			mParent.SetChecksumAlg(mOldChecksumAlg);
+			return true;
+		}
+
+		public override void InitializeCommandName()
+		{
+			// Evaluated while the label is built, which is after Execute has already set the new
+			// value.
+			CommandName = mParent != null && mParent.HasChecksumAlg()
+				? "Setting of a Checksum's"
+				: "New Checksum's";
+			CommandName += " Algorithm";
+		}
+
+		public override void InitializeComment()
+		{
+			InitializeCommandName();
+
+			Comment = string.Empty;
+			// Comment is built after the set, so this checks the state after the change. Example:
+			// old "A", new "B" gives "A -> B".
+			if (mParent.HasChecksumAlg())
+			{
+				Comment = mOldChecksumAlg + " -> ";
+			}
+			Comment += mNewChecksumAlg;
+		}
+	}
+}

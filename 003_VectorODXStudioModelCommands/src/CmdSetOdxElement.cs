@@ -1,0 +1,9 @@
+namespace Vector.ODXStudio.ModelCommands
+{
+    /// <summary>
+    /// Holds no members.
+    /// </summary>
+    class CmdSetOdxElement
+    {
+    }
+}
