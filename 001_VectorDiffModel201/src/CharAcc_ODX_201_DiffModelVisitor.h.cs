@@ -11,8 +11,11 @@ namespace Vector.DiffModel201 {
             }
             EndVisit(element);
         }
+        protected virtual void BeginVisit(IDiffElement element) { }
+        protected virtual void EndVisit(IDiffElement element) { }
     }
     partial class OdxDiffModelVisitorSwitch {
         public static void DispatchDiff(OdxDiffModelVisitor visitor, CharAccDiff element) { visitor.VisitCharAccCollection(element); }
+        public static void DispatchDiff(OdxDiffModelVisitor visitor, OdxElementDiff element) { element?.Accept(visitor); }
     }
 }

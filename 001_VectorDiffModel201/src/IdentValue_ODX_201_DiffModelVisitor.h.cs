@@ -1,17 +1,5 @@
 namespace Vector.DiffModel201 {
     using Vector.ODXToolset.ODX201Model;
-    partial class OdxDiffModelVisitor {
-        /// <summary>
-        /// Child diffs are visited in list order, between BeginVisit and EndVisit for this node.
-        /// </summary>
-        public virtual void VisitIdentValueCollection(IdentValueCollectionDiff element) {
-            BeginVisit(element);
-            foreach (var diff in element.IdentValue) {
-                OdxDiffModelVisitorSwitch.DispatchDiff(this, diff);
-            }
-            EndVisit(element);
-        }
-    }
     partial class OdxDiffModelVisitorSwitch {
         public static void DispatchDiff(OdxDiffModelVisitor visitor, IdentValueCollectionDiff element) { visitor.VisitIdentValueCollection(element); }
     }

@@ -1256,18 +1256,18 @@ namespace Vector.DiffModel201
 		}
 
 		/// <summary>
-		/// visit the concrete element if it is an input param
+		/// visit the concrete element
 		/// </summary>
 		protected virtual void DescendInParamIf(IInParamIfDiff diff)
 		{
-			// Only an input param is handed to a visit method.
+			// An input param goes to its visit method; a plain param dispatches itself.
 			if (diff.IsInputParam())
 			{
 				VisitInputParam(diff.GetAsInputParam());
 			}
 			else if (diff.IsParam())
 			{
-				diff.GetAsParam();
+				diff.GetAsParam()?.Accept(this);
 			}
 		}
 		/// <summary>

@@ -278,7 +278,7 @@ namespace Vector.DiffModel201
     {
       if (diff.IsCompuScales())
       {
-        diff.GetAsCompuScales();
+        VisitCompuScaleCollection(diff.GetAsCompuScales());
       }
       else if (diff.IsProgCode())
       {

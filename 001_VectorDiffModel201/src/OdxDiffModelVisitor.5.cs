@@ -1,9 +1,3 @@
-using Vector.ODX.Model;
-using Vector.ODX.Model.Communication;
-using Vector.ODX.Model.Diagnostics;
-using Vector.ODX.Model.Generics;
-using Vector.ODX.Model.General;
-using Vector.ODX.Model.ParameterSpecification;
 
 namespace Vector.DiffModel201
 {

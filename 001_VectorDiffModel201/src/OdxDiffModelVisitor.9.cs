@@ -1,30 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using Vector.DataProvider.Odx;
-using Vector.DataProvider.Odx.Basic;
-using Vector.ODXToolset.DataModel;
-using Vector.ODXToolset.DataModel.TableGenerators;
-using Vector.ODXToolset.DataModel.ProtocolModel.UnitSpec;
-using Vector.ODXToolset.DataModel.ProtocolModel.PhysicalDimension;
 using System;
-using Vector.ODXToolset.DataModel.ProtocolModel;
-using Vector.ODXToolset.DataModel.Resources;
-using Vector.ODXToolset.DataModel.Basic;
-using Vector.ODXToolset.DataModel.Basic.Exceptions;
-using Vector.ODXToolset.DataModel.Tools;
-using Vector.ODXToolset.DataModel.ProtocolModel.PhysicalDimension.DataModel;
-using Vector.ODXToolset.DataModel.ProtocolModel.UnitSpec.OdxUnitSpec.DataModel;
-using Vector.ODXToolset.DataModel.Basic.UnitList;
-using Vector.ODXToolset.DataModel.ProtocolModel.Diagnostic;
-using Vector.ODXToolset.DataModel.ProtocolModel.Com;
-using Vector.ODXToolset.DataModel.Basic.Platform;
-using Vector.ODXToolset.DataModel.ProtocolModel.Diagnostic.DiagLayerBase.DataModel;
-using Vector.ODXToolset.DataModel.ProtocolModel.TransferData;
-using Vector.ODXToolset.DataModel.Codedconst;
-using Vector.ODXToolset.DataModel.Diagnostic.TableModel;
-using Vector.ODXToolset.DataModel.Basic.StateChart;
-using Vector.ODXToolset.DataModel.ProtocolModel.Diagnostic.DiagLayerBase;
-using Vector.ODXToolset.DataModel.Diagnostic.Vehicle;
 
 
 namespace Vector.DiffModel201

@@ -64,7 +64,7 @@ namespace Vector.ODXToolset.ODX201Model
                 // no change.
                 if (this.IsInEditMode)
                 {
-                    iElementToRemove.Accept(new VOdxElementVisitor.IdRefMapRemover(this.GetRootElement()));
+                    iElementToRemove.Accept(new IdRefMapRemover(this.GetRootElement()));
                 }
 
                 bool removed = this.mCollection.Remove(iElementToRemove);
@@ -84,7 +84,7 @@ namespace Vector.ODXToolset.ODX201Model
             // children's IDs are still reachable when they are unregistered.
             if (this.IsInEditMode)
             {
-                this.Accept(new VOdxElementVisitor.IdRefMapRemover(this.GetRootElement()));
+                this.Accept(new IdRefMapRemover(this.GetRootElement()));
             }
             this.mCollection.Clear();
             this.OnChanged();
@@ -221,7 +221,7 @@ namespace Vector.ODXToolset.ODX201Model
 
             // For a qualified caller asking for a qualified path, the predicate is built from the
             // short name rather than from a position. The short name is inserted without escaping.
-            if(callerElement is VQualified && type == VXPathType.XPT_QualifiedXPath)
+            if(callerElement is VQualified && type == VXPathType.ShortName)
             {
                 index = "SHORT-NAME='" + ((VQualified)callerElement).GetShortName() + "'";
             }
@@ -381,7 +381,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mAdminData != null && this.IsInEditMode)
             {
-                this.mAdminData.Accept(new VOdxElementVisitor.IdRefMapRemover(this.GetRootElement()));
+                this.mAdminData.Accept(new IdRefMapRemover(this.GetRootElement()));
             }
             this.mAdminData = iAdminData;
             this.OnChanged();
@@ -564,7 +564,7 @@ namespace Vector.ODXToolset.ODX201Model
             {
                 if (this.IsInEditMode)
                 {
-                    iElementToRemove.Accept(new VOdxElementVisitor.IdRefMapRemover(this.GetRootElement()));
+                    iElementToRemove.Accept(new IdRefMapRemover(this.GetRootElement()));
                 }
 
                 bool removed = this.mCollection.Remove(iElementToRemove);
@@ -582,7 +582,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.IsInEditMode)
             {
-                this.Accept(new VOdxElementVisitor.IdRefMapRemover(this.GetRootElement()));
+                this.Accept(new IdRefMapRemover(this.GetRootElement()));
             }
             this.mCollection.Clear();
             this.OnChanged();
@@ -698,7 +698,7 @@ namespace Vector.ODXToolset.ODX201Model
             string XPath = "";
             XPath += this.GetPhysicalParent().GetInternalXPath(this, ref index, type);
 
-            if(callerElement is VQualified && type == VXPathType.XPT_QualifiedXPath)
+            if(callerElement is VQualified && type == VXPathType.ShortName)
             {
                 index = "SHORT-NAME='" + ((VQualified)callerElement).GetShortName() + "'";
             }
@@ -1029,7 +1029,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mDiagCodedType != null && this.IsInEditMode)
             {
-                this.mDiagCodedType.Accept(new VOdxElementVisitor.IdRefMapRemover(this.GetRootElement()));
+                this.mDiagCodedType.Accept(new IdRefMapRemover(this.GetRootElement()));
             }
             this.mDiagCodedType = iDiagCodedType;
             this.OnChanged();
@@ -1213,7 +1213,7 @@ namespace Vector.ODXToolset.ODX201Model
             {
                 if (this.IsInEditMode)
                 {
-                    iElementToRemove.Accept(new VOdxElementVisitor.IdRefMapRemover(this.GetRootElement()));
+                    iElementToRemove.Accept(new IdRefMapRemover(this.GetRootElement()));
                 }
 
                 bool removed = this.mCollection.Remove(iElementToRemove);
@@ -1231,7 +1231,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.IsInEditMode)
             {
-                this.Accept(new VOdxElementVisitor.IdRefMapRemover(this.GetRootElement()));
+                this.Accept(new IdRefMapRemover(this.GetRootElement()));
             }
             this.mCollection.Clear();
             this.OnChanged();
@@ -1347,7 +1347,7 @@ namespace Vector.ODXToolset.ODX201Model
             string XPath = "";
             XPath += this.GetPhysicalParent().GetInternalXPath(this, ref index, type);
 
-            if(callerElement is VQualified && type == VXPathType.XPT_QualifiedXPath)
+            if(callerElement is VQualified && type == VXPathType.ShortName)
             {
                 index = "SHORT-NAME='" + ((VQualified)callerElement).GetShortName() + "'";
             }

@@ -240,7 +240,7 @@ namespace Vector.ODXToolset.ODX201Model
             xpath += GetPhysicalParent().GetInternalXPath(this, ref index, type);
 
             VQualified q = callerElement as VQualified;
-            if (null != q && type == VXPathType.UNIQUE_IF_POSSIBLE)
+            if (null != q && type == VXPathType.ShortName)
             {
                 index = "SHORT-NAME='" + q.GetShortName() + "'";
             }

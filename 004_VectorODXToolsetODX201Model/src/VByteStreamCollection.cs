@@ -269,7 +269,7 @@ public class VByteStreamCollection : VOdxElement, IOdxElementCollection, IList<V
 		VQualified tQualified = callerElement as VQualified;
 		// Qualified children are addressed by short name only for SHORTNAME_XPATH; everything else
 		// falls back to a position.
-		if (tQualified != null && type == VXPathType.SHORTNAME_XPATH)
+		if (tQualified != null && type == VXPathType.ShortName)
 		{
 			index = "SHORT-NAME='" + tQualified.GetShortName() + "'";
 		}

@@ -265,7 +265,7 @@ public class VCaseCollection : VOdxElement, IOdxElementCollection, IList<VCase>
 		
 		VQualified tQualified = callerElement as VQualified;
 		// Cases are addressed by short name only for SHORTNAME_XPATH; otherwise by position.
-		if (tQualified != null && type == VXPathType.SHORTNAME_XPATH)
+		if (tQualified != null && type == VXPathType.ShortName)
 		{
 			index = "SHORT-NAME='" + tQualified.GetShortName() + "'";
 		}

@@ -264,7 +264,7 @@ public class VChecksumCollection : VOdxElement, IOdxElementCollection, IList<VCh
 		
 		VQualified tQualified = callerElement as VQualified;
 		// Checksums are addressed by short name only for SHORTNAME_XPATH; otherwise by position.
-		if (tQualified != null && type == VXPathType.SHORTNAME_XPATH)
+		if (tQualified != null && type == VXPathType.ShortName)
 		{
 			index = "SHORT-NAME='" + tQualified.GetShortName() + "'";
 		}

@@ -195,7 +195,7 @@ namespace Vector.ODXToolset.ODX201Model {
       String result = "";
       result += GetPhysicalParent().GetInternalXPath(this, ref index, type);
       VQualified q = callerElement as VQualified;
-      if (q != null && type == VXPathType.VXPATH_USE_QUALIFIER) 
+      if (q != null && type == VXPathType.ShortName) 
       {
         index = "SHORT-NAME='" + q.GetShortName() + "'";
       }

@@ -253,7 +253,7 @@ namespace Vector.ODXToolset.ODX201Model
 
             // use SHORT-NAME for XPATH if existing, not index
             VQualified element = callerElement as VQualified;
-            if ((element != null) && (type == VXPathType.XP_PHYSICAL_PLAIN))
+            if ((element != null) && (type == VXPathType.ShortName))
             {
                 index = "SHORT-NAME='" + element.GetShortName() + "'";
             }

@@ -201,7 +201,7 @@ namespace Vector.ODXToolset.ODX201Model
             VQualified _qElement = callerElement as VQualified;
             // In SHORT_NAME mode the predicate is the short name; otherwise it is the 1-based
             // position among siblings with the same XML tag.
-            if (_qElement != null && type == VXPathType.SHORT_NAME)
+            if (_qElement != null && type == VXPathType.ShortName)
             {
                 index = "SHORT-NAME='" + _qElement.GetShortName() + "'";
             }

@@ -199,7 +199,7 @@ namespace Vector.ODXToolset.ODX201Model
             VQualified _qElement = callerElement as VQualified;
             // In SHORT_NAME mode, qualified callers are addressed by short name; otherwise by
             // their 1-based position among siblings with the same XML tag.
-            if (_qElement != null && type == VXPathType.SHORT_NAME)
+            if (_qElement != null && type == VXPathType.ShortName)
             {
                 index = "SHORT-NAME='" + _qElement.GetShortName() + "'";
             }

@@ -173,7 +173,7 @@ namespace Vector.ODXToolset.ODX201Model
 			return vOdxElementCollection;
 		}
 
-		public override string GetXPath(VOdxElement.VXPathType type)
+		public override string GetXPath(VXPathType type)
 		{
 			string wXPath = "";
 			string index = "";
@@ -188,11 +188,11 @@ namespace Vector.ODXToolset.ODX201Model
 		/// Builds the path step for a child. Short paths use SHORT-NAME for qualified children,
 		/// otherwise a 1-based position among siblings with the same XML tag.
 		/// </summary>
-		public override string GetInternalXPath(VOdxElement callerElement, ref string index, VOdxElement.VXPathType type)
+		public override string GetInternalXPath(VOdxElement callerElement, ref string index, VXPathType type)
 		{
 			string wXPath = "";
 			wXPath += GetPhysicalParent().GetInternalXPath(this, ref index, type);
-			if (callerElement is VQualified && type == VXPathType.Short)
+			if (callerElement is VQualified && type == VXPathType.ShortName)
 			{
 				index = "SHORT-NAME='" + ((VQualified)callerElement).GetShortName() + "'";
 			}

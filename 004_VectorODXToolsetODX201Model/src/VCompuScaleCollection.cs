@@ -228,7 +228,7 @@ namespace Vector.ODXToolset.ODX201Model
             myxpath += GetPhysicalParent().GetInternalXPath(this, ref index, type); // method of calling object
             // get SHORTNAME, add current element to xpath
             VQualified qualified = callerElement as VQualified;
-            if (qualified != null && type == VXPathType.VLongXPath)
+            if (qualified != null && type == VXPathType.ShortName)
             {
                 index = "SHORT-NAME='" + qualified.GetShortName() + "'";
             }//end if1

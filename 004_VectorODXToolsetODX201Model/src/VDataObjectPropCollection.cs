@@ -202,7 +202,7 @@ namespace Vector.ODXToolset.ODX201Model
             xPathRetVal += GetPhysicalParent().GetInternalXPath(this, ref index, type);
 
             VQualified qualifiedElement = callerElement as VQualified;
-            if (qualifiedElement != null && type == VXPathType.PT_LookupByShortName)
+            if (qualifiedElement != null && type == VXPathType.ShortName)
             {
                 index = "SHORT-NAME='" + qualifiedElement.GetShortName() + "'";
             }

@@ -80,7 +80,7 @@ namespace Vector.ODXToolset.ODX201Model
 
         public bool HasDataObjectProp(VDiagLayer iContext)
         {
-            VDataObjectProp dataObjectProp;
+            VDataObjectProp dataObjectProp = null;
 
             // A first check without the lock returns a cached result quickly; a cached null still
             // counts as a hit and yields false.

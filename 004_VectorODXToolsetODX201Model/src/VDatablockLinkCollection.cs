@@ -210,7 +210,7 @@ namespace Vector.ODXToolset.ODX201Model
             VQualified qualifiedElement = callerElement as VQualified;
             // With lookup by short name, a qualified caller is addressed by name instead of by
             // position.
-            if (qualifiedElement != null && type == VXPathType.PT_LookupByShortName)
+            if (qualifiedElement != null && type == VXPathType.ShortName)
             {
                 index = "SHORT-NAME='" + qualifiedElement.GetShortName() + "'";
             }

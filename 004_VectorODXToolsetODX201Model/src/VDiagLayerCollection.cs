@@ -304,7 +304,7 @@ namespace Vector.ODXToolset.ODX201Model
       xPath += GetPhysicalParent().GetInternalXPath(this, ref index, type);
 
       var q = callerElement as VQualified;
-      if ((q != null) && (type == VXPathType.XP_SHORT_NAME))
+      if ((q != null) && (type == VXPathType.ShortName))
       {
         index = "SHORT-NAME='" + q.GetShortName() + "'";
       }

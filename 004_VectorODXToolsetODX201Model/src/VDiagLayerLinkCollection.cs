@@ -397,7 +397,7 @@ namespace Vector.ODXToolset.ODX201Model
             VQualified qaluified = callerElement as VQualified;
             // Standard paths address a child by short name; other path types, or children without
             // a short name, use a 1-based position.
-            if (qaluified != null && type == VXPathType.XPATH_STANDARD)
+            if (qaluified != null && type == VXPathType.ShortName)
             {
                 // if the child has a short name, the short name is prefered to find the element
                 index = "SHORT-NAME='" + qaluified.GetShortName() + "'";

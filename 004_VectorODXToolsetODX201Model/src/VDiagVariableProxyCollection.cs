@@ -384,7 +384,7 @@ namespace Vector.ODXToolset.ODX201Model
             ret += this.GetPhysicalParent().GetInternalXPath(this, ref index, type);
 
             VQualified qaluified = callerElement as VQualified;
-            if (qaluified != null && type == VXPathType.XPATH_STANDARD)
+            if (qaluified != null && type == VXPathType.ShortName)
             {
                 // if the child has a short name, the short name is prefered to find the element
                 index = "SHORT-NAME='" + qaluified.GetShortName() + "'";

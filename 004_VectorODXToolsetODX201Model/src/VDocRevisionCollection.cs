@@ -203,7 +203,7 @@ namespace Vector.ODXToolset.ODX201Model
             returnString += GetPhysicalParent().GetInternalXPath(this, ref index, type);
 
             VQualified callerQualifiedElement = callerElement as VQualified;
-            if (callerQualifiedElement != null && type == VXPathType.IdentXPath)
+            if (callerQualifiedElement != null && type == VXPathType.ShortName)
             {
                 index = "SHORT-NAME='" + callerQualifiedElement.GetShortName() + "'";
             }

@@ -75,7 +75,7 @@ namespace Vector.ODXToolset.ODX201Model
         public void SetDiagCodedType(VDiagCodedType iDiagCodedType)
         {
             if (this.mDiagCodedType != null && this.IsInEditMode)
-                this.mDiagCodedType.Accept((VIIdRefMapManipulator)new IdRefMapRemover(this.GetRootElement()));
+                this.mDiagCodedType.Accept(new IdRefMapRemover(this.GetRootElement()));
             this.mDiagCodedType = iDiagCodedType;
             this.OnChanged();
             if (iDiagCodedType == null || !this.IsInEditMode)
@@ -99,7 +99,7 @@ namespace Vector.ODXToolset.ODX201Model
         public void SetCompuMethod(VCompuMethod iCompuMethod)
         {
             if (this.mCompuMethod != null && this.IsInEditMode)
-                this.mCompuMethod.Accept((VIIdRefMapManipulator)new IdRefMapRemover(this.GetRootElement()));
+                this.mCompuMethod.Accept(new IdRefMapRemover(this.GetRootElement()));
             this.mCompuMethod = iCompuMethod;
             this.OnChanged();
             if (iCompuMethod == null || !this.IsInEditMode)
@@ -123,7 +123,7 @@ namespace Vector.ODXToolset.ODX201Model
         public void SetPhysicalType(VPhysicalType iPhysicalType)
         {
             if (this.mPhysicalType != null && this.IsInEditMode)
-                this.mPhysicalType.Accept((VIIdRefMapManipulator)new IdRefMapRemover(this.GetRootElement()));
+                this.mPhysicalType.Accept(new IdRefMapRemover(this.GetRootElement()));
             this.mPhysicalType = iPhysicalType;
             this.OnChanged();
             if (iPhysicalType == null || !this.IsInEditMode)

@@ -62,7 +62,7 @@ namespace Vector.ODXToolset.ODX201Model
                 {
                     voxElement.SetPhysicalParent((VOdxElement)this);
                     if (this.IsInEditMode)
-                        voxElement.Accept((VIIdRefMapManipulator)new IdRefMapRemover(this.GetRootElement()));
+                        voxElement.Accept(new IdRefMapRemover(this.GetRootElement()));
                     bool flag = this.mCollection.Remove(iElementToRemove);
                     this.OnChanged();
                     return flag;
@@ -74,7 +74,7 @@ namespace Vector.ODXToolset.ODX201Model
         public void Clear()
         {
             if (this.IsInEditMode)
-                this.Accept((VIIdRefMapManipulator)new IdRefMapRemover(this.GetRootElement()));
+                this.Accept(new IdRefMapRemover(this.GetRootElement()));
             this.mCollection.Clear();
             this.OnChanged();
         }
@@ -204,14 +204,14 @@ namespace Vector.ODXToolset.ODX201Model
             string iXPath = iXPathValue + this.GetPhysicalParent().GetInternalXPath((VOdxElement)this, ref index, type);
             string str1 = "";
             VQualified vqualified = callerElement as VQualified;
-            if (vqualified != null && type == VXPathType.eShortName)
+            if (vqualified != null && type == VXPathType.ShortName)
             {
                 str1 = "SHORT-NAME='" + vqualified.GetShortName() + "'";
             }
             else
             {
                 IDtcProxy idtcProxy = callerElement as IDtcProxy;
-                if (idtcProxy != null && type == VXPathType.eShortName && idtcProxy.IsDtc())
+                if (idtcProxy != null && type == VXPathType.ShortName && idtcProxy.IsDtc())
                     str1 = "SHORT-NAME='" + idtcProxy.GetAsDtc().GetShortName() + "'";
             }
             if (!string.IsNullOrEmpty(str1))

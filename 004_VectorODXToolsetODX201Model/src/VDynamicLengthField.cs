@@ -50,7 +50,7 @@ namespace Vector.ODXToolset.ODX201Model
         public void SetDetermineNumberOfItems(VDetermineNumberOfItems iDetermineNumberOfItems)
         {
             if (this.mDetermineNumberOfItems != null && this.IsInEditMode)
-                this.mDetermineNumberOfItems.Accept((VIIdRefMapManipulator)new IdRefMapRemover(this.GetRootElement()));
+                this.mDetermineNumberOfItems.Accept(new IdRefMapRemover(this.GetRootElement()));
             this.mDetermineNumberOfItems = iDetermineNumberOfItems;
             this.OnChanged();
             if (iDetermineNumberOfItems == null || !this.IsInEditMode)

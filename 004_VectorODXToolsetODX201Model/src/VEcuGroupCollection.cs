@@ -204,7 +204,7 @@ namespace Vector.ODXToolset.ODX201Model
             String xpath = "";
             xpath += GetPhysicalParent().GetInternalXPath(this, ref index, type);
             VQualified qual = callerElement as VQualified;
-            if((qual != null) && (type == VXPathType.USE_SHORT_NAMES))
+            if((qual != null) && (type == VXPathType.ShortName))
             {
                 index = "SHORT-NAME='" + qual.GetShortName() + "'";
             }

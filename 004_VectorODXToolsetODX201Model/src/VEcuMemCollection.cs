@@ -258,7 +258,7 @@ namespace Vector.ODXToolset.ODX201Model
             lRetStr += this.GetPhysicalParent().GetInternalXPath(this, ref index, type);
             // A full path identifies a named child by its short name, e.g. SHORT-NAME='Mem1';
             // otherwise the child gets a 1-based position.
-            if (callerElement is VQualified && type == VXPathType.FullXPath)
+            if (callerElement is VQualified && type == VXPathType.ShortName)
             {
                 index = "SHORT-NAME='" + ((VQualified)callerElement).GetShortName() + "'";
             }

@@ -251,7 +251,7 @@ namespace Vector.ODXToolset.ODX201Model
             lRetStr += this.GetPhysicalParent().GetInternalXPath(this, ref index, type);
             // A full path names a child by short name, e.g. SHORT-NAME='Conn1'; otherwise the
             // 1-based position is used.
-            if (callerElement is VQualified && type == VXPathType.FullXPath)
+            if (callerElement is VQualified && type == VXPathType.ShortName)
             {
                 index = "SHORT-NAME='" + ((VQualified)callerElement).GetShortName() + "'";
             }

@@ -218,7 +218,7 @@ namespace Vector.ODXToolset.ODX201Model
             lReturn += GetPhysicalParent().GetInternalXPath(this, ref index, type);
 
             VQualified lCast = callerElement as VQualified;
-            if (lCast != null && type == VXPathType.EcuData)
+            if (lCast != null && type == VXPathType.ShortName)
             {
                 // EcuData paths address qualified elements by short name instead of position.
                 index = "SHORT-NAME='" + lCast.GetShortName() + "'";

@@ -233,7 +233,7 @@ namespace Vector.ODXToolset.ODX201Model
             lReturn += GetPhysicalParent().GetInternalXPath(this, ref index, type);
 
             VQualified lCast = callerElement as VQualified;
-            if (lCast != null && type == VXPathType.EcuData)
+            if (lCast != null && type == VXPathType.ShortName)
             {
                 // For qualified elements in EcuData paths the step is picked by short name instead
                 // of position.

@@ -212,7 +212,7 @@ namespace Vector.ODXToolset.ODX201Model
       VQualified callerWithName = callerElement as VQualified;
       // When building an ODX-ID path for a named element, the short name is used as the predicate
       // instead of a position.
-      if (callerWithName != null && type == VXPathType.PATH_ODXID)
+      if (callerWithName != null && type == VXPathType.ShortName)
       {
         index = "SHORT-NAME='" + callerWithName.GetShortName() + "'";
       }

@@ -1,4 +1,3 @@
-using Vector.ODXToolset.ODX201EventPublisher.Model;
 
 namespace Vector.ODXToolset.ODX201Model
 {

@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 
-using Vector.ODXToolset.ODX201EventPublisher.Model;
 
 namespace Vector.ODXToolset.ODX201Model
 {
@@ -211,7 +210,7 @@ namespace Vector.ODXToolset.ODX201Model
                 string result = "";
                 result += GetPhysicalParent().GetInternalXPath(this, ref index, type);
                 VQualified callerElementAsVQualified = callerElement as VQualified;
-                if ((callerElementAsVQualified != null) && (type == VXPathType.XT_SHORTNAMEBased))
+                if ((callerElementAsVQualified != null) && (type == VXPathType.ShortName))
                 {
                     index = "SHORT-NAME='" + callerElementAsVQualified.GetShortName()+"'";
                 }

@@ -267,7 +267,7 @@ namespace Vector.ODXToolset.ODX201Model
 
 			VQualified lQualified = callerElement as VQualified;
 
-			if ((null != lQualified) && (VXPathType.VXPT_XponSNP == type))
+			if ((null != lQualified) && (VXPathType.ShortName == type))
 			{
 				index = "SHORT-NAME='" + lQualified.GetShortName() + "'";
 			}

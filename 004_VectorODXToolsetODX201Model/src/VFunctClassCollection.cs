@@ -206,7 +206,7 @@ namespace Vector.ODXToolset.ODX201Model
       xPathCallerAsQualified = callerElement as VQualified;
       // In short mode a qualified child is addressed by its short name, for example
       // SHORT-NAME='X', not by its position.
-      if (xPathCallerAsQualified != null && type == VXPathType.Short)
+      if (xPathCallerAsQualified != null && type == VXPathType.ShortName)
       {
         index = "SHORT-NAME='" + xPathCallerAsQualified.GetShortName() + "'";
       }

@@ -202,7 +202,7 @@ namespace Vector.ODXToolset.ODX201Model
       xPathCallerAsQualified = callerElement as VQualified;
       // In short mode a qualified child is addressed by its short name; link elements are not
       // VQualified here, so they fall through to a position.
-      if (xPathCallerAsQualified != null && type == VXPathType.Short)
+      if (xPathCallerAsQualified != null && type == VXPathType.ShortName)
       {
         index = "SHORT-NAME='" + xPathCallerAsQualified.GetShortName() + "'";
       }

@@ -211,7 +211,7 @@ namespace Vector.ODXToolset.ODX201Model
             xPath += GetPhysicalParent().GetInternalXPath(this, ref index, type);
 
             VQualified callerQualified = callerElement as VQualified;
-            if ((callerQualified != null) && (type == VXPathType.IXPT_UseShortNames))
+            if ((callerQualified != null) && (type == VXPathType.ShortName))
             {
                 index = "SHORT-NAME='" + callerQualified.GetShortName() + "'";
             }

@@ -158,7 +158,7 @@ namespace Vector.ODXToolset.ODX201Model
             VQualified qualifiedCallerElement = callerElement as VQualified;
             // For short-name paths, the predicate uses the caller's short name instead of its
             // position.
-            if ((qualifiedCallerElement != null) && (type == VXPathType.VIdentifiableByShortName))
+            if ((qualifiedCallerElement != null) && (type == VXPathType.ShortName))
             {
                 index = "SHORT-NAME='" + qualifiedCallerElement.GetShortName() + "'";
             }

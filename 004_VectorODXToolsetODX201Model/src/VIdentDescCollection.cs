@@ -151,7 +151,7 @@ namespace Vector.ODXToolset.ODX201Model
             xPathFromParent += GetPhysicalParent().GetInternalXPath(this, ref index, type);
 
             VQualified qualifiedCallerElement = callerElement as VQualified;
-            if ((qualifiedCallerElement != null) && (type == VXPathType.VIdentifiableByShortName))
+            if ((qualifiedCallerElement != null) && (type == VXPathType.ShortName))
             {
                 index = "SHORT-NAME='" + qualifiedCallerElement.GetShortName() + "'";
             }

@@ -275,7 +275,7 @@ namespace Vector.ODXToolset.ODX201Model
         VQualified qualified = callerElement as VQualified;
             // Grouped by short name, a caller that is qualified is addressed by SHORT-NAME='x'
             // instead of a position.
-            if (qualified != null && type == VXPathType.XP_GroupedByShortName)
+            if (qualified != null && type == VXPathType.ShortName)
             {
                 index = "SHORT-NAME='" + qualified.GetShortName() + "'";
             }

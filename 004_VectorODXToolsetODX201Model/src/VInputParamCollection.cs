@@ -233,7 +233,7 @@ namespace Vector.ODXToolset.ODX201Model
 			retVal += GetPhysicalParent().GetInternalXPath(this, ref index, type);
 			// In NAME mode a qualified element is addressed by short name; otherwise by its
 			// 1-based position among siblings with the same XML tag.
-			if (callerElement is VQualified && type == VXPathType.NAME)
+			if (callerElement is VQualified && type == VXPathType.ShortName)
 			{
 				index = "SHORT-NAME='" + (callerElement as VQualified).GetShortName() + "'";
 			}

@@ -228,7 +228,7 @@ namespace Vector.ODXToolset.ODX201Model
             VQualified vQualified = callerElement as VQualified;
             // In XPath mode a qualified element is identified by its short name; otherwise it gets
             // a 1-based position counted among siblings that share its XML tag.
-            if (vQualified != null && type == VXPathType.XPT_XPATH)
+            if (vQualified != null && type == VXPathType.ShortName)
             {
                 index = "SHORT-NAME='" + vQualified.GetShortName() + "'";
             }

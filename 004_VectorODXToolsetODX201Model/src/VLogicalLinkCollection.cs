@@ -224,7 +224,7 @@ namespace Vector.ODXToolset.ODX201Model
             VQualified vQualified = callerElement as VQualified;
             // In XPath mode a qualified caller is identified by its short name; otherwise it gets
             // a 1-based position among elements with the same XML tag.
-            if (vQualified != null && type == VXPathType.XPT_XPATH)
+            if (vQualified != null && type == VXPathType.ShortName)
             {
                 index = "SHORT-NAME='" + vQualified.GetShortName() + "'";
             }

@@ -223,7 +223,7 @@ namespace Vector.ODXToolset.ODX201Model
             VQualified vQualified = callerElement as VQualified;
             // In XPath mode a qualified caller is identified by its short name; in every other
             // case a 1-based position among elements with the same tag is used.
-            if (vQualified != null && type == VXPathType.XPT_XPATH)
+            if (vQualified != null && type == VXPathType.ShortName)
             {
                 index = "SHORT-NAME='" + vQualified.GetShortName() + "'";
             }

@@ -226,7 +226,7 @@ namespace Vector.ODXToolset.ODX201Model
 
 			// For XPath queries a named element is addressed by its short name; otherwise a
 			// 1-based position is used.
-			if (tempVQualified != null && type == VXPathType.XT_XPATH)
+			if (tempVQualified != null && type == VXPathType.ShortName)
 				index = "SHORT-NAME='" + tempVQualified.GetShortName() + "'";
 			else
 			{

@@ -213,7 +213,7 @@ namespace Vector.ODXToolset.ODX201Model
             string xPath = "";
 
             xPath += this.GetPhysicalParent().GetInternalXPath(this, ref index, type);
-            if (callerElement is VQualified && type == VXPathType.SemanticXPath)
+            if (callerElement is VQualified && type == VXPathType.ShortName)
             {
                 index = "SHORT-NAME='" + ((VQualified)callerElement).GetShortName() + "'";
             }

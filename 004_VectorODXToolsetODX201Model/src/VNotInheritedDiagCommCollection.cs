@@ -275,7 +275,7 @@ namespace Vector.ODXToolset.ODX201Model
 			// For the ODX path type a named element is located by its short name, for example
 			// SHORT-NAME='Foo'; all other cases use a 1-based position.
 			VQualified lQualified = callerElement as VQualified;
-			if ( lQualified != null && type == VXPathType.XPATH_ODX )
+			if ( lQualified != null && type == VXPathType.ShortName )
 			{
 				index = "SHORT-NAME='" + lQualified.GetShortName() + "'";
 			}

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Vector.ODXToolset.ODX201LinkModel;
-using Vector.ODXToolset.ODX201VisitorModel;
 using System.Collections;
 using System.Threading;
 
@@ -204,7 +202,7 @@ namespace Vector.ODXToolset.ODX201Model
             string path = "";
             path += GetPhysicalParent().GetInternalXPath(this, ref index, type);
             VQualified shortNameCallerElement = callerElement as VQualified;
-            if (shortNameCallerElement != null && type == VXPathType.XT_ANDROID)
+            if (shortNameCallerElement != null && type == VXPathType.ShortName)
             {
                 index = "SHORT-NAME='" + shortNameCallerElement.GetShortName() + "'";
             }
@@ -929,7 +927,7 @@ namespace Vector.ODXToolset.ODX201Model
             string path = "";
             path += GetPhysicalParent().GetInternalXPath(this, ref index, type);
             VQualified shortNameCallerElement = callerElement as VQualified;
-            if (shortNameCallerElement != null && type == VXPathType.XT_ANDROID)
+            if (shortNameCallerElement != null && type == VXPathType.ShortName)
             {
                 index = "SHORT-NAME='" + shortNameCallerElement.GetShortName() + "'";
             }

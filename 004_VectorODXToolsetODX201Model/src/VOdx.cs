@@ -11,16 +11,16 @@ namespace Vector.ODXToolset.ODX201Model
     public class VOdx : VOdxElement, IEventPublisher
     {
         /// <summary>
-        /// Private delegate type for the event below, so only this class can raise it and handlers
-        /// can only be attached from inside the class.
+        /// Delegate type for the event below; a caller attaches its handler to receive the model's
+        /// events.
         /// </summary>
-        private delegate void PublishOdxEventHandler(VOdxBaseEvent baseEvent);
+        public delegate void PublishOdxEventHandler(VOdxBaseEvent baseEvent);
 
         /// <summary>
-        /// No code here subscribes to this event, so Publish does nothing unless a handler is
-        /// attached from inside VOdx.
+        /// Raised by Publish, e.g. for each link ResolveReferences(false) could not resolve; with no
+        /// handler attached, Publish does nothing.
         /// </summary>
-        private event PublishOdxEventHandler OdxEvent;
+        public event PublishOdxEventHandler OdxEvent;
 
         protected VComparamSpecCollection       mComparamSpecCollection;
         protected VDiagLayerContainerCollection mDiagLayerContainerCollection;
@@ -476,8 +476,7 @@ namespace Vector.ODXToolset.ODX201Model
         /// <param name="baseEvent">Event that will be processed.</param>
         public void Publish(VOdxBaseEvent baseEvent)
         {
-            // Taking no local copy is enough here only because the event is private; with no
-            // subscribers the event is dropped silently.
+            // With no subscribers the event is dropped silently.
             if (OdxEvent != null)
             {
                 OdxEvent(baseEvent);

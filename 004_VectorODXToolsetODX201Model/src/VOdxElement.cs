@@ -56,8 +56,7 @@ namespace Vector.ODXToolset.ODX201Model
 
             this.mOdxTag = iRhs.GetOdxTag();
             
-            // A null parent is tolerated for the root, but the file-info line at the end still
-            // dereferences iParent.
+            // A null parent is tolerated for the root.
             if (null != iParent)
             {
                 this.SetRootElement(iParent.GetRootElement());
@@ -72,7 +71,7 @@ namespace Vector.ODXToolset.ODX201Model
 
             // File info comes from the new parent, not the source, so a clone placed in another
             // file reports that file.
-            this.mOdxFileInfo = iParent.OdxFileInfo;
+            this.mOdxFileInfo = iParent?.OdxFileInfo;
         }
 
         public VOdxTagEnum GetOdxTag()

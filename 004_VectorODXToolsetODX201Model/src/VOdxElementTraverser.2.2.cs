@@ -50,9 +50,8 @@ namespace Vector.ODXToolset.ODX201Model
         protected override void DefaultProcess(VOdxElement odxElement)
         {
             IReferencable referancable = odxElement as IReferencable;
-            // Unlike the adder, there is no empty-id check. Remove gets every referencable
-            // element's id, whatever it is.
-            if ((referancable != null) && (mIdRefMap != null))
+            // Like the adder, elements with a null or empty id are skipped; they were never entered.
+            if ((referancable != null) && (mIdRefMap != null) && !String.IsNullOrEmpty(referancable.GetId()))
             {
                 // The element itself is passed along with the id, so Remove can tell it apart from
                 // other entries under the same id.

@@ -16,7 +16,7 @@ namespace Vector.ODXToolset.ODX201Model
                 // The message text is the method signature written as a fixed string. Renaming the
                 // method or its parameter does not change what is logged, so both must be edited
                 // together.
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitFlashClass(VFlashClass item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitFlashClass(VFlashClass item)"));
             }
 
             // The count goes up before any processing step runs, so it includes a node whose
@@ -45,7 +45,7 @@ namespace Vector.ODXToolset.ODX201Model
             // There is no special setup or teardown for the start of a traversal here.
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitOdx(VOdx item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitOdx(VOdx item)"));
             }
 
             // The counter is not reset in this method. Calling VisitOdx a second time on the same
@@ -64,7 +64,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitDiagLayerContainer(VDiagLayerContainer item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitDiagLayerContainer(VDiagLayerContainer item)"));
             }
 
             this._visitedNodeCount++;
@@ -77,7 +77,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitDiagLayerContainerCollection(VDiagLayerContainerCollection item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitDiagLayerContainerCollection(VDiagLayerContainerCollection item)"));
             }
 
             // A collection is counted as a node of its own, separate from its members. A
@@ -95,7 +95,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitComparamSpec(VComparamSpec item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitComparamSpec(VComparamSpec item)"));
             }
 
             this._visitedNodeCount++;
@@ -108,7 +108,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitComparamSpecCollection(VComparamSpecCollection item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitComparamSpecCollection(VComparamSpecCollection item)"));
             }
 
             // Like every collection visit, this increment happens whether or not the collection
@@ -123,7 +123,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitVehicleInfoSpec(VVehicleInfoSpec item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitVehicleInfoSpec(VVehicleInfoSpec item)"));
             }
 
             this._visitedNodeCount++;
@@ -136,7 +136,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitVehicleInfoSpecCollection(VVehicleInfoSpecCollection item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitVehicleInfoSpecCollection(VVehicleInfoSpecCollection item)"));
             }
 
             // Collection counts and element counts go to the same counter. A consumer of the total
@@ -151,7 +151,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitFlash(VFlash item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitFlash(VFlash item)"));
             }
 
             this._visitedNodeCount++;
@@ -164,7 +164,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitFlashCollection(VFlashCollection item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitFlashCollection(VFlashCollection item)"));
             }
 
             // A collection's pre-processing runs before any member is visited, and its
@@ -180,7 +180,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitMultipleEcuJobSpec(VMultipleEcuJobSpec item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitMultipleEcuJobSpec(VMultipleEcuJobSpec item)"));
             }
 
             this._visitedNodeCount++;
@@ -193,7 +193,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitMultipleEcuJobSpecCollection(VMultipleEcuJobSpecCollection item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitMultipleEcuJobSpecCollection(VMultipleEcuJobSpecCollection item)"));
             }
 
             // The same order holds here. The collection hook opens, members are visited in the
@@ -208,7 +208,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitEcuGroup(VEcuGroup item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitEcuGroup(VEcuGroup item)"));
             }
 
             this._visitedNodeCount++;
@@ -221,7 +221,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitLogicalLinkLink(VLogicalLinkLink item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitLogicalLinkLink(VLogicalLinkLink item)"));
             }
 
             // Link elements are counted and processed as nodes in their own right. Whether the
@@ -237,7 +237,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitLogicalLinkLinkCollection(VLogicalLinkLinkCollection item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitLogicalLinkLinkCollection(VLogicalLinkLinkCollection item)"));
             }
 
             // A collection of links adds one to the count, on top of whatever its link members
@@ -252,7 +252,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitVehicleType(VVehicleType item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitVehicleType(VVehicleType item)"));
             }
 
             this._visitedNodeCount++;
@@ -265,7 +265,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitUnitSpec(VUnitSpec item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitUnitSpec(VUnitSpec item)"));
             }
 
             this._visitedNodeCount++;
@@ -278,7 +278,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitUnitGroupCollection(VUnitGroupCollection item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitUnitGroupCollection(VUnitGroupCollection item)"));
             }
 
             // This collection is counted once here. Each group inside it adds to the count only
@@ -293,7 +293,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitUnit(VUnit item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitUnit(VUnit item)"));
             }
 
             // Units can be reached both from unit collections and from other elements. Each
@@ -308,7 +308,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitUnitCollection(VUnitCollection item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitUnitCollection(VUnitCollection item)"));
             }
 
             // The collection visit adds one before any unit inside it is counted.
@@ -322,7 +322,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitPhysicalDimension(VPhysicalDimension item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitPhysicalDimension(VPhysicalDimension item)"));
             }
 
             // A physical dimension is counted once per visit call, whichever parent led to it.
@@ -336,7 +336,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitPhysicalDimensionCollection(VPhysicalDimensionCollection item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitPhysicalDimensionCollection(VPhysicalDimensionCollection item)"));
             }
 
             this._visitedNodeCount++;
@@ -349,7 +349,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitBaseVariantLink(VBaseVariantLink item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitBaseVariantLink(VBaseVariantLink item)"));
             }
 
             // Visiting a link and visiting the element it names are two separate calls, each with
@@ -364,7 +364,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitBaseVariant(VBaseVariant item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitBaseVariant(VBaseVariant item)"));
             }
 
             // The usual order applies: pre-processing, then the subtree, then post-processing.
@@ -379,7 +379,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitModelYear(VModelYear item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitModelYear(VModelYear item)"));
             }
 
             this._visitedNodeCount++;
@@ -392,7 +392,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitPhysicalDimensionLink(VPhysicalDimensionLink item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitPhysicalDimensionLink(VPhysicalDimensionLink item)"));
             }
 
             // The link is counted here. The dimension it refers to is counted only if its own
@@ -407,7 +407,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitVt(VVt item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitVt(VVt item)"));
             }
 
             this._visitedNodeCount++;
@@ -420,7 +420,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitComparamSpecLink(VComparamSpecLink item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitComparamSpecLink(VComparamSpecLink item)"));
             }
 
             // Counted like any other link element, no matter what it refers to.
@@ -434,7 +434,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitEcuProxy(VEcuProxy item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitEcuProxy(VEcuProxy item)"));
             }
 
             this._visitedNodeCount++;
@@ -447,7 +447,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitCompuDefaultValue(VCompuDefaultValue item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitCompuDefaultValue(VCompuDefaultValue item)"));
             }
 
             // Even a node that looks like a simple value gets all three steps, so the count does
@@ -462,7 +462,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitDopBaseLink(VDopBaseLink item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitDopBaseLink(VDopBaseLink item)"));
             }
 
             this._visitedNodeCount++;
@@ -475,7 +475,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitByteStream(VByteStream item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitByteStream(VByteStream item)"));
             }
 
             // Counted before any processing. A failure while handling the stream's contents still
@@ -490,7 +490,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitChecksumResult(VChecksumResult item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitChecksumResult(VChecksumResult item)"));
             }
 
             // Same pattern: the count goes up first, then pre-processing, then the subtree, then
@@ -505,7 +505,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitEcuMemLink(VEcuMemLink item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitEcuMemLink(VEcuMemLink item)"));
             }
 
             // The link is counted apart from the memory element it names.
@@ -519,7 +519,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitEcuMem(VEcuMem item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitEcuMem(VEcuMem item)"));
             }
 
             // The memory element's post-processing runs only after everything visited beneath it
@@ -534,7 +534,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitSwVariable(VSwVariable item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitSwVariable(VSwVariable item)"));
             }
 
             this._visitedNodeCount++;
@@ -547,7 +547,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitInfoComponentLink(VInfoComponentLink item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitInfoComponentLink(VInfoComponentLink item)"));
             }
 
             this._visitedNodeCount++;
@@ -560,7 +560,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitHierarchyElementLink(VHierarchyElementLink item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitHierarchyElementLink(VHierarchyElementLink item)"));
             }
 
             // Hierarchy links are counted here, separately from the elements they name.
@@ -574,7 +574,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitValidityFor(VValidityFor item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitValidityFor(VValidityFor item)"));
             }
 
             // The node is counted before its hooks run, as everywhere else in this class.
@@ -588,7 +588,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitMultipleEcuJob(VMultipleEcuJob item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitMultipleEcuJob(VMultipleEcuJob item)"));
             }
 
             this._visitedNodeCount++;
@@ -601,7 +601,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitMultipleEcuJobCollection(VMultipleEcuJobCollection item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitMultipleEcuJobCollection(VMultipleEcuJobCollection item)"));
             }
 
             // This collection adds one to the count in addition to its members, just as the other
@@ -616,7 +616,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitDiagDataDictionarySpec(VDiagDataDictionarySpec item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitDiagDataDictionarySpec(VDiagDataDictionarySpec item)"));
             }
 
             // Post-processing for this spec runs only after its whole subtree has returned, so
@@ -631,7 +631,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitFunctClass(VFunctClass item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitFunctClass(VFunctClass item)"));
             }
 
             this._visitedNodeCount++;
@@ -644,7 +644,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitFunctClassCollection(VFunctClassCollection item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitFunctClassCollection(VFunctClassCollection item)"));
             }
 
             // A collection is counted once, in addition to each class inside it that gets visited.
@@ -658,7 +658,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitEnvDataDescLink(VEnvDataDescLink item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitEnvDataDescLink(VEnvDataDescLink item)"));
             }
 
             this._visitedNodeCount++;
@@ -671,7 +671,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitTableEntry(VTableEntry item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitTableEntry(VTableEntry item)"));
             }
 
             // Table entries go through the same three steps in the same order as every other kind.
@@ -685,7 +685,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitTableRowLink(VTableRowLink item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitTableRowLink(VTableRowLink item)"));
             }
 
             // Counted as its own node, apart from the row it refers to.
@@ -699,7 +699,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitLengthKey(VLengthKey item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitLengthKey(VLengthKey item)"));
             }
 
             this._visitedNodeCount++;
@@ -712,7 +712,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitLeadingLengthInfoType(VLeadingLengthInfoType item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitLeadingLengthInfoType(VLeadingLengthInfoType item)"));
             }
 
             this._visitedNodeCount++;
@@ -725,7 +725,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitFunctionalGroup(VFunctionalGroup item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitFunctionalGroup(VFunctionalGroup item)"));
             }
 
             this._visitedNodeCount++;
@@ -738,7 +738,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitDiagVariableProxyCollection(VDiagVariableProxyCollection item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitDiagVariableProxyCollection(VDiagVariableProxyCollection item)"));
             }
 
             // An empty proxy collection still adds one to the count and still runs both hooks.
@@ -752,7 +752,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitVariableGroup(VVariableGroup item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitVariableGroup(VVariableGroup item)"));
             }
 
             this._visitedNodeCount++;
@@ -765,7 +765,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitVariableGroupCollection(VVariableGroupCollection item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitVariableGroupCollection(VVariableGroupCollection item)"));
             }
 
             // The group collection is counted before any group inside it.
@@ -779,7 +779,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitAccessLevelCollection(VAccessLevelCollection item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitAccessLevelCollection(VAccessLevelCollection item)"));
             }
 
             // An empty access-level collection still adds one to the count and still runs both
@@ -794,7 +794,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitParentRefCollection(VParentRefCollection item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitParentRefCollection(VParentRefCollection item)"));
             }
 
             // Parent references are walked and counted like any other collection. The traversal
@@ -809,7 +809,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitMemberLogicalLink(VMemberLogicalLink item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitMemberLogicalLink(VMemberLogicalLink item)"));
             }
 
             this._visitedNodeCount++;
@@ -822,7 +822,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitProjectIdent(VProjectIdent item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitProjectIdent(VProjectIdent item)"));
             }
 
             this._visitedNodeCount++;
@@ -835,7 +835,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitParamLengthInfoType(VParamLengthInfoType item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitParamLengthInfoType(VParamLengthInfoType item)"));
             }
 
             this._visitedNodeCount++;
@@ -848,7 +848,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitLengthKeyLink(VLengthKeyLink item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitLengthKeyLink(VLengthKeyLink item)"));
             }
 
             // The link and the key it names are counted separately, each when its own Visit call
@@ -863,7 +863,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitDiagVariable(VDiagVariable item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitDiagVariable(VDiagVariable item)"));
             }
 
             // As in every method here, the count rises before processing, and post-processing
@@ -878,7 +878,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (this.mPublisher != null)
             {
-                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.Debug, "VisitVariableGroupLink(VVariableGroupLink item)"));
+                this.mPublisher.Publish(new Vector.ODXToolset.ODX201EventPublisher.VOdxBaseEvent(ODX201EventPublisher.VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitVariableGroupLink(VVariableGroupLink item)"));
             }
 
             // This is the last element kind in the class, and it follows the same rule as the

@@ -19,7 +19,7 @@ namespace Vector.ODXToolset.ODX201Model
 			// raised before counting and before any processing, so a listener sees the node even
 			// if handling it later fails.
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitSwVariableCollection(VSwVariableCollection item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitSwVariableCollection(VSwVariableCollection item)"));
 			// The count goes up before the before step runs. A node whose before step or descent
 			// throws is still counted.
 			_visitedNodeCount++;
@@ -35,7 +35,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitCommRelation(VCommRelation item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitCommRelation(VCommRelation item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitCommRelation(VCommRelation item)"));
 			_visitedNodeCount++;
 			PreProcessCommRelation(item);
 			// The descent decides which children are reached. A child the descent does not visit
@@ -46,7 +46,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitCommRelationCollection(VCommRelationCollection item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitCommRelationCollection(VCommRelationCollection item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitCommRelationCollection(VCommRelationCollection item)"));
 			// This counts the collection node itself. Each member adds again when the descent
 			// visits it.
 			_visitedNodeCount++;
@@ -60,7 +60,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitIdentValue(VIdentValue item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitIdentValue(VIdentValue item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitIdentValue(VIdentValue item)"));
 			_visitedNodeCount++;
 			PreProcessIdentValue(item);
 			DescendIdentValue(item);
@@ -69,7 +69,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitCompanyDocInfo(VCompanyDocInfo item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitCompanyDocInfo(VCompanyDocInfo item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitCompanyDocInfo(VCompanyDocInfo item)"));
 			_visitedNodeCount++;
 			PreProcessCompanyDocInfo(item);
 			DescendCompanyDocInfo(item);
@@ -78,7 +78,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitTeamMemberLink(VTeamMemberLink item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitTeamMemberLink(VTeamMemberLink item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitTeamMemberLink(VTeamMemberLink item)"));
 			_visitedNodeCount++;
 			PreProcessTeamMemberLink(item);
 			DescendTeamMemberLink(item);
@@ -87,7 +87,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitXdoc(VXdoc item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitXdoc(VXdoc item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitXdoc(VXdoc item)"));
 			_visitedNodeCount++;
 			// The before and after steps for this node type are separate hooks. Overriding one
 			// does not affect the other.
@@ -98,7 +98,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitDynIdDefModeInfo(VDynIdDefModeInfo item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitDynIdDefModeInfo(VDynIdDefModeInfo item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitDynIdDefModeInfo(VDynIdDefModeInfo item)"));
 			_visitedNodeCount++;
 			PreProcessDynIdDefModeInfo(item);
 			DescendDynIdDefModeInfo(item);
@@ -107,7 +107,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitByteStreamCollection(VByteStreamCollection item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitByteStreamCollection(VByteStreamCollection item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitByteStreamCollection(VByteStreamCollection item)"));
 			_visitedNodeCount++;
 			PreProcessByteStreamCollection(item);
 			DescendByteStreamCollection(item);
@@ -116,7 +116,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitTableLink(VTableLink item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitTableLink(VTableLink item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitTableLink(VTableLink item)"));
 			_visitedNodeCount++;
 			PreProcessTableLink(item);
 			DescendTableLink(item);
@@ -125,7 +125,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitTableLinkCollection(VTableLinkCollection item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitTableLinkCollection(VTableLinkCollection item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitTableLinkCollection(VTableLinkCollection item)"));
 			_visitedNodeCount++;
 			PreProcessTableLinkCollection(item);
 			DescendTableLinkCollection(item);
@@ -134,7 +134,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitPosResponse(VPosResponse item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitPosResponse(VPosResponse item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitPosResponse(VPosResponse item)"));
 			_visitedNodeCount++;
 			PreProcessPosResponse(item);
 			DescendPosResponse(item);
@@ -143,7 +143,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitTableRow(VTableRow item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitTableRow(VTableRow item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitTableRow(VTableRow item)"));
 			_visitedNodeCount++;
 			PreProcessTableRow(item);
 			DescendTableRow(item);
@@ -152,7 +152,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitMux(VMux item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitMux(VMux item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitMux(VMux item)"));
 			_visitedNodeCount++;
 			PreProcessMux(item);
 			// The mux is counted once here. Its switch key, default case and cases each count
@@ -163,7 +163,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitSwitchKey(VSwitchKey item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitSwitchKey(VSwitchKey item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitSwitchKey(VSwitchKey item)"));
 			_visitedNodeCount++;
 			PreProcessSwitchKey(item);
 			DescendSwitchKey(item);
@@ -172,7 +172,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitDefaultCase(VDefaultCase item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitDefaultCase(VDefaultCase item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitDefaultCase(VDefaultCase item)"));
 			_visitedNodeCount++;
 			PreProcessDefaultCase(item);
 			// The default case is walked the same way as an ordinary case. It takes its own
@@ -183,7 +183,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitCase(VCase item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitCase(VCase item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitCase(VCase item)"));
 			_visitedNodeCount++;
 			PreProcessCase(item);
 			// The before step for a case runs before its contents are visited, and the after step
@@ -194,7 +194,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitCaseCollection(VCaseCollection item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitCaseCollection(VCaseCollection item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitCaseCollection(VCaseCollection item)"));
 			_visitedNodeCount++;
 			PreProcessCaseCollection(item);
 			DescendCaseCollection(item);
@@ -205,7 +205,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitEndOfPduField(VEndOfPduField item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitEndOfPduField(VEndOfPduField item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitEndOfPduField(VEndOfPduField item)"));
 			_visitedNodeCount++;
 			PreProcessEndOfPduField(item);
 			DescendEndOfPduField(item);
@@ -214,7 +214,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitDiagVariableLink(VDiagVariableLink item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitDiagVariableLink(VDiagVariableLink item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitDiagVariableLink(VDiagVariableLink item)"));
 			_visitedNodeCount++;
 			PreProcessDiagVariableLink(item);
 			DescendDiagVariableLink(item);
@@ -223,7 +223,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitGatewayLogicalLinkLink(VGatewayLogicalLinkLink item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitGatewayLogicalLinkLink(VGatewayLogicalLinkLink item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitGatewayLogicalLinkLink(VGatewayLogicalLinkLink item)"));
 			_visitedNodeCount++;
 			PreProcessGatewayLogicalLinkLink(item);
 			DescendGatewayLogicalLinkLink(item);
@@ -232,7 +232,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitGatewayLogicalLinkLinkCollection(VGatewayLogicalLinkLinkCollection item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitGatewayLogicalLinkLinkCollection(VGatewayLogicalLinkLinkCollection item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitGatewayLogicalLinkLinkCollection(VGatewayLogicalLinkLinkCollection item)"));
 			_visitedNodeCount++;
 			PreProcessGatewayLogicalLinkLinkCollection(item);
 			DescendGatewayLogicalLinkLinkCollection(item);
@@ -241,7 +241,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitPhysicalVehicleLinkLink(VPhysicalVehicleLinkLink item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitPhysicalVehicleLinkLink(VPhysicalVehicleLinkLink item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitPhysicalVehicleLinkLink(VPhysicalVehicleLinkLink item)"));
 			_visitedNodeCount++;
 			PreProcessPhysicalVehicleLinkLink(item);
 			DescendPhysicalVehicleLinkLink(item);
@@ -250,7 +250,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitProtocolLink(VProtocolLink item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitProtocolLink(VProtocolLink item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitProtocolLink(VProtocolLink item)"));
 			_visitedNodeCount++;
 			PreProcessProtocolLink(item);
 			DescendProtocolLink(item);
@@ -259,7 +259,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitFunctionalGroupLink(VFunctionalGroupLink item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitFunctionalGroupLink(VFunctionalGroupLink item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitFunctionalGroupLink(VFunctionalGroupLink item)"));
 			_visitedNodeCount++;
 			PreProcessFunctionalGroupLink(item);
 			DescendFunctionalGroupLink(item);
@@ -268,7 +268,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitEcuProxyLink(VEcuProxyLink item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitEcuProxyLink(VEcuProxyLink item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitEcuProxyLink(VEcuProxyLink item)"));
 			_visitedNodeCount++;
 			PreProcessEcuProxyLink(item);
 			DescendEcuProxyLink(item);
@@ -277,7 +277,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitEcuProxyLinkCollection(VEcuProxyLinkCollection item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitEcuProxyLinkCollection(VEcuProxyLinkCollection item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitEcuProxyLinkCollection(VEcuProxyLinkCollection item)"));
 			_visitedNodeCount++;
 			PreProcessEcuProxyLinkCollection(item);
 			DescendEcuProxyLinkCollection(item);
@@ -286,7 +286,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitLinkComparamRef(VLinkComparamRef item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitLinkComparamRef(VLinkComparamRef item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitLinkComparamRef(VLinkComparamRef item)"));
 			_visitedNodeCount++;
 			PreProcessLinkComparamRef(item);
 			DescendLinkComparamRef(item);
@@ -295,7 +295,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitLinkComparamRefCollection(VLinkComparamRefCollection item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitLinkComparamRefCollection(VLinkComparamRefCollection item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitLinkComparamRefCollection(VLinkComparamRefCollection item)"));
 			_visitedNodeCount++;
 			PreProcessLinkComparamRefCollection(item);
 			DescendLinkComparamRefCollection(item);
@@ -304,7 +304,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitFwChecksum(VFwChecksum item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitFwChecksum(VFwChecksum item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitFwChecksum(VFwChecksum item)"));
 			_visitedNodeCount++;
 			PreProcessFwChecksum(item);
 			DescendFwChecksum(item);
@@ -313,7 +313,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitScaleConstr(VScaleConstr item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitScaleConstr(VScaleConstr item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitScaleConstr(VScaleConstr item)"));
 			_visitedNodeCount++;
 			PreProcessScaleConstr(item);
 			DescendScaleConstr(item);
@@ -322,7 +322,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitText(VText item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitText(VText item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitText(VText item)"));
 			_visitedNodeCount++;
 			PreProcessText(item);
 			DescendText(item);
@@ -331,7 +331,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitLimit(VLimit item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitLimit(VLimit item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitLimit(VLimit item)"));
 			_visitedNodeCount++;
 			PreProcessLimit(item);
 			DescendLimit(item);
@@ -340,7 +340,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitFunctClassLink(VFunctClassLink item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitFunctClassLink(VFunctClassLink item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitFunctClassLink(VFunctClassLink item)"));
 			_visitedNodeCount++;
 			PreProcessFunctClassLink(item);
 			DescendFunctClassLink(item);
@@ -349,7 +349,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitFunctClassLinkCollection(VFunctClassLinkCollection item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitFunctClassLinkCollection(VFunctClassLinkCollection item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitFunctClassLinkCollection(VFunctClassLinkCollection item)"));
 			_visitedNodeCount++;
 			PreProcessFunctClassLinkCollection(item);
 			DescendFunctClassLinkCollection(item);
@@ -358,7 +358,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitDiagLayerLink(VDiagLayerLink item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitDiagLayerLink(VDiagLayerLink item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitDiagLayerLink(VDiagLayerLink item)"));
 			_visitedNodeCount++;
 			PreProcessDiagLayerLink(item);
 			DescendDiagLayerLink(item);
@@ -367,7 +367,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitDiagLayerLinkCollection(VDiagLayerLinkCollection item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitDiagLayerLinkCollection(VDiagLayerLinkCollection item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitDiagLayerLinkCollection(VDiagLayerLinkCollection item)"));
 			_visitedNodeCount++;
 			PreProcessDiagLayerLinkCollection(item);
 			DescendDiagLayerLinkCollection(item);
@@ -376,7 +376,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitStructureLink(VStructureLink item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitStructureLink(VStructureLink item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitStructureLink(VStructureLink item)"));
 			_visitedNodeCount++;
 			PreProcessStructureLink(item);
 			DescendStructureLink(item);
@@ -385,7 +385,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitCompuInternalToPhys(VCompuInternalToPhys item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitCompuInternalToPhys(VCompuInternalToPhys item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitCompuInternalToPhys(VCompuInternalToPhys item)"));
 			_visitedNodeCount++;
 			PreProcessCompuInternalToPhys(item);
 			DescendCompuInternalToPhys(item);
@@ -394,7 +394,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitCompuScaleCollection(VCompuScaleCollection item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitCompuScaleCollection(VCompuScaleCollection item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitCompuScaleCollection(VCompuScaleCollection item)"));
 			_visitedNodeCount++;
 			PreProcessCompuScaleCollection(item);
 			DescendCompuScaleCollection(item);
@@ -403,7 +403,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitEcuSharedDataLink(VEcuSharedDataLink item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitEcuSharedDataLink(VEcuSharedDataLink item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitEcuSharedDataLink(VEcuSharedDataLink item)"));
 			_visitedNodeCount++;
 			PreProcessEcuSharedDataLink(item);
 			DescendEcuSharedDataLink(item);
@@ -412,7 +412,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitEcuSharedData(VEcuSharedData item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitEcuSharedData(VEcuSharedData item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitEcuSharedData(VEcuSharedData item)"));
 			_visitedNodeCount++;
 			PreProcessEcuSharedData(item);
 			// Shared data follows the same order as the other nodes. Its after step sees all
@@ -423,7 +423,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitStaticField(VStaticField item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitStaticField(VStaticField item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitStaticField(VStaticField item)"));
 			_visitedNodeCount++;
 			PreProcessStaticField(item);
 			DescendStaticField(item);
@@ -432,7 +432,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitStructure(VStructure item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitStructure(VStructure item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitStructure(VStructure item)"));
 			_visitedNodeCount++;
 			PreProcessStructure(item);
 			// The structure's before step comes before any of its fields are visited. Its after
@@ -443,7 +443,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitDetermineNumberOfItems(VDetermineNumberOfItems item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitDetermineNumberOfItems(VDetermineNumberOfItems item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitDetermineNumberOfItems(VDetermineNumberOfItems item)"));
 			_visitedNodeCount++;
 			PreProcessDetermineNumberOfItems(item);
 			DescendDetermineNumberOfItems(item);
@@ -452,7 +452,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitDocRevision(VDocRevision item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitDocRevision(VDocRevision item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitDocRevision(VDocRevision item)"));
 			_visitedNodeCount++;
 			PreProcessDocRevision(item);
 			DescendDocRevision(item);
@@ -461,7 +461,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitCompanyRevisionInfoCollection(VCompanyRevisionInfoCollection item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitCompanyRevisionInfoCollection(VCompanyRevisionInfoCollection item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitCompanyRevisionInfoCollection(VCompanyRevisionInfoCollection item)"));
 			_visitedNodeCount++;
 			PreProcessCompanyRevisionInfoCollection(item);
 			DescendCompanyRevisionInfoCollection(item);
@@ -470,7 +470,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitModificationCollection(VModificationCollection item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitModificationCollection(VModificationCollection item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitModificationCollection(VModificationCollection item)"));
 			_visitedNodeCount++;
 			PreProcessModificationCollection(item);
 			DescendModificationCollection(item);
@@ -479,7 +479,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitElementId(VElementId item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitElementId(VElementId item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitElementId(VElementId item)"));
 			_visitedNodeCount++;
 			PreProcessElementId(item);
 			DescendElementId(item);
@@ -488,7 +488,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitDiagLayerCollection(VDiagLayerCollection item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitDiagLayerCollection(VDiagLayerCollection item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitDiagLayerCollection(VDiagLayerCollection item)"));
 			_visitedNodeCount++;
 			PreProcessDiagLayerCollection(item);
 			// The layer collection adds one to the count, and each layer it descends into adds one
@@ -499,7 +499,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitEnvDataLink(VEnvDataLink item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitEnvDataLink(VEnvDataLink item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitEnvDataLink(VEnvDataLink item)"));
 			_visitedNodeCount++;
 			PreProcessEnvDataLink(item);
 			DescendEnvDataLink(item);
@@ -508,7 +508,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitEnvData(VEnvData item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitEnvData(VEnvData item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitEnvData(VEnvData item)"));
 			_visitedNodeCount++;
 			PreProcessEnvData(item);
 			DescendEnvData(item);
@@ -517,7 +517,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitVehicleConnectorPinLink(VVehicleConnectorPinLink item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitVehicleConnectorPinLink(VVehicleConnectorPinLink item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitVehicleConnectorPinLink(VVehicleConnectorPinLink item)"));
 			_visitedNodeCount++;
 			PreProcessVehicleConnectorPinLink(item);
 			DescendVehicleConnectorPinLink(item);
@@ -526,7 +526,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitDynamicLengthField(VDynamicLengthField item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitDynamicLengthField(VDynamicLengthField item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitDynamicLengthField(VDynamicLengthField item)"));
 			_visitedNodeCount++;
 			PreProcessDynamicLengthField(item);
 			DescendDynamicLengthField(item);
@@ -535,7 +535,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitSnref(VSnref item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitSnref(VSnref item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitSnref(VSnref item)"));
 			_visitedNodeCount++;
 			PreProcessSnref(item);
 			// Reference nodes are counted and published like any other node. The descent
@@ -546,7 +546,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitEcuVariant(VEcuVariant item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitEcuVariant(VEcuVariant item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitEcuVariant(VEcuVariant item)"));
 			_visitedNodeCount++;
 			PreProcessEcuVariant(item);
 			// An ECU variant is often a large subtree. Many progress events can arrive between its
@@ -557,7 +557,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitEcuVariantPattern(VEcuVariantPattern item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitEcuVariantPattern(VEcuVariantPattern item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitEcuVariantPattern(VEcuVariantPattern item)"));
 			_visitedNodeCount++;
 			PreProcessEcuVariantPattern(item);
 			DescendEcuVariantPattern(item);
@@ -566,7 +566,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitEcuVariantPatternCollection(VEcuVariantPatternCollection item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitEcuVariantPatternCollection(VEcuVariantPatternCollection item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitEcuVariantPatternCollection(VEcuVariantPatternCollection item)"));
 			_visitedNodeCount++;
 			PreProcessEcuVariantPatternCollection(item);
 			DescendEcuVariantPatternCollection(item);
@@ -575,7 +575,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitDynDefinedSpec(VDynDefinedSpec item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitDynDefinedSpec(VDynDefinedSpec item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitDynDefinedSpec(VDynDefinedSpec item)"));
 			_visitedNodeCount++;
 			PreProcessDynDefinedSpec(item);
 			DescendDynDefinedSpec(item);
@@ -584,7 +584,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitExternFlashdata(VExternFlashdata item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitExternFlashdata(VExternFlashdata item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitExternFlashdata(VExternFlashdata item)"));
 			_visitedNodeCount++;
 			PreProcessExternFlashdata(item);
 			DescendExternFlashdata(item);
@@ -593,7 +593,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitDatafile(VDatafile item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitDatafile(VDatafile item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitDatafile(VDatafile item)"));
 			_visitedNodeCount++;
 			PreProcessDatafile(item);
 			DescendDatafile(item);
@@ -602,7 +602,7 @@ namespace Vector.ODXToolset.ODX201Model
 		public override void VisitComparam(VComparam item)
 		{
 			if (mPublisher != null)
-				mPublisher.Publish(new VOdxBaseEvent(VEventType.DI_Builder_Progress, "VisitComparam(VComparam item)"));
+				mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitComparam(VComparam item)"));
 			_visitedNodeCount++;
 			PreProcessComparam(item);
 			DescendComparam(item);

@@ -21,7 +21,7 @@ namespace Vector.ODXToolset.ODX201Model
                 // The event text is a fixed literal naming this method. It carries nothing from
                 // the item itself, so listeners can tell which element kind was reached but not
                 // which instance.
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitScaleConstrCollection(VScaleConstrCollection item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitScaleConstrCollection(VScaleConstrCollection item)"));
             }
 
             // The count is raised before any processing step runs. If pre-processing, descent or
@@ -53,7 +53,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitDynamic(VDynamic item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitDynamic(VDynamic item)"));
             }
 
             // The node is counted once on entry, whether or not it has children. An element with
@@ -79,7 +79,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitIntCollection(VIntCollection item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitIntCollection(VIntCollection item)"));
             }
 
             // Example: a collection holding three leaf elements adds four to the count, one for
@@ -103,7 +103,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitTeamMember(VTeamMember item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitTeamMember(VTeamMember item)"));
             }
 
             _visitedNodeCount++;
@@ -125,7 +125,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitDopBaseCollection(VDopBaseCollection item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitDopBaseCollection(VDopBaseCollection item)"));
             }
 
             _visitedNodeCount++;
@@ -149,7 +149,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitTableCollection(VTableCollection item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitTableCollection(VTableCollection item)"));
             }
 
             _visitedNodeCount++;
@@ -170,7 +170,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitInfoComponentCollection(VInfoComponentCollection item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitInfoComponentCollection(VInfoComponentCollection item)"));
             }
 
             _visitedNodeCount++;
@@ -192,7 +192,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitVehicleInformation(VVehicleInformation item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitVehicleInformation(VVehicleInformation item)"));
             }
 
             _visitedNodeCount++;
@@ -214,7 +214,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitVehicleInformationCollection(VVehicleInformationCollection item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitVehicleInformationCollection(VVehicleInformationCollection item)"));
             }
 
             _visitedNodeCount++;
@@ -238,7 +238,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitValue(VValue item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitValue(VValue item)"));
             }
 
             _visitedNodeCount++;
@@ -260,7 +260,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitPhysMem(VPhysMem item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitPhysMem(VPhysMem item)"));
             }
 
             _visitedNodeCount++;
@@ -281,7 +281,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitPhysSegmentCollection(VPhysSegmentCollection item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitPhysSegmentCollection(VPhysSegmentCollection item)"));
             }
 
             _visitedNodeCount++;
@@ -303,7 +303,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitGatewayLogicalLink(VGatewayLogicalLink item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitGatewayLogicalLink(VGatewayLogicalLink item)"));
             }
 
             _visitedNodeCount++;
@@ -325,7 +325,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitCompuPhysToInternal(VCompuPhysToInternal item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitCompuPhysToInternal(VCompuPhysToInternal item)"));
             }
 
             _visitedNodeCount++;
@@ -347,7 +347,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitAddrdefPhysSegment(VAddrdefPhysSegment item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitAddrdefPhysSegment(VAddrdefPhysSegment item)"));
             }
 
             _visitedNodeCount++;
@@ -369,7 +369,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitPhysicalVehicleLink(VPhysicalVehicleLink item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitPhysicalVehicleLink(VPhysicalVehicleLink item)"));
             }
 
             _visitedNodeCount++;
@@ -390,7 +390,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitVehicleConnectorPinLinkCollection(VVehicleConnectorPinLinkCollection item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitVehicleConnectorPinLinkCollection(VVehicleConnectorPinLinkCollection item)"));
             }
 
             _visitedNodeCount++;
@@ -412,7 +412,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitEcuMemConnector(VEcuMemConnector item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitEcuMemConnector(VEcuMemConnector item)"));
             }
 
             _visitedNodeCount++;
@@ -434,7 +434,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitFlashClassCollection(VFlashClassCollection item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitFlashClassCollection(VFlashClassCollection item)"));
             }
 
             _visitedNodeCount++;
@@ -456,7 +456,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitSessionDesc(VSessionDesc item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitSessionDesc(VSessionDesc item)"));
             }
 
             _visitedNodeCount++;
@@ -478,7 +478,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitSessionDescCollection(VSessionDescCollection item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitSessionDescCollection(VSessionDescCollection item)"));
             }
 
             _visitedNodeCount++;
@@ -499,7 +499,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitIdentDesc(VIdentDesc item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitIdentDesc(VIdentDesc item)"));
             }
 
             _visitedNodeCount++;
@@ -521,7 +521,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitIdentDescCollection(VIdentDescCollection item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitIdentDescCollection(VIdentDescCollection item)"));
             }
 
             _visitedNodeCount++;
@@ -542,7 +542,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitHierarchyElementLinkCollection(VHierarchyElementLinkCollection item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitHierarchyElementLinkCollection(VHierarchyElementLinkCollection item)"));
             }
 
             _visitedNodeCount++;
@@ -563,7 +563,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitSdgSdChoiceCollection(VSdgSdChoiceCollection item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitSdgSdChoiceCollection(VSdgSdChoiceCollection item)"));
             }
 
             _visitedNodeCount++;
@@ -585,7 +585,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitCompanyDocInfoCollection(VCompanyDocInfoCollection item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitCompanyDocInfoCollection(VCompanyDocInfoCollection item)"));
             }
 
             _visitedNodeCount++;
@@ -606,7 +606,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitDocRevisionCollection(VDocRevisionCollection item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitDocRevisionCollection(VDocRevisionCollection item)"));
             }
 
             _visitedNodeCount++;
@@ -627,7 +627,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitCompuConst(VCompuConst item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitCompuConst(VCompuConst item)"));
             }
 
             _visitedNodeCount++;
@@ -648,7 +648,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitSizedefPhysSegment(VSizedefPhysSegment item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitSizedefPhysSegment(VSizedefPhysSegment item)"));
             }
 
             _visitedNodeCount++;
@@ -670,7 +670,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitFunctionalGroupRef(VFunctionalGroupRef item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitFunctionalGroupRef(VFunctionalGroupRef item)"));
             }
 
             _visitedNodeCount++;
@@ -692,7 +692,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitNotInheritedDiagComm(VNotInheritedDiagComm item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitNotInheritedDiagComm(VNotInheritedDiagComm item)"));
             }
 
             _visitedNodeCount++;
@@ -713,7 +713,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitNotInheritedDiagCommCollection(VNotInheritedDiagCommCollection item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitNotInheritedDiagCommCollection(VNotInheritedDiagCommCollection item)"));
             }
 
             _visitedNodeCount++;
@@ -734,7 +734,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitNotInheritedVariable(VNotInheritedVariable item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitNotInheritedVariable(VNotInheritedVariable item)"));
             }
 
             _visitedNodeCount++;
@@ -755,7 +755,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitNotInheritedVariableCollection(VNotInheritedVariableCollection item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitNotInheritedVariableCollection(VNotInheritedVariableCollection item)"));
             }
 
             _visitedNodeCount++;
@@ -776,7 +776,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitMinMaxLengthType(VMinMaxLengthType item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitMinMaxLengthType(VMinMaxLengthType item)"));
             }
 
             _visitedNodeCount++;
@@ -797,7 +797,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitSystem(VSystem item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitSystem(VSystem item)"));
             }
 
             _visitedNodeCount++;
@@ -819,7 +819,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitSecurityMethod(VSecurityMethod item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitSecurityMethod(VSecurityMethod item)"));
             }
 
             _visitedNodeCount++;
@@ -840,7 +840,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitBasicStructureLink(VBasicStructureLink item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitBasicStructureLink(VBasicStructureLink item)"));
             }
 
             _visitedNodeCount++;
@@ -861,7 +861,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitNegResponse(VNegResponse item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitNegResponse(VNegResponse item)"));
             }
 
             _visitedNodeCount++;
@@ -882,7 +882,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitProjectInfo(VProjectInfo item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitProjectInfo(VProjectInfo item)"));
             }
 
             _visitedNodeCount++;
@@ -903,7 +903,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitProjectIdentCollection(VProjectIdentCollection item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitProjectIdentCollection(VProjectIdentCollection item)"));
             }
 
             _visitedNodeCount++;
@@ -924,7 +924,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitSegment(VSegment item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitSegment(VSegment item)"));
             }
 
             _visitedNodeCount++;
@@ -946,7 +946,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitIdentIfLink(VIdentIfLink item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitIdentIfLink(VIdentIfLink item)"));
             }
 
             _visitedNodeCount++;
@@ -967,7 +967,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitCompanyData(VCompanyData item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitCompanyData(VCompanyData item)"));
             }
 
             _visitedNodeCount++;
@@ -988,7 +988,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitMultipleEcuJobLink(VMultipleEcuJobLink item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitMultipleEcuJobLink(VMultipleEcuJobLink item)"));
             }
 
             _visitedNodeCount++;
@@ -1009,7 +1009,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitPosOffset(VPosOffset item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitPosOffset(VPosOffset item)"));
             }
 
             _visitedNodeCount++;
@@ -1030,7 +1030,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitTeamMemberCollection(VTeamMemberCollection item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitTeamMemberCollection(VTeamMemberCollection item)"));
             }
 
             _visitedNodeCount++;
@@ -1050,7 +1050,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitDtc(VDtc item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitDtc(VDtc item)"));
             }
 
             _visitedNodeCount++;
@@ -1071,7 +1071,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitPosResponseLink(VPosResponseLink item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitPosResponseLink(VPosResponseLink item)"));
             }
 
             _visitedNodeCount++;
@@ -1092,7 +1092,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitRequestLink(VRequestLink item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitRequestLink(VRequestLink item)"));
             }
 
             _visitedNodeCount++;
@@ -1113,7 +1113,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitRequest(VRequest item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitRequest(VRequest item)"));
             }
 
             _visitedNodeCount++;
@@ -1134,7 +1134,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitMatchingParameter(VMatchingParameter item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitMatchingParameter(VMatchingParameter item)"));
             }
 
             _visitedNodeCount++;
@@ -1155,7 +1155,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitMatchingParameterCollection(VMatchingParameterCollection item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitMatchingParameterCollection(VMatchingParameterCollection item)"));
             }
 
             _visitedNodeCount++;
@@ -1176,7 +1176,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitRelatedDiagCommRef(VRelatedDiagCommRef item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitRelatedDiagCommRef(VRelatedDiagCommRef item)"));
             }
 
             _visitedNodeCount++;
@@ -1197,7 +1197,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitResponseCollection(VResponseCollection item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitResponseCollection(VResponseCollection item)"));
             }
 
             _visitedNodeCount++;
@@ -1218,7 +1218,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitCompanyDataCollection(VCompanyDataCollection item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitCompanyDataCollection(VCompanyDataCollection item)"));
             }
 
             _visitedNodeCount++;
@@ -1239,7 +1239,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitDiagCommProxyCollection(VDiagCommProxyCollection item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitDiagCommProxyCollection(VDiagCommProxyCollection item)"));
             }
 
             _visitedNodeCount++;
@@ -1261,7 +1261,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitRequestCollection(VRequestCollection item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitRequestCollection(VRequestCollection item)"));
             }
 
             _visitedNodeCount++;
@@ -1282,7 +1282,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitDtcDop(VDtcDop item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitDtcDop(VDtcDop item)"));
             }
 
             _visitedNodeCount++;
@@ -1303,7 +1303,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitDtcProxyCollection(VDtcProxyCollection item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitDtcProxyCollection(VDtcProxyCollection item)"));
             }
 
             _visitedNodeCount++;
@@ -1325,7 +1325,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             if (mPublisher != null)
             {
-                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODXUTIL_ELEMENT_VISITED, "VisitUnionValue(VUnionValue item)"));
+                mPublisher.Publish(new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitUnionValue(VUnionValue item)"));
             }
 
             _visitedNodeCount++;

@@ -22,7 +22,7 @@
                     // renaming the method or its parameter type does not change what listeners
                     // receive unless this string is edited too.
                     mPublisher.Publish(
-                        new VOdxBaseEvent(VEventType.Highlight, "VisitFwSignature(VFwSignature item)")
+                        new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitFwSignature(VFwSignature item)")
                     );
                 }
 
@@ -53,7 +53,7 @@
                 if (mPublisher != null)
                 {
                     mPublisher.Publish(
-                        new VOdxBaseEvent(VEventType.Highlight, "VisitCodedConst(VCodedConst item)")
+                        new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitCodedConst(VCodedConst item)")
                     );
                 }
 
@@ -78,7 +78,7 @@
                 if (mPublisher != null)
                 {
                     mPublisher.Publish(
-                        new VOdxBaseEvent(VEventType.Highlight, "VisitPhysConst(VPhysConst item)")
+                        new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitPhysConst(VPhysConst item)")
                     );
                 }
 
@@ -101,7 +101,7 @@
                 if (mPublisher != null)
                 {
                     mPublisher.Publish(
-                        new VOdxBaseEvent(VEventType.Highlight, "VisitAddrdefFilter(VAddrdefFilter item)")
+                        new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitAddrdefFilter(VAddrdefFilter item)")
                     );
                 }
 
@@ -122,7 +122,7 @@
                 if (mPublisher != null)
                 {
                     mPublisher.Publish(
-                        new VOdxBaseEvent(VEventType.Highlight, "VisitSessionLink(VSessionLink item)")
+                        new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitSessionLink(VSessionLink item)")
                     );
                 }
 
@@ -143,7 +143,7 @@
                 if (mPublisher != null)
                 {
                     mPublisher.Publish(
-                        new VOdxBaseEvent(VEventType.Highlight, "VisitLengthDescriptor(VLengthDescriptor item)")
+                        new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitLengthDescriptor(VLengthDescriptor item)")
                     );
                 }
 
@@ -167,7 +167,7 @@
                 if (mPublisher != null)
                 {
                     mPublisher.Publish(
-                        new VOdxBaseEvent(VEventType.Highlight, "VisitProjectInfoCollection(VProjectInfoCollection item)")
+                        new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitProjectInfoCollection(VProjectInfoCollection item)")
                     );
                 }
 
@@ -191,7 +191,7 @@
                 if (mPublisher != null)
                 {
                     mPublisher.Publish(
-                        new VOdxBaseEvent(VEventType.Highlight, "VisitMem(VMem item)")
+                        new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitMem(VMem item)")
                     );
                 }
 
@@ -214,7 +214,7 @@
                 if (mPublisher != null)
                 {
                     mPublisher.Publish(
-                        new VOdxBaseEvent(VEventType.Highlight, "VisitCompuScale(VCompuScale item)")
+                        new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitCompuScale(VCompuScale item)")
                     );
                 }
 
@@ -235,7 +235,7 @@
                 if (mPublisher != null)
                 {
                     mPublisher.Publish(
-                        new VOdxBaseEvent(VEventType.Highlight, "VisitCompuInverseValue(VCompuInverseValue item)")
+                        new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitCompuInverseValue(VCompuInverseValue item)")
                     );
                 }
 
@@ -254,7 +254,7 @@
                 if (mPublisher != null)
                 {
                     mPublisher.Publish(
-                        new VOdxBaseEvent(VEventType.Highlight, "VisitBaseVariantRef(VBaseVariantRef item)")
+                        new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitBaseVariantRef(VBaseVariantRef item)")
                     );
                 }
 
@@ -277,7 +277,7 @@
                 if (mPublisher != null)
                 {
                     mPublisher.Publish(
-                        new VOdxBaseEvent(VEventType.Highlight, "VisitInfoComponentLinkCollection(VInfoComponentLinkCollection item)")
+                        new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitInfoComponentLinkCollection(VInfoComponentLinkCollection item)")
                     );
                 }
 
@@ -299,7 +299,7 @@
                 if (mPublisher != null)
                 {
                     mPublisher.Publish(
-                        new VOdxBaseEvent(VEventType.Highlight, "VisitVehicleConnectorCollection(VVehicleConnectorCollection item)")
+                        new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitVehicleConnectorCollection(VVehicleConnectorCollection item)")
                     );
                 }
 
@@ -318,7 +318,7 @@
                 if (mPublisher != null)
                 {
                     mPublisher.Publish(
-                        new VOdxBaseEvent(VEventType.Highlight, "VisitLogicalLinkCollection(VLogicalLinkCollection item)")
+                        new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitLogicalLinkCollection(VLogicalLinkCollection item)")
                     );
                 }
 
@@ -337,7 +337,7 @@
                 if (mPublisher != null)
                 {
                     mPublisher.Publish(
-                        new VOdxBaseEvent(VEventType.Highlight, "VisitEcuGroupCollection(VEcuGroupCollection item)")
+                        new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitEcuGroupCollection(VEcuGroupCollection item)")
                     );
                 }
 
@@ -356,7 +356,7 @@
                 if (mPublisher != null)
                 {
                     mPublisher.Publish(
-                        new VOdxBaseEvent(VEventType.Highlight, "VisitPhysicalVehicleLinkCollection(VPhysicalVehicleLinkCollection item)")
+                        new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitPhysicalVehicleLinkCollection(VPhysicalVehicleLinkCollection item)")
                     );
                 }
 
@@ -375,7 +375,7 @@
                 if (mPublisher != null)
                 {
                     mPublisher.Publish(
-                        new VOdxBaseEvent(VEventType.Highlight, "VisitDatablock(VDatablock item)")
+                        new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitDatablock(VDatablock item)")
                     );
                 }
 
@@ -398,7 +398,7 @@
                 if (mPublisher != null)
                 {
                     mPublisher.Publish(
-                        new VOdxBaseEvent(VEventType.Highlight, "VisitFlashdataLink(VFlashdataLink item)")
+                        new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitFlashdataLink(VFlashdataLink item)")
                     );
                 }
 
@@ -418,7 +418,7 @@
                 if (mPublisher != null)
                 {
                     mPublisher.Publish(
-                        new VOdxBaseEvent(VEventType.Highlight, "VisitFilterCollection(VFilterCollection item)")
+                        new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitFilterCollection(VFilterCollection item)")
                     );
                 }
 
@@ -437,7 +437,7 @@
                 if (mPublisher != null)
                 {
                     mPublisher.Publish(
-                        new VOdxBaseEvent(VEventType.Highlight, "VisitSegmentCollection(VSegmentCollection item)")
+                        new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitSegmentCollection(VSegmentCollection item)")
                     );
                 }
 
@@ -457,7 +457,7 @@
                 if (mPublisher != null)
                 {
                     mPublisher.Publish(
-                        new VOdxBaseEvent(VEventType.Highlight, "VisitOwnIdent(VOwnIdent item)")
+                        new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitOwnIdent(VOwnIdent item)")
                     );
                 }
 
@@ -479,7 +479,7 @@
                 if (mPublisher != null)
                 {
                     mPublisher.Publish(
-                        new VOdxBaseEvent(VEventType.Highlight, "VisitOwnIdentCollection(VOwnIdentCollection item)")
+                        new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitOwnIdentCollection(VOwnIdentCollection item)")
                     );
                 }
 
@@ -500,7 +500,7 @@
                 if (mPublisher != null)
                 {
                     mPublisher.Publish(
-                        new VOdxBaseEvent(VEventType.Highlight, "VisitIdentValueCollection(VIdentValueCollection item)")
+                        new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitIdentValueCollection(VIdentValueCollection item)")
                     );
                 }
 
@@ -520,7 +520,7 @@
                 if (mPublisher != null)
                 {
                     mPublisher.Publish(
-                        new VOdxBaseEvent(VEventType.Highlight, "VisitEcuSharedDataRef(VEcuSharedDataRef item)")
+                        new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitEcuSharedDataRef(VEcuSharedDataRef item)")
                     );
                 }
 
@@ -540,7 +540,7 @@
                 if (mPublisher != null)
                 {
                     mPublisher.Publish(
-                        new VOdxBaseEvent(VEventType.Highlight, "VisitVehicleModel(VVehicleModel item)")
+                        new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitVehicleModel(VVehicleModel item)")
                     );
                 }
 
@@ -564,7 +564,7 @@
                 if (mPublisher != null)
                 {
                     mPublisher.Publish(
-                        new VOdxBaseEvent(VEventType.Highlight, "VisitDataformat(VDataformat item)")
+                        new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitDataformat(VDataformat item)")
                     );
                 }
 
@@ -583,7 +583,7 @@
                 if (mPublisher != null)
                 {
                     mPublisher.Publish(
-                        new VOdxBaseEvent(VEventType.Highlight, "VisitNegResponseLink(VNegResponseLink item)")
+                        new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitNegResponseLink(VNegResponseLink item)")
                     );
                 }
 
@@ -603,7 +603,7 @@
                 if (mPublisher != null)
                 {
                     mPublisher.Publish(
-                        new VOdxBaseEvent(VEventType.Highlight, "VisitMatchingRequestParam(VMatchingRequestParam item)")
+                        new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitMatchingRequestParam(VMatchingRequestParam item)")
                     );
                 }
 
@@ -623,7 +623,7 @@
                 if (mPublisher != null)
                 {
                     mPublisher.Publish(
-                        new VOdxBaseEvent(VEventType.Highlight, "VisitSd(VSd item)")
+                        new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitSd(VSd item)")
                     );
                 }
 
@@ -644,7 +644,7 @@
                 if (mPublisher != null)
                 {
                     mPublisher.Publish(
-                        new VOdxBaseEvent(VEventType.Highlight, "VisitCompuRationalCoeffs(VCompuRationalCoeffs item)")
+                        new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitCompuRationalCoeffs(VCompuRationalCoeffs item)")
                     );
                 }
 
@@ -663,7 +663,7 @@
                 if (mPublisher != null)
                 {
                     mPublisher.Publish(
-                        new VOdxBaseEvent(VEventType.Highlight, "VisitInternFlashdata(VInternFlashdata item)")
+                        new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitInternFlashdata(VInternFlashdata item)")
                     );
                 }
 
@@ -682,7 +682,7 @@
                 if (mPublisher != null)
                 {
                     mPublisher.Publish(
-                        new VOdxBaseEvent(VEventType.Highlight, "VisitComparamRef(VComparamRef item)")
+                        new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitComparamRef(VComparamRef item)")
                     );
                 }
 
@@ -701,7 +701,7 @@
                 if (mPublisher != null)
                 {
                     mPublisher.Publish(
-                        new VOdxBaseEvent(VEventType.Highlight, "VisitComparamRefCollection(VComparamRefCollection item)")
+                        new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitComparamRefCollection(VComparamRefCollection item)")
                     );
                 }
 
@@ -720,7 +720,7 @@
                 if (mPublisher != null)
                 {
                     mPublisher.Publish(
-                        new VOdxBaseEvent(VEventType.Highlight, "VisitEcuSharedDataLinkCollection(VEcuSharedDataLinkCollection item)")
+                        new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitEcuSharedDataLinkCollection(VEcuSharedDataLinkCollection item)")
                     );
                 }
 
@@ -739,7 +739,7 @@
                 if (mPublisher != null)
                 {
                     mPublisher.Publish(
-                        new VOdxBaseEvent(VEventType.Highlight, "VisitDynIdDefModeInfoCollection(VDynIdDefModeInfoCollection item)")
+                        new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitDynIdDefModeInfoCollection(VDynIdDefModeInfoCollection item)")
                     );
                 }
 
@@ -758,7 +758,7 @@
                 if (mPublisher != null)
                 {
                     mPublisher.Publish(
-                        new VOdxBaseEvent(VEventType.Highlight, "VisitEcuMemCollection(VEcuMemCollection item)")
+                        new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitEcuMemCollection(VEcuMemCollection item)")
                     );
                 }
 
@@ -779,7 +779,7 @@
                 if (mPublisher != null)
                 {
                     mPublisher.Publish(
-                        new VOdxBaseEvent(VEventType.Highlight, "VisitEcuMemConnectorCollection(VEcuMemConnectorCollection item)")
+                        new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitEcuMemConnectorCollection(VEcuMemConnectorCollection item)")
                     );
                 }
 
@@ -798,7 +798,7 @@
                 if (mPublisher != null)
                 {
                     mPublisher.Publish(
-                        new VOdxBaseEvent(VEventType.Highlight, "VisitReserved(VReserved item)")
+                        new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitReserved(VReserved item)")
                     );
                 }
 
@@ -818,7 +818,7 @@
                 if (mPublisher != null)
                 {
                     mPublisher.Publish(
-                        new VOdxBaseEvent(VEventType.Highlight, "VisitSessionCollection(VSessionCollection item)")
+                        new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitSessionCollection(VSessionCollection item)")
                     );
                 }
 
@@ -837,7 +837,7 @@
                 if (mPublisher != null)
                 {
                     mPublisher.Publish(
-                        new VOdxBaseEvent(VEventType.Highlight, "VisitDatablockCollection(VDatablockCollection item)")
+                        new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitDatablockCollection(VDatablockCollection item)")
                     );
                 }
 
@@ -856,7 +856,7 @@
                 if (mPublisher != null)
                 {
                     mPublisher.Publish(
-                        new VOdxBaseEvent(VEventType.Highlight, "VisitFlashdataCollection(VFlashdataCollection item)")
+                        new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitFlashdataCollection(VFlashdataCollection item)")
                     );
                 }
 
@@ -875,7 +875,7 @@
                 if (mPublisher != null)
                 {
                     mPublisher.Publish(
-                        new VOdxBaseEvent(VEventType.Highlight, "VisitDtcLink(VDtcLink item)")
+                        new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitDtcLink(VDtcLink item)")
                     );
                 }
 
@@ -895,7 +895,7 @@
                 if (mPublisher != null)
                 {
                     mPublisher.Publish(
-                        new VOdxBaseEvent(VEventType.Highlight, "VisitOem(VOem item)")
+                        new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitOem(VOem item)")
                     );
                 }
 
@@ -914,7 +914,7 @@
                 if (mPublisher != null)
                 {
                     mPublisher.Publish(
-                        new VOdxBaseEvent(VEventType.Highlight, "VisitTableKey(VTableKey item)")
+                        new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitTableKey(VTableKey item)")
                     );
                 }
 
@@ -933,7 +933,7 @@
                 if (mPublisher != null)
                 {
                     mPublisher.Publish(
-                        new VOdxBaseEvent(VEventType.Highlight, "VisitNegOffset(VNegOffset item)")
+                        new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitNegOffset(VNegOffset item)")
                     );
                 }
 
@@ -953,7 +953,7 @@
                 if (mPublisher != null)
                 {
                     mPublisher.Publish(
-                        new VOdxBaseEvent(VEventType.Highlight, "VisitGlobalNegResponse(VGlobalNegResponse item)")
+                        new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitGlobalNegResponse(VGlobalNegResponse item)")
                     );
                 }
 
@@ -972,7 +972,7 @@
                 if (mPublisher != null)
                 {
                     mPublisher.Publish(
-                        new VOdxBaseEvent(VEventType.Highlight, "VisitStandardLengthType(VStandardLengthType item)")
+                        new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitStandardLengthType(VStandardLengthType item)")
                     );
                 }
 
@@ -991,7 +991,7 @@
                 if (mPublisher != null)
                 {
                     mPublisher.Publish(
-                        new VOdxBaseEvent(VEventType.Highlight, "VisitFlashClassLinkCollection(VFlashClassLinkCollection item)")
+                        new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitFlashClassLinkCollection(VFlashClassLinkCollection item)")
                     );
                 }
 
@@ -1011,7 +1011,7 @@
                 if (mPublisher != null)
                 {
                     mPublisher.Publish(
-                        new VOdxBaseEvent(VEventType.Highlight, "VisitComparamCollection(VComparamCollection item)")
+                        new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitComparamCollection(VComparamCollection item)")
                     );
                 }
 
@@ -1030,7 +1030,7 @@
                 if (mPublisher != null)
                 {
                     mPublisher.Publish(
-                        new VOdxBaseEvent(VEventType.Highlight, "VisitDataObjectPropCollection(VDataObjectPropCollection item)")
+                        new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitDataObjectPropCollection(VDataObjectPropCollection item)")
                     );
                 }
 
@@ -1049,7 +1049,7 @@
                 if (mPublisher != null)
                 {
                     mPublisher.Publish(
-                        new VOdxBaseEvent(VEventType.Highlight, "VisitProtocolLinkCollection(VProtocolLinkCollection item)")
+                        new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitProtocolLinkCollection(VProtocolLinkCollection item)")
                     );
                 }
 
@@ -1068,7 +1068,7 @@
                 if (mPublisher != null)
                 {
                     mPublisher.Publish(
-                        new VOdxBaseEvent(VEventType.Highlight, "VisitRelatedDiagCommRefCollection(VRelatedDiagCommRefCollection item)")
+                        new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitRelatedDiagCommRefCollection(VRelatedDiagCommRefCollection item)")
                     );
                 }
 
@@ -1087,7 +1087,7 @@
                 if (mPublisher != null)
                 {
                     mPublisher.Publish(
-                        new VOdxBaseEvent(VEventType.Highlight, "VisitDiagService(VDiagService item)")
+                        new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitDiagService(VDiagService item)")
                     );
                 }
 
@@ -1111,7 +1111,7 @@
                 if (mPublisher != null)
                 {
                     mPublisher.Publish(
-                        new VOdxBaseEvent(VEventType.Highlight, "VisitPosResponseLinkCollection(VPosResponseLinkCollection item)")
+                        new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitPosResponseLinkCollection(VPosResponseLinkCollection item)")
                     );
                 }
 
@@ -1130,7 +1130,7 @@
                 if (mPublisher != null)
                 {
                     mPublisher.Publish(
-                        new VOdxBaseEvent(VEventType.Highlight, "VisitNegResponseLinkCollection(VNegResponseLinkCollection item)")
+                        new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitNegResponseLinkCollection(VNegResponseLinkCollection item)")
                     );
                 }
 
@@ -1150,7 +1150,7 @@
                 if (mPublisher != null)
                 {
                     mPublisher.Publish(
-                        new VOdxBaseEvent(VEventType.Highlight, "VisitInParamIfLink(VInParamIfLink item)")
+                        new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitInParamIfLink(VInParamIfLink item)")
                     );
                 }
 
@@ -1170,7 +1170,7 @@
                 if (mPublisher != null)
                 {
                     mPublisher.Publish(
-                        new VOdxBaseEvent(VEventType.Highlight, "VisitAllValue(VAllValue item)")
+                        new VOdxBaseEvent(VEventType.ODX_EVENT_VISITOR_EVENTS, "VisitAllValue(VAllValue item)")
                     );
                 }
 
@@ -1195,6 +1195,14 @@
             /// </summary>
             /// <param name="visited">The element to be visited.</param>
             public override void VisitStringCollection(VStringCollection visited)
+            {
+            }
+
+            /// <summary>
+            /// Implements the Visit() method for all VCharAccCollection objects in the tree.
+            /// </summary>
+            /// <param name="visited">The element to be visited.</param>
+            public override void VisitCharAccCollection(VCharAccCollection visited)
             {
             }
 

@@ -256,6 +256,7 @@ public abstract void VisitNotInheritedVariableCollection(VNotInheritedVariableCo
 /// empty body for these.
 /// </summary>
 public abstract void VisitDoubleCollection(VDoubleCollection visited);
+public abstract void VisitCharAccCollection(VCharAccCollection visited);
 public abstract void VisitHierarchyElementLinkCollection(VHierarchyElementLinkCollection visited);
 public abstract void VisitInputParamCollection(VInputParamCollection visited);
 public abstract void VisitDopBaseCollection(VDopBaseCollection visited);

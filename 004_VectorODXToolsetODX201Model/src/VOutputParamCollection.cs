@@ -285,7 +285,7 @@ namespace Vector.ODXToolset.ODX201Model
 
       // In normal mode a named item is addressed by its short name, for example SHORT-NAME='Temp';
       // otherwise it is addressed by its 1-based position.
-      if (callerElement is VQualified && (type == VXPathType.VXP_Normal))
+      if (callerElement is VQualified && (type == VXPathType.ShortName))
       {
         VQualified callerQCastElement = callerElement as VQualified;
         index = "SHORT-NAME='" + callerQCastElement.GetShortName() + "'";

@@ -225,7 +225,7 @@ namespace Vector.ODXToolset.ODX201Model
 
             mPath = mPath + GetPhysicalParent().GetInternalXPath(this, ref index,type);
             VQualified mQualified = callerElement as VQualified;
-            if (mQualified != null && type == VXPathType.VX_SHORT_NAME)
+            if (mQualified != null && type == VXPathType.ShortName)
             {
                 // In short-name mode a qualified child is picked by its name, e.g.
                 // SHORT-NAME='Speed', not by position.

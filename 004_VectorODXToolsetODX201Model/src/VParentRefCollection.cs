@@ -212,7 +212,7 @@ namespace Vector.ODXToolset.ODX201Model
 
             mPath = mPath + GetPhysicalParent().GetInternalXPath(this, ref index,type);
             VQualified mQualified = callerElement as VQualified;
-            if (mQualified != null && type == VXPathType.VX_SHORT_NAME)
+            if (mQualified != null && type == VXPathType.ShortName)
             {
                 index = "SHORT-NAME='" + mQualified.GetShortName() + "'";
             }

@@ -144,7 +144,7 @@ namespace Vector.ODXToolset.ODX201Model
 			lPath += GetPhysicalParent().GetInternalXPath(this, ref index, type);
 
 			VQualified qualifiedCaller = callerElement as VQualified;
-			if (qualifiedCaller != null && type == VXPathType.ID_BASED)
+			if (qualifiedCaller != null && type == VXPathType.ShortName)
 				index = "SHORT-NAME='" + qualifiedCaller.GetShortName() + "'";
 			else
 			{

@@ -361,7 +361,7 @@ namespace Vector.ODXToolset.ODX201Model
          VQualified qualifiedCallerElement = callerElement as VQualified;
 
          // ODX-849: ShortName instead of Xpath index for XReferenceable-objects
-         if ((qualifiedCallerElement != null) && (type == VXPathType.VX_DESC))
+         if ((qualifiedCallerElement != null) && (type == VXPathType.ShortName))
          {
             // Example: short name "Len" gives the index "SHORT-NAME='Len'".
             index = "SHORT-NAME='" + qualifiedCallerElement.GetShortName() + "'";

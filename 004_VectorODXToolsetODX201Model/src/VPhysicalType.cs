@@ -151,7 +151,7 @@ namespace Vector.ODXToolset.ODX201Model
 
          // Only while a model is being created does choosing the unsigned 32-bit type also set the
          // radix to decimal. While a file is read, the radix stays as read.
-         if ((this.GetRootElement().ModelMode == VModelMode.VM_CreateModel)
+         if ((this.GetRootElement().ModelMode == VOdx.VModelMode.MM_EditMode)
              && (iBaseDataType == VPhysicalDataType.PD_AUint32))
          {
             // The radix is set directly without its own notification; OnChanged has already been

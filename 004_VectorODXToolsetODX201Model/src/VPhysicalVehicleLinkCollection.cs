@@ -342,7 +342,7 @@ namespace Vector.ODXToolset.ODX201Model
          VQualified qualifiedCallerElement = callerElement as VQualified;
 
          // ODX-849: ShortName instead of Xpath index for XReferenceable-objects
-         if ((qualifiedCallerElement != null) && (type == VXPathType.VX_DESC))
+         if ((qualifiedCallerElement != null) && (type == VXPathType.ShortName))
          {
             index = "SHORT-NAME='" + qualifiedCallerElement.GetShortName() + "'";
          }

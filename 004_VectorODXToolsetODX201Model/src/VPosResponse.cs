@@ -1,5 +1,4 @@
 using System;
-using Vector.ODXToolset.ODX201Model.MDD201Events;
 
 
 #pragma warning disable 1591

@@ -102,8 +102,8 @@ namespace Vector.ODXToolset.ODX201Model
 			item.SetPhysicalParent(this);
 			if (IsInEditMode == true)
 				InvokeIdRefMapAdderAndLinkResolver(item);
-			// Unlike the segment collection, inserting here does not call OnChanged.
 			mCollection.Insert(index, item);
+			OnChanged();
 		}
 		public void RemoveAt(int index) { Remove(mCollection[index]); }
 		// ---end of CollectionWrapper command handling 
@@ -134,7 +134,7 @@ namespace Vector.ODXToolset.ODX201Model
 			lPath += GetPhysicalParent().GetInternalXPath(this, ref index, type);
 
 			VQualified qualifiedCaller = callerElement as VQualified;
-			if (qualifiedCaller != null && type == VXPathType.ID_BASED)
+			if (qualifiedCaller != null && type == VXPathType.ShortName)
 				index = "SHORT-NAME='" + qualifiedCaller.GetShortName() + "'";
 			else
 			{

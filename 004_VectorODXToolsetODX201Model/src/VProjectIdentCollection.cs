@@ -212,7 +212,7 @@ namespace Vector.ODXToolset.ODX201Model
       string lXPath = "";
       lXPath += GetPhysicalParent().GetInternalXPath(this, ref index, type);
       VQualified lQfd = callerElement as VQualified;
-      if ((lQfd != null) && (type == VXPathType.PS_WithAttribute))
+      if ((lQfd != null) && (type == VXPathType.ShortName))
       {
         index = "SHORT-NAME='" + lQfd.GetShortName() + "'";
       }

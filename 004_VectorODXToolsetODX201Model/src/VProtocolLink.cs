@@ -455,7 +455,7 @@ namespace Vector.ODXToolset.ODX201Model
       );
       VQualified qualifiedElem = callerElement as VQualified;
       if (qualifiedElem != null
-            && type == VXPathType.XPATH_SHORT_NAME)
+            && type == VXPathType.ShortName)
       {
         // With short-name paths, a qualified child is identified by its name, as in
         // SHORT-NAME='X'.

@@ -228,7 +228,7 @@ namespace Vector.ODXToolset.ODX201Model
       );
       VQualified qualifiedElem = callerElement as VQualified;
       if (qualifiedElem != null
-            && type == VXPathType.XPATH_SHORT_NAME)
+            && type == VXPathType.ShortName)
       {
         // A qualified child is located by its short name rather than by position.
         index = "SHORT-NAME='" + qualifiedElem.GetShortName()

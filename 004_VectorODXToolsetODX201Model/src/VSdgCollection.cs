@@ -190,7 +190,7 @@ namespace Vector.ODXToolset.ODX201Model
       string lStr = "";
       lStr += GetPhysicalParent().GetInternalXPath( this, ref index, type );
       VQualified tmpQ = callerElement as VQualified;
-      if( tmpQ != null && type == VXPathType.XPT_ShortName )
+      if( tmpQ != null && type == VXPathType.ShortName )
       {
         index = "SHORT-NAME='" + tmpQ.GetShortName() + "'";
       }

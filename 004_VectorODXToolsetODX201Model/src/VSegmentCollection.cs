@@ -227,7 +227,7 @@ namespace Vector.ODXToolset.ODX201Model
 
       VQualified qualifiedCallerElement = callerElement as VQualified;
 
-      if (qualifiedCallerElement != null && type == VXPathType.XP_Definition)
+      if (qualifiedCallerElement != null && type == VXPathType.ShortName)
       {
         index = "SHORT-NAME='" + qualifiedCallerElement.GetShortName() + "'";
       }

@@ -231,7 +231,7 @@ namespace Vector.ODXToolset.ODX201Model
 
         VQualified lCallerQualifiedElement = callerElement as VQualified;
 
-        if( lCallerQualifiedElement != null && type == VXPathType.NAMED )
+        if( lCallerQualifiedElement != null && type == VXPathType.ShortName )
         {
           index = "SHORT-NAME='" + lCallerQualifiedElement.GetShortName() + "'";
         }

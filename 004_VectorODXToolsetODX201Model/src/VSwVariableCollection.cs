@@ -234,7 +234,7 @@ namespace Vector.ODXToolset.ODX201Model
       VQualified qualifiedCaller = callerElement as VQualified;
 
       // In the default path a qualified child is picked by short name, as in SHORT-NAME='X'.
-      if ((qualifiedCaller != null) && (type == VXPathType.Default))
+      if ((qualifiedCaller != null) && (type == VXPathType.ShortName))
       {
         index = "SHORT-NAME='" + qualifiedCaller.GetShortName() + "'";
       }

@@ -193,7 +193,7 @@ namespace Vector.ODXToolset.ODX201Model
 			// With a short name, the step becomes a predicate such as SHORT-NAME='T1'. Otherwise
 			// it is the 1-based position among the siblings that have the same XML tag, so the
 			// third such table gives "3".
-			if (vqualified != null && type == VXPathType.XPTYPE_BySHORTNAME)
+			if (vqualified != null && type == VXPathType.ShortName)
 			{
 				index = "SHORT-NAME='" + vqualified.GetShortName() + "'";
 			}

@@ -286,7 +286,7 @@ namespace Vector.ODXToolset.ODX201Model
             var child_qualified = callerElement as VQualified;
             // A qualified child in a name-based path is addressed by its short name, e.g.
             // SHORT-NAME='T1', instead of a position.
-            if (child_qualified != null && type == VXPathType.NameBased)
+            if (child_qualified != null && type == VXPathType.ShortName)
             {
                 index = "SHORT-NAME='" + child_qualified.GetShortName() + "'";
             }

@@ -274,7 +274,7 @@ namespace Vector.ODXToolset.ODX201Model
 			VQualified child_qualified = callerElement as VQualified;
 			// In name-based paths a qualified member is addressed by its short name instead of its
 			// position.
-			if (child_qualified != null && type == VXPathType.NameBased)
+			if (child_qualified != null && type == VXPathType.ShortName)
 			{
 				index = "SHORT-NAME='" + child_qualified.GetShortName() + "'";
 			}

@@ -179,7 +179,7 @@ namespace Vector.ODXToolset.ODX201Model
 		  VQualified lQualified = callerElement as VQualified;
 		  // Standard-style paths select by short name, for example SHORT-NAME='km'; otherwise a
 		  // 1-based position is counted among siblings with the same XML tag.
-		  if ((lQualified != null) && (type == VXPathType.XPT_OdxStandard))
+		  if ((lQualified != null) && (type == VXPathType.ShortName))
 		  {
         index = "SHORT-NAME='" + lQualified.GetShortName() + "'";
 		  }

@@ -179,7 +179,7 @@ namespace Vector.ODXToolset.ODX201Model
 		  VQualified lQualified = callerElement as VQualified;
 		  // Standard-style paths select by short name; otherwise a 1-based position is counted
 		  // among siblings with the same XML tag, for example 3 for the third.
-		  if ((lQualified != null) && (type == VXPathType.XPT_OdxStandard))
+		  if ((lQualified != null) && (type == VXPathType.ShortName))
 		  {
         index = "SHORT-NAME='" + lQualified.GetShortName() + "'";
 		  }

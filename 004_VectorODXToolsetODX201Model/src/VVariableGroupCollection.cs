@@ -210,7 +210,7 @@ namespace Vector.ODXToolset.ODX201Model
                         string result = "";
                         result += GetPhysicalParent().GetInternalXPath(this, ref index, type);
                         VQualified qualified = callerElement as VQualified;
-                        if (null != qualified && VXPathType.XPATH1 == type)
+                        if (null != qualified && VXPathType.ShortName == type)
                         {
                                 index = "SHORT-NAME='" + qualified.GetShortName() + "'";
                         }

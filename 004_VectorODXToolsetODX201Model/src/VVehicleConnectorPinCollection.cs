@@ -209,7 +209,7 @@ namespace Vector.ODXToolset.ODX201Model
             result += GetPhysicalParent().GetInternalXPath(this, ref index, type);
 
             VQualified qualified = callerElement as VQualified;
-            if ((qualified != null) && (type == VXPathType.XPATH_ODXbyName))
+            if ((qualified != null) && (type == VXPathType.ShortName))
             {
                 // By-name addressing uses the short name as predicate, e.g. SHORT-NAME='PIN7',
                 // instead of a position.

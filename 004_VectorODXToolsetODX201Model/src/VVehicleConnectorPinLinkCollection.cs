@@ -213,7 +213,7 @@ namespace Vector.ODXToolset.ODX201Model
             result += GetPhysicalParent().GetInternalXPath(this, ref index, type);
 
             VQualified qualified = callerElement as VQualified;
-            if ((qualified != null) && (type == VXPathType.XPATH_ODXbyName))
+            if ((qualified != null) && (type == VXPathType.ShortName))
             {
                 // The by-name branch applies only to qualified callers; pin references take the
                 // positional branch below.

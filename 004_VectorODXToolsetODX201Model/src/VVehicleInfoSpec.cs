@@ -218,7 +218,7 @@ namespace Vector.ODXToolset.ODX201Model
             VQualified qualifiedElement = callerElement as VQualified;
             // In ODX paths a qualified child is selected by short name, e.g. SHORT-NAME='X'; in
             // other path types, or for unqualified children, a numeric position is used.
-            if (qualifiedElement != null && type == VXPathType.XP_ODX)
+            if (qualifiedElement != null && type == VXPathType.ShortName)
             {
                 index = "SHORT-NAME='" + qualifiedElement.GetShortName() + "'";
             }
@@ -597,7 +597,7 @@ namespace Vector.ODXToolset.ODX201Model
             result += GetPhysicalParent().GetInternalXPath(this, ref index, type);
 
             VQualified qualifiedElement = callerElement as VQualified;
-            if (qualifiedElement != null && type == VXPathType.XP_ODX)
+            if (qualifiedElement != null && type == VXPathType.ShortName)
             {
                 index = "SHORT-NAME='" + qualifiedElement.GetShortName() + "'";
             }

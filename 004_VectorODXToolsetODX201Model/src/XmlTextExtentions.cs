@@ -5,7 +5,7 @@ namespace Vector.ODXToolset.ODX201Model
 {
   public static class XmlTextExtentions
   {
-    public static string ToValidXmlString(string str)
+    public static string ToValidXmlString(this string str)
     {
       string sBuff = str.Select((c, i) => new
       {

@@ -1,0 +1,54 @@
+using Vector.ODXToolset.ODX201Model;
+
+namespace Vector.DiffModel201
+{
+    /// <summary>
+    /// Diff for validity for
+    /// </summary>
+    public class ValidityForDiff : OdxElementDiff, IDiffElement
+    {
+        public new VValidityFor Left
+        {
+            get { return mLeft as VValidityFor; }
+            set { mLeft = value; }
+        }
+
+        public new VValidityFor Right
+        {
+            get { return mRight as VValidityFor; }
+            set { mRight = value; }
+        }
+
+        public ValidityForDiff(VValidityFor left, VValidityFor right, DiffResult result)
+            : base(left, right, result)
+        {
+        }
+
+        public ValidityForDiff(VValidityFor left, VValidityFor right)
+            : this(left, right, DiffResult.Unknown)
+        {
+        }
+
+        private ValidityForDiff()
+            : this(null, null, DiffResult.Unknown)
+        {
+        }
+
+        public override void Accept(OdxDiffModelVisitor visitor)
+        {
+            visitor.VisitValidityFor(this);
+        }
+
+        public override void Accept(VOdxElementVisitor visitor)
+        {
+            if (Result == DiffResult.Added)
+            {
+                visitor.VisitValidityFor(Right);
+            }
+            else
+            {
+                visitor.VisitValidityFor(Left);
+            }
+        }
+    }
+}

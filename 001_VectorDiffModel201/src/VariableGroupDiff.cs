@@ -1,0 +1,54 @@
+using Vector.ODXToolset.ODX201Model;
+
+namespace Vector.DiffModel201
+{
+    /// <summary>
+    /// Diff for variable group
+    /// </summary>
+    public class VariableGroupDiff : QualifiedDiff, IDiffElement
+    {
+        public new VVariableGroup Left
+        {
+            get { return mLeft as VVariableGroup; }
+            set { mLeft = value; }
+        }
+
+        public new VVariableGroup Right
+        {
+            get { return mRight as VVariableGroup; }
+            set { mRight = value; }
+        }
+
+        public VariableGroupDiff(VVariableGroup left, VVariableGroup right, DiffResult result)
+            : base(left, right, result)
+        {
+        }
+
+        public VariableGroupDiff(VVariableGroup left, VVariableGroup right)
+            : this(left, right, DiffResult.Unknown)
+        {
+        }
+
+        private VariableGroupDiff()
+            : this(null, null, DiffResult.Unknown)
+        {
+        }
+
+        public override void Accept(OdxDiffModelVisitor visitor)
+        {
+            visitor.VisitVariableGroup(this);
+        }
+
+        public override void Accept(VOdxElementVisitor visitor)
+        {
+            if (Result == DiffResult.Added)
+            {
+                visitor.VisitVariableGroup(Right);
+            }
+            else
+            {
+                visitor.VisitVariableGroup(Left);
+            }
+        }
+    }
+}

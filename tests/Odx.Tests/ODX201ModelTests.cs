@@ -1,0 +1,271 @@
+#if PART004
+using System.Collections.Generic;
+using System.Linq;
+using Moq;
+using Vector.ODXToolset.ODX201EventPublisher;
+using Vector.ODXToolset.ODX201Model;
+using Xunit;
+
+namespace Odx.Tests
+{
+    public class ODX201ModelTests
+    {
+        private static readonly VOdxFactory F = VOdxFactory.Instance();
+
+        // ODX / DIAG-LAYER-CONTAINER "DLC" / BASE-VARIANT "BV_1" (DIAG-SERVICE "DS_Read") and "BV_2" (DIAG-COMM-REF -> DS1).
+        private readonly VOdx odx;
+        private readonly VDiagLayerContainer dlc;
+        private readonly VBaseVariant bv1, bv2;
+        private readonly VDiagService service;
+        private readonly VDiagCommLink commRef;
+        private readonly VOdxlink link;
+
+        public ODX201ModelTests()
+        {
+            odx = F.MakeOdx();
+            dlc = F.MakeDiagLayerContainer(odx, VOdxTagEnum.OT_DiagLayerContainer);
+            dlc.SetShortName("DLC");
+            odx.HandleTag(VOdxTagEnum.OT_DiagLayerContainer, dlc);
+            bv1 = Layer("BV_1", "BV1");
+            bv2 = Layer("BV_2", "BV2");
+            service = F.MakeDiagService(bv1.DiagCommProxyCollection(), VOdxTagEnum.OT_DiagService);
+            service.SetShortName("DS_Read");
+            service.SetId("DS1");
+            bv1.DiagCommProxyCollection().Add(service);
+            commRef = F.MakeDiagCommLink(bv2.DiagCommProxyCollection(), VOdxTagEnum.OT_DiagCommRef);
+            link = F.MakeOdxlink(commRef, VOdxTagEnum.OT_Odxlink);
+            link.SetIdRef("DS1");
+            commRef.SetLink(link);
+            bv2.DiagCommProxyCollection().Add(commRef);
+        }
+
+        private VBaseVariant Layer(string shortName, string id)
+        {
+            VBaseVariant bv = F.MakeBaseVariant(dlc, VOdxTagEnum.OT_BaseVariant);
+            bv.SetShortName(shortName);
+            bv.SetId(id);
+            dlc.DiagLayerCollection().Add(bv);
+            return bv;
+        }
+
+        [Fact]
+        public void Job1_FactoryTreeNavigatesBack()
+        {
+            VDiagLayerContainer container = odx.DiagLayerContainerCollection()[0];
+            Assert.Equal("DLC", container.GetShortName());
+            Assert.Equal(new[] { "BV_1", "BV_2" }, container.DiagLayerCollection().Select(l => l.GetShortName()));
+            Assert.Same(dlc, bv2.GetParent());
+            Assert.Same(odx, bv2.GetRootElement());
+        }
+
+        [Fact]
+        public void Job2_ReadProtocolFillsAndAttaches()
+        {
+            VDiagDataDictionarySpec ddds = F.MakeDiagDataDictionarySpec(bv1, VOdxTagEnum.OT_DiagDataDictionarySpec);
+            VDataObjectProp dop = F.MakeDataObjectProp(ddds.DopBaseCollection(), VOdxTagEnum.OT_DataObjectProp);
+            VPhysicalType pt = F.MakePhysicalType(dop, VOdxTagEnum.OT_PhysicalType);
+            pt.SetBaseDataType(VEnumMapper.Instance().GetPhysicalDataType("A_UINT32"));
+
+            Assert.True(dop.HandleString(VOdxTagEnum.OT_ShortName, "DOP_Speed"));
+            Assert.True(pt.HandleUInt(VOdxTagEnum.OT_Precision, 2));
+            Assert.True(dop.HandleTag(VOdxTagEnum.OT_PhysicalType, pt));
+            Assert.True(ddds.DopBaseCollection().HandleTag(VOdxTagEnum.OT_DataObjectProp, dop));
+            Assert.True(bv1.HandleTag(VOdxTagEnum.OT_DiagDataDictionarySpec, ddds));
+
+            Assert.Same(pt, ((VDataObjectProp)bv1.GetDiagDataDictionarySpec().DopBaseCollection()[0]).GetPhysicalType());
+            Assert.Equal("DOP_Speed", dop.GetShortName());
+            Assert.Equal(2u, pt.GetPrecision());
+            Assert.Equal("A_UINT32", VEnumMapper.Instance().GetPhysicalDataTypeStr(pt.GetBaseDataType()));
+            Assert.Equal("A_BYTEFIELD", VEnumMapper.Instance().GetSessionSubElemTypeStr((uint)VEnumMapper.Instance().GetSessionSubElemType("A_BYTEFIELD")));
+        }
+
+        [Fact]
+        public void Job3_IdsRegisterAndOdxlinkResolves()
+        {
+            odx.Accept(new IdRefMapAdder(odx));
+            odx.Accept(new OdxlinkResolver(odx));
+
+            Assert.Equal(3, odx.GetIdRefMap().Count());
+            Assert.Same(service, link.GetReferencable());
+            Assert.True(commRef.HasDiagComm());
+            Assert.Same(service, commRef.GetDiagComm());
+            Assert.Contains(link, service.References());
+        }
+
+        [Fact]
+        public void Job4_SnrefResolvesThroughCallersResolver()
+        {
+            VDataObjectProp dop = F.MakeDataObjectProp(bv1, VOdxTagEnum.OT_DataObjectProp);
+            var resolver = new Mock<VAbstractSnrefResolver>();
+            resolver.Setup(r => r.ResolveDataObjectPropSnref("DOP_Speed", bv1)).Returns(dop);
+            odx.Intialize(resolver.Object);
+            VDataObjectPropLink dopRef = F.MakeDataObjectPropLink(bv2, VOdxTagEnum.OT_DopSnref);
+            VSnref snref = F.MakeSnref(dopRef, VOdxTagEnum.OT_Snref);
+            snref.SetShortName("DOP_Speed");
+            dopRef.SetLink(snref);
+
+            Assert.True(dopRef.HasDataObjectProp(bv1));
+            Assert.Same(dop, dopRef.GetDataObjectProp());
+            Assert.True(dopRef.HasDataObjectProp(bv1));
+            Assert.False(dopRef.HasDataObjectProp(bv2));
+            resolver.Verify(r => r.ResolveDataObjectPropSnref("DOP_Speed", bv1), Times.Once());
+        }
+
+        [Fact]
+        public void Job5_TraverserVisitsAllAndPublishesOneTraceEventEach()
+        {
+            var events = new List<VOdxBaseEvent>();
+            var publisher = new Mock<IEventPublisher>();
+            publisher.Setup(p => p.Publish(It.IsAny<VOdxBaseEvent>())).Callback<VOdxBaseEvent>(events.Add);
+            var traverser = new VOdxElementTraverser(publisher.Object);
+
+            odx.Accept(traverser);
+
+            Assert.True(traverser.GetVisitedNodeCount() > 10);
+            Assert.Equal((int)traverser.GetVisitedNodeCount(), events.Count);
+            Assert.All(events, e => Assert.Equal(VEventType.ODX_EVENT_VISITOR_EVENTS, e.GetEventType()));
+            Assert.Contains(events, e => e.GetMessage() == "VisitDiagService(VDiagService item)");
+            Assert.Contains(events, e => e.GetMessage() == "VisitOdxlink(VOdxlink item)");
+        }
+
+        [Fact]
+        public void Job6_EditModeAddAndRemoveKeepIdMapAndLinkSet()
+        {
+            odx.ModelMode = VOdx.VModelMode.MM_EditMode;
+            uint revision = odx.RevisionNumber;
+            VBaseVariant bv3 = F.MakeBaseVariant(dlc, VOdxTagEnum.OT_BaseVariant);
+            bv3.SetId("BV3");
+            VDiagCommLink ref3 = F.MakeDiagCommLink(bv3.DiagCommProxyCollection(), VOdxTagEnum.OT_DiagCommRef);
+            VOdxlink link3 = F.MakeOdxlink(ref3, VOdxTagEnum.OT_Odxlink);
+            link3.SetIdRef("DS1");
+            ref3.SetLink(link3);
+            bv3.DiagCommProxyCollection().Add(ref3);
+
+            dlc.DiagLayerCollection().Add(bv3);
+            Assert.Same(service, link3.GetReferencable());
+            Assert.True(odx.GetIdRefMap().ContainsKey("BV3"));
+
+            Assert.True(dlc.DiagLayerCollection().Remove(bv3));
+            Assert.False(odx.GetIdRefMap().ContainsKey("BV3"));
+            Assert.DoesNotContain(link3, odx.OdxLinkSet().OdxlinkSet);
+            Assert.DoesNotContain(link3, service.References());
+            Assert.True(odx.RevisionNumber > revision);
+        }
+
+        [Fact]
+        public void Job7_XPathPositionalAndByShortNameAndTagNames()
+        {
+            Assert.Equal("ODX/DIAG-LAYER-CONTAINER[SHORT-NAME='DLC']/BASE-VARIANTS/BASE-VARIANT[2]", bv2.GetXPath(VXPathType.Positional));
+            Assert.Equal("ODX/DIAG-LAYER-CONTAINER[SHORT-NAME='DLC']/BASE-VARIANTS/BASE-VARIANT[SHORT-NAME='BV_2']", bv2.GetXPath(VXPathType.ShortName));
+            Assert.Equal("DIAG-SERVICE", service.GetXmlTag());
+            Assert.Equal("BASE-VARIANT", VOdxTagEnumMapper.EnumToChar(VOdxTagEnum.OT_BaseVariant));
+        }
+
+        [Fact]
+        public void Job8_CloneCopiesSubtreeAndWholeModel()
+        {
+            VDiagLayerContainer copy = dlc.Clone(odx);
+            Assert.Equal(2, copy.DiagLayerCollection().Count());
+            Assert.NotSame(bv1, copy.DiagLayerCollection()[0]);
+
+            VOdx odxCopy = odx.Clone();
+            odxCopy.Accept(new IdRefMapAdder(odxCopy));
+            odxCopy.Accept(new OdxlinkResolver(odxCopy));
+            VDiagLayerCollection layers = odxCopy.DiagLayerContainerCollection()[0].DiagLayerCollection();
+            VDiagCommLink copiedRef = layers[1].DiagCommProxyCollection()[0].GetAsDiagCommRef();
+            Assert.True(copiedRef.HasDiagComm());
+            Assert.Same(layers[0].DiagCommProxyCollection()[0].GetAsDiagService(), copiedRef.GetDiagComm());
+            Assert.Same(odxCopy, copiedRef.GetRootElement());
+        }
+
+        [Fact]
+        public void Job9_ModelCacheValidUntilTheModelChanges()
+        {
+            IModelCache<VDiagLayer> cache = odx.GetModelCacheFactory().CreateRefModelCache<VDiagLayer>(bv1, bv1);
+            VDiagLayer cached;
+            Assert.True(cache.TryGetResult(out cached));
+            Assert.Same(bv1, cached);
+
+            // Every collection insert is a change, the POS-RESPONSE-REFS included.
+            service.PosResponseLinkCollection().Add(F.MakePosResponseLink(service, VOdxTagEnum.OT_PosResponseRef));
+            Assert.False(cache.IsUpToDate);
+            Assert.False(cache.TryGetResult(out cached));
+        }
+
+        [Fact]
+        public void RefusedTags_ReturnFalseAndAttachNothing()
+        {
+            VPhysicalType pt = F.MakePhysicalType(bv1, VOdxTagEnum.OT_PhysicalType);
+            Assert.False(bv1.HandleTag(VOdxTagEnum.OT_DiagDataDictionarySpec, pt));
+            Assert.False(bv1.HandleTag(VOdxTagEnum.OT_PhysicalType, pt));
+            Assert.False(dlc.DiagLayerCollection().HandleTag(VOdxTagEnum.OT_DiagLayerContainer, bv1));
+            Assert.False(odx.HandleTag(VOdxTagEnum.OT_ComparamSpec, dlc));
+            Assert.False(bv1.HandleString(VOdxTagEnum.OT_Precision, "2"));
+            Assert.False(bv1.HasDiagDataDictionarySpec());
+            Assert.Equal(2, dlc.DiagLayerCollection().Count());
+            Assert.Equal(1, odx.DiagLayerContainerCollection().Count());
+        }
+
+        [Fact]
+        public void UnresolvableLink_IsReportedOnlyWhenNotQuiet()
+        {
+            var warnings = new List<VOdxBaseEvent>();
+            odx.OdxEvent += warnings.Add;
+            link.SetIdRef("GONE");
+
+            Assert.False(link.Resolve());
+            Assert.False(commRef.HasDiagComm());
+            odx.OdxLinkSet().ResolveReferences(true);
+            Assert.Empty(warnings);
+            odx.OdxLinkSet().ResolveReferences(false);
+            VCouldNotResolveLinkEvent warning = Assert.IsType<VCouldNotResolveLinkEvent>(Assert.Single(warnings));
+            Assert.Equal(VEventType.Warning, warning.GetEventType());
+            Assert.Same(link, warning.GetOdxlink());
+            Assert.Contains("ID-REF = 'GONE'", warning.GetMessage());
+
+            // A DOCREF without a DOCTYPE, or one naming another container, finds nothing either.
+            link.SetIdRef("DS1");
+            link.SetDocref("DLC");
+            Assert.False(link.Resolve());
+            link.SetDoctype(VDoctype.DO_Container);
+            Assert.True(link.Resolve());
+            link.SetDocref("OTHER");
+            Assert.False(link.Resolve());
+        }
+
+        [Fact]
+        public void Remove_DeregistersIdsAndLinksOfTheSubtree()
+        {
+            odx.Accept(new OdxlinkResolver(odx));
+            odx.ModelMode = VOdx.VModelMode.MM_EditMode;
+
+            Assert.True(bv2.DiagCommProxyCollection().Remove(commRef));
+            Assert.Equal(0, odx.OdxLinkSet().Count());
+            Assert.Empty(service.References());
+
+            dlc.DiagLayerCollection().Remove(bv1);
+            Assert.False(odx.GetIdRefMap().ContainsKey("BV1"));
+            Assert.False(odx.GetIdRefMap().ContainsKey("DS1"));
+
+            // An element that never had an id is removed without touching the map.
+            VBaseVariant noId = F.MakeBaseVariant(dlc, VOdxTagEnum.OT_BaseVariant);
+            dlc.DiagLayerCollection().Add(noId);
+            Assert.True(dlc.DiagLayerCollection().Remove(noId));
+            Assert.True(odx.GetIdRefMap().ContainsKey("BV2"));
+        }
+
+        [Fact]
+        public void UnsignedBaseType_SetsDecimalRadixOnlyInEditMode()
+        {
+            VPhysicalType read = F.MakePhysicalType(bv1, VOdxTagEnum.OT_PhysicalType);
+            read.SetBaseDataType(VPhysicalType.VPhysicalDataType.PD_AUint32);
+            odx.ModelMode = VOdx.VModelMode.MM_EditMode;
+            VPhysicalType edited = F.MakePhysicalType(bv1, VOdxTagEnum.OT_PhysicalType);
+            edited.SetBaseDataType(VPhysicalType.VPhysicalDataType.PD_AUint32);
+
+            Assert.Equal(VPhysicalType.VRadix.endRadix, read.GetDisplayRadix());
+            Assert.Equal(VPhysicalType.VRadix.RA_Dec, edited.GetDisplayRadix());
+        }
+    }
+}
+#endif
