@@ -1,4 +1,3 @@
-#if PART001
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -141,4 +140,3 @@ namespace Example
         }
     }
 }
-#endif

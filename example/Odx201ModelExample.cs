@@ -1,4 +1,3 @@
-#if PART004
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -165,4 +164,3 @@ namespace Example
         }
     }
 }
-#endif

@@ -8,18 +8,10 @@ namespace Example
     {
         public static void Main()
         {
-#if PART004
             Odx201ModelExample.Run();
-#endif
-#if PART001
             DiffModel201Example.Run();
-#endif
-#if PART002
             DiffModel220Example.Run();
-#endif
-#if PART003
             ModelCommandsExample.Run();
-#endif
         }
     }
 }

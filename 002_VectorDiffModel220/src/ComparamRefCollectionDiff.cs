@@ -1,7 +1,6 @@
 using System;
 
 using Vector.ODXToolset.ODX220Model;
-using Vector.ODXToolset.ODX220Model.DataExchange;
 
 namespace Vector.DiffModel220
 {

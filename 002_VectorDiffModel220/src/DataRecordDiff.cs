@@ -2,7 +2,6 @@ namespace Vector.DiffModel220
 {
     using System;
     using Vector.ODXToolset.ODX220Model;
-    using Vector.ODXToolset.DataIntegrationToolset;
     /// <summary>
     /// Difference of two <see cref="VDataRecord"/> elements
     /// </summary> 

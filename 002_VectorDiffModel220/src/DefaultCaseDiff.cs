@@ -1,7 +1,6 @@
 namespace Vector.DiffModel220
 {
     using Vector.ODXToolset.ODX220Model;
-    using Vector.ODXToolset.DataIntegrationToolset;
     /// <summary>
     /// Difference of two <see cref="VDefaultCase"/> elements
     /// </summary> 

@@ -1,12 +1,12 @@
 namespace Vector.DiffModel220
 {
-	public class FunctionOutParamCollectionDiff : Vector.ODXToolset.DiffUtils.OdxElementDiff, Vector.ODXToolset.DiffUtils.IDiffElement
+	public class FunctionOutParamCollectionDiff : OdxElementDiff, IDiffElement
 	{
-		public Vector.ODXToolset.DiffUtils.DiffList< Vector.ODXToolset.DiffUtils.OdxElementDiff > FunctionOutParam
+		public DiffList< OdxElementDiff > FunctionOutParam
 		{
 			get
 			{
-				Vector.ODXToolset.DiffUtils.IDiffElement diffElementValue = null;
+				IDiffElement diffElementValue = null;
 				if (mProperties != null)
 				{
 					// The per-item list lives in the shared property map under this key; the
@@ -14,13 +14,13 @@ namespace Vector.DiffModel220
 					// value is not a DiffList.
 					mProperties.TryGetValue("FunctionOutParamCollection", out diffElementValue);
 				}
-				return diffElementValue as Vector.ODXToolset.DiffUtils.DiffList<Vector.ODXToolset.DiffUtils.OdxElementDiff>;
+				return diffElementValue as DiffList<OdxElementDiff>;
 			}
 			set
 			{
 				// The setter writes to the map without a null check, relying on the constructor
 				// having filled it.
-				mProperties["FunctionOutParamCollection"] = value as Vector.ODXToolset.DiffUtils.IDiffElement;
+				mProperties["FunctionOutParamCollection"] = value as IDiffElement;
 			}
 		}
 	
@@ -50,7 +50,7 @@ namespace Vector.DiffModel220
 			}
 		}
 	
-		public FunctionOutParamCollectionDiff(Vector.ODXToolset.ODX220Model.VFunctionOutParamCollection left, Vector.ODXToolset.ODX220Model.VFunctionOutParamCollection right, Vector.ODXToolset.DiffUtils.DiffResult result)
+		public FunctionOutParamCollectionDiff(Vector.ODXToolset.ODX220Model.VFunctionOutParamCollection left, Vector.ODXToolset.ODX220Model.VFunctionOutParamCollection right, DiffResult result)
 			: base(left, right, result)
 		{
 			// Either side may be null: null on the left means the collection only exists in the
@@ -73,10 +73,10 @@ namespace Vector.DiffModel220
 			}
 			// The list is pre-sized to the longer side so each item position has a slot even when
 			// one side is missing or shorter; with both sides null the size is zero.
-			mProperties["FunctionOutParamCollection"] = new Vector.ODXToolset.DiffUtils.DiffList<Vector.ODXToolset.DiffUtils.OdxElementDiff>(maxCount);
+			mProperties["FunctionOutParamCollection"] = new DiffList<OdxElementDiff>(maxCount);
 		}
 		
-		public override void Accept(Vector.ODXToolset.DiffUtils.OdxDiffModelVisitor visitor)
+		public override void Accept(OdxDiffModelVisitor visitor)
 		{
 			visitor.VisitFunctionOutParamCollection(this);
 		}
@@ -85,7 +85,7 @@ namespace Vector.DiffModel220
 		{
 			// Added entries have no old version, so visitors get the new collection; every other
 			// result, including Unknown, falls back to the old one.
-			if (Result == Vector.ODXToolset.DiffUtils.DiffResult.Added)
+			if (Result == DiffResult.Added)
 			{
 				visitor.VisitFunctionOutParamCollection(Right);			
 			}
@@ -99,7 +99,7 @@ namespace Vector.DiffModel220
 		/// Use when the comparison result is not yet known.
 		/// </summary>
 		public FunctionOutParamCollectionDiff(Vector.ODXToolset.ODX220Model.VFunctionOutParamCollection left, Vector.ODXToolset.ODX220Model.VFunctionOutParamCollection right)
-			: this(left, right, Vector.ODXToolset.DiffUtils.DiffResult.Unknown)
+			: this(left, right, DiffResult.Unknown)
 		{
 		}
 		
@@ -108,27 +108,27 @@ namespace Vector.DiffModel220
 		/// sides null and the result Unknown.
 		/// </summary>
 		private FunctionOutParamCollectionDiff()
-			: this(null, null, Vector.ODXToolset.DiffUtils.DiffResult.Unknown)
+			: this(null, null, DiffResult.Unknown)
 		{
 		}
 	}
 
-	public class GatewayLogicalLinkLinkCollectionDiff : Vector.ODXToolset.DiffUtils.OdxElementDiff, Vector.ODXToolset.DiffUtils.IDiffElement
+	public class GatewayLogicalLinkLinkCollectionDiff : OdxElementDiff, IDiffElement
 	{
-		public Vector.ODXToolset.DiffUtils.DiffList< Vector.ODXToolset.DiffUtils.OdxElementDiff > GatewayLogicalLinkLink
+		public DiffList< OdxElementDiff > GatewayLogicalLinkLink
 		{
 			get
 			{
-				Vector.ODXToolset.DiffUtils.IDiffElement diffElementValue = null;
+				IDiffElement diffElementValue = null;
 				if (mProperties != null)
 				{
 					mProperties.TryGetValue("GatewayLogicalLinkLinkCollection", out diffElementValue);
 				}
-				return diffElementValue as Vector.ODXToolset.DiffUtils.DiffList<Vector.ODXToolset.DiffUtils.OdxElementDiff>;
+				return diffElementValue as DiffList<OdxElementDiff>;
 			}
 			set
 			{
-				mProperties["GatewayLogicalLinkLinkCollection"] = value as Vector.ODXToolset.DiffUtils.IDiffElement;
+				mProperties["GatewayLogicalLinkLinkCollection"] = value as IDiffElement;
 			}
 		}
 	
@@ -156,7 +156,7 @@ namespace Vector.DiffModel220
 			}
 		}
 	
-		public GatewayLogicalLinkLinkCollectionDiff(Vector.ODXToolset.ODX220Model.VGatewayLogicalLinkLinkCollection left, Vector.ODXToolset.ODX220Model.VGatewayLogicalLinkLinkCollection right, Vector.ODXToolset.DiffUtils.DiffResult result)
+		public GatewayLogicalLinkLinkCollectionDiff(Vector.ODXToolset.ODX220Model.VGatewayLogicalLinkLinkCollection left, Vector.ODXToolset.ODX220Model.VGatewayLogicalLinkLinkCollection right, DiffResult result)
 			: base(left, right, result)
 		{
 			int maxCount = 0;
@@ -177,10 +177,10 @@ namespace Vector.DiffModel220
 			}
 			// Same sizing rule as for function output parameters: the longer of the two
 			// collections, zero when both are null.
-			mProperties["GatewayLogicalLinkLinkCollection"] = new Vector.ODXToolset.DiffUtils.DiffList<Vector.ODXToolset.DiffUtils.OdxElementDiff>(maxCount);
+			mProperties["GatewayLogicalLinkLinkCollection"] = new DiffList<OdxElementDiff>(maxCount);
 		}
 		
-		public override void Accept(Vector.ODXToolset.DiffUtils.OdxDiffModelVisitor visitor)
+		public override void Accept(OdxDiffModelVisitor visitor)
 		{
 			visitor.VisitGatewayLogicalLinkLinkCollection(this);
 		}
@@ -188,7 +188,7 @@ namespace Vector.DiffModel220
 		public override void Accept(Vector.ODXToolset.ODX220Model.VOdxElementVisitor visitor)
 		{
 			// Same side choice as above: only Added shows the new version.
-			if (Result == Vector.ODXToolset.DiffUtils.DiffResult.Added)
+			if (Result == DiffResult.Added)
 			{
 				visitor.VisitGatewayLogicalLinkLinkCollection(Right);			
 			}
@@ -199,12 +199,12 @@ namespace Vector.DiffModel220
 		}
 		
 		public GatewayLogicalLinkLinkCollectionDiff(Vector.ODXToolset.ODX220Model.VGatewayLogicalLinkLinkCollection left, Vector.ODXToolset.ODX220Model.VGatewayLogicalLinkLinkCollection right)
-			: this(left, right, Vector.ODXToolset.DiffUtils.DiffResult.Unknown)
+			: this(left, right, DiffResult.Unknown)
 		{
 		}
 		
 		private GatewayLogicalLinkLinkCollectionDiff()
-			: this(null, null, Vector.ODXToolset.DiffUtils.DiffResult.Unknown)
+			: this(null, null, DiffResult.Unknown)
 		{
 		}
 	}

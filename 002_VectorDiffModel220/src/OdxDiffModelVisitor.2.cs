@@ -1,5 +1,4 @@
 using System.Linq;
-using Vector.ODXToolset.ODX220Model.BaseSet;
 namespace Vector.DiffModel220 {
     /// <summary>
     /// Use pre-order tree traversal to visit diff elements when call VisitElement from its root

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Vector.ODXToolset.Foundation.DiffModel;
 
 namespace Vector.DiffModel220
 {

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Quatezo.EffectiveODX.DiffTool;
-using Vector.DiffModel220.STD;
 
 namespace Vector.DiffModel220
 {

@@ -1,6 +1,5 @@
 namespace Vector.DiffModel220
 {
-    using global::DeltaDiff;
     using Vector.ODXToolset.ODX220Model;
 
     /// <summary>

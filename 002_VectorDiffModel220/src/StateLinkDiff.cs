@@ -1,5 +1,4 @@
 using Vector.ODXToolset.ODX220Model;
-using Vector.ODXToolset.ODX220Model.Context;
 
 namespace Vector.DiffModel220
 {

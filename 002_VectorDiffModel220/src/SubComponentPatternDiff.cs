@@ -1,6 +1,5 @@
 namespace Vector.DiffModel220
 {
-    using Vector.DiffModel;
     using Vector.ODXToolset.ODX220Model;
 
     /// <summary>

@@ -1,4 +1,3 @@
-using System.Windows.Controls;
 using Vector.ODXToolset.ODX220Model;
 
 namespace Vector.DiffModel220

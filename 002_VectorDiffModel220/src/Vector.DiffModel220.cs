@@ -1,7 +1,6 @@
 #pragma warning disable 1591
 
 namespace Vector.DiffModel220 {
-    using Vector.DiffModel220.Helper;
     using Vector.ODXToolset.ODX220Model;
 
 

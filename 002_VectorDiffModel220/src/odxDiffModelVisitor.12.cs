@@ -1065,7 +1065,7 @@ namespace Vector.DiffModel220
 			}
 			else if (diff.IsParam())
 			{
-				diff.GetAsParam();
+				diff.GetAsParam()?.Accept(this);
 			}
 		}
 		public void VisitDiagVariableProxy(IDiagVariableProxyDiff diff)
@@ -1193,7 +1193,7 @@ namespace Vector.DiffModel220
 		{
 			if (diff.IsCommRelations())
 			{
-				diff.GetAsCommRelations();
+				this.VisitCommRelationCollection(diff.GetAsCommRelations());
 			}
 			else if (diff.IsSnrefToTablerow())
 			{
@@ -1216,7 +1216,7 @@ namespace Vector.DiffModel220
 		{
 			if (diff.IsCompuScales())
 			{
-				diff.GetAsCompuScales();
+				this.VisitCompuScaleCollection(diff.GetAsCompuScales());
 			}
 			else if (diff.IsProgCode())
 			{

@@ -4,7 +4,7 @@ using Vector.ODXToolset.ODX220Model;
 namespace Vector.ODXStudio.ModelCommands
 {
 	/// <summary>
-	/// Undo writes back the algorithm read in Execute. Execute itself does not change the checksum.
+	/// Execute removes the checksum's algorithm; Undo writes back the algorithm read in Execute.
 	/// </summary>
 	public class CmdDelChecksumAlg : Command
 	{
@@ -21,6 +21,7 @@ namespace Vector.ODXStudio.ModelCommands
 		{
 			// mParent has no null check here, unlike the guards in the collection commands.
 			mOldChecksumAlg = mParent.GetChecksumAlg();
+			mParent.SetChecksumAlg(null);
 			InitializeComment();
 			return true;
 		}

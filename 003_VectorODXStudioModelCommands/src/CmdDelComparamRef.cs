@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using Vector.ODXStudio.Patterns;
 using Vector.ODXToolset.ODX220Model;
-using Vector.ODXToolset.ODX220EventPublisher;
 
 namespace Vector.ODXStudio.ModelCommands
 {

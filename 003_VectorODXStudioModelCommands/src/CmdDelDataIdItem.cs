@@ -1,4 +1,3 @@
-using System.Windows.Forms;
 using Vector.ODXStudio.Patterns;
 using Vector.ODXStudio.ODXHelpers;
 using Vector.ODXToolset.ODX220Model;

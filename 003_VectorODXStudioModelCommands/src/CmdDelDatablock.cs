@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Windows.Forms;
 using Vector.ODXStudio.Patterns;
 using Vector.ODXStudio.ODXHelpers;
 using Vector.ODXToolset.ODX220Model;

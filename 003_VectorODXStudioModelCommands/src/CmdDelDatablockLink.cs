@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 using System.Collections;
-using System.Windows.Forms;
 using Vector.ODXStudio.Patterns;
 using Vector.ODXStudio.ODXHelpers;
 using Vector.ODXToolset.ODX220Model;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Windows.Forms;
 using Vector.ODXStudio.Patterns;
 using Vector.ODXStudio.ODXHelpers;
 using Vector.ODXToolset.ODX220Model;

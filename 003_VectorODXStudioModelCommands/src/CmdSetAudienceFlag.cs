@@ -23,10 +23,10 @@ namespace Vector.ODXStudio.ModelCommands
         }
 
         /// <summary>
-        /// Only the new state is stored; Undo writes its negation and does not restore the value
-        /// read before.
+        /// The new state; Execute reads the state before into mOldFlagState, which Undo writes back.
         /// </summary>
         private readonly bool mNewFlagState;
+        private bool mOldFlagState;
         private readonly VAudience mAudience;
         private readonly Enum_AudienceFlag mAudienceFlag = Enum_AudienceFlag.None;
 
@@ -48,18 +48,23 @@ namespace Vector.ODXStudio.ModelCommands
             switch (mAudienceFlag)
             {
                 case Enum_AudienceFlag.IsSupplier:
+                    mOldFlagState = mAudience.IsSupplier();
                     mAudience.IsSupplier(mNewFlagState);
                     break;
                 case Enum_AudienceFlag.IsAftersales:
+                    mOldFlagState = mAudience.IsAftersales();
                     mAudience.IsAftersales(mNewFlagState);
                     break;
                 case Enum_AudienceFlag.IsDevelopment:
+                    mOldFlagState = mAudience.IsDevelopment();
                     mAudience.IsDevelopment(mNewFlagState);
                     break;
                 case Enum_AudienceFlag.IsAftermarket:
+                    mOldFlagState = mAudience.IsAftermarket();
                     mAudience.IsAftermarket(mNewFlagState);
                     break;
                 case Enum_AudienceFlag.IsManufacturing:
+                    mOldFlagState = mAudience.IsManufacturing();
                     mAudience.IsManufacturing(mNewFlagState);
                     break;
                 default:
@@ -82,21 +87,19 @@ namespace Vector.ODXStudio.ModelCommands
             switch (mAudienceFlag)
             {
                 case Enum_AudienceFlag.IsSupplier:
-                    // If the flag already had the new state, Undo flips it to the opposite of its
-                    // original value.
-                    mAudience.IsSupplier(!mNewFlagState);
+                    mAudience.IsSupplier(mOldFlagState);
                     break;
                 case Enum_AudienceFlag.IsAftersales:
-                    mAudience.IsAftersales(!mNewFlagState);
+                    mAudience.IsAftersales(mOldFlagState);
                     break;
                 case Enum_AudienceFlag.IsDevelopment:
-                    mAudience.IsDevelopment(!mNewFlagState);
+                    mAudience.IsDevelopment(mOldFlagState);
                     break;
                 case Enum_AudienceFlag.IsAftermarket:
-                    mAudience.IsAftermarket(!mNewFlagState);
+                    mAudience.IsAftermarket(mOldFlagState);
                     break;
                 case Enum_AudienceFlag.IsManufacturing:
-                    mAudience.IsManufacturing(!mNewFlagState);
+                    mAudience.IsManufacturing(mOldFlagState);
                     break;
                 default:
                     return false;

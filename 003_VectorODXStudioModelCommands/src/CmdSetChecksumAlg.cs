@@ -36,9 +36,8 @@ namespace Vector.ODXStudio.ModelCommands
 
 		public override void InitializeCommandName()
 		{
-			// Evaluated while the label is built, which is after Execute has already set the new
-			// value.
-			CommandName = mParent != null && mParent.HasChecksumAlg()
+			// Decided by the old value that Execute captured, not by the state after the change.
+			CommandName = mOldChecksumAlg != null
 				? "Setting of a Checksum's"
 				: "New Checksum's";
 			CommandName += " Algorithm";
@@ -49,9 +48,8 @@ namespace Vector.ODXStudio.ModelCommands
 			InitializeCommandName();
 
 			Comment = string.Empty;
-			// Comment is built after the set, so this checks the state after the change. Example:
-			// old "A", new "B" gives "A -> B".
-			if (mParent.HasChecksumAlg())
+			// Shows the old value when there was one. Example: old "A", new "B" gives "A -> B".
+			if (mOldChecksumAlg != null)
 			{
 				Comment = mOldChecksumAlg + " -> ";
 			}

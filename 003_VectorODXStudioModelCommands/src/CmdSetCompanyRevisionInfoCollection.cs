@@ -44,7 +44,7 @@ namespace Vector.ODXStudio.ModelCommands
 
         public override void InitializeCommandName()
         {
-            CommandName = "Changing the \'Company Doc Infos\' in dialog window";
+            CommandName = "Changing the \'Company Revision Infos\' in dialog window";
         }
 
         public override void InitializeComment()

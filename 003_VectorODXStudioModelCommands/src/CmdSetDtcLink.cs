@@ -67,7 +67,7 @@ namespace Vector.ODXStudio.ModelCommands
 
         public override bool Undo()
         {
-            if (mParent is VRowWrapperCollection)
+            if (mParent is VDtcProxyCollection)
             {
                 if(mOldDtcLink == null) return false;
                 if(mNewDtcLink == null) return false;

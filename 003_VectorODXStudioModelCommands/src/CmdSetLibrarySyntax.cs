@@ -1,6 +1,5 @@
 using Vector.ODXStudio.Patterns;
 using Vector.ODXToolset.ODX220Model;
-using Vector.ODXToolset.ODX220EventPublisher;
 using System.Diagnostics.CodeAnalysis;
 
 namespace Vector.ODXStudio.ModelCommands

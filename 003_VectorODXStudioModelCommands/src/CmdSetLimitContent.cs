@@ -26,9 +26,9 @@ namespace Vector.ODXStudio.ModelCommands
         (this.mParent as VLimit).SetBaseMember(this.mNewLimitContent);
         //now try to see wheater we need to either change interval type or not
         //this is false, for example in the case if the interval type is Open and if we set a real value
+        this.mOldIntervalTypeInfinite = false;
         if ((this.mParent as VLimit).GetIntervalType().Equals(VLimit.VIntervalType.OPEN))
         {
-          // The flag is never cleared, so after one switch every later Undo sets OPEN again.
           this.mOldIntervalTypeInfinite = true;
           (this.mParent as VLimit).SetIntervalType(VLimit.VIntervalType.INFINITE);
         }

@@ -43,9 +43,7 @@ namespace Vector.ODXStudio.ModelCommands
 
 		public override void InitializeCommandName()
 		{
-			// The name says "Write Param Values" although this command edits the read parameter
-			// values.
-			CommandName = "Changing the 'Write Param Values' in dialog window";
+			CommandName = "Changing the 'Read Param Values' in dialog window";
 		}
 
 		public override void InitializeComment()

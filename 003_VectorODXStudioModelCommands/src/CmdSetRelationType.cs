@@ -55,10 +55,6 @@ namespace Vector.ODXStudio.ModelCommands
                 return false;
             }
 
-            // When the previous value was null, the new value is already written but Execute still
-            // reports failure.
-            if (mOldRelationType == null) return false;
-
 
             InitializeComment();
 

@@ -1,4 +1,3 @@
-using Vector.ODXStudio.Helpers.Extensions;
 using Vector.ODXStudio.ODXHelpers;
 using Vector.ODXStudio.Patterns;
 using Vector.ODXToolset.ODX220Model;

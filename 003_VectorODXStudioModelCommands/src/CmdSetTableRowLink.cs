@@ -1,5 +1,4 @@
 using System;
-using Vector.ODXStudio.Helpers.Extensions;
 using Vector.ODXStudio.ODXHelpers;
 using Vector.ODXStudio.Patterns;
 using Vector.ODXToolset.ODX220Model;

@@ -1,5 +1,4 @@
 using System;
-using Vector.ODXStudio.Helpers.Extensions;
 using Vector.ODXStudio.ODXHelpers;
 using Vector.ODXStudio.Patterns;
 using Vector.ODXToolset.ODX220Model;
@@ -15,6 +14,7 @@ namespace Vector.ODXStudio.ModelCommands
         private string mOldTi;
         private readonly string mNewTi;
         private readonly VOdxElement mParent;
+        private bool mCreatedDesc;
 
         public CmdSetTi(VOdxElement iParent, string iNewTi, ModelCategory iImpacts) : base(iParent, iImpacts)
         {
@@ -25,6 +25,7 @@ namespace Vector.ODXStudio.ModelCommands
         public override bool Execute()
         {
             string oldTi;
+            mCreatedDesc = false;
             // The old value is stored only on success, so a failed Execute leaves the last good
             // old value in place.
             if (!SetTi(mNewTi, out oldTi))
@@ -113,13 +114,13 @@ namespace Vector.ODXStudio.ModelCommands
                             VQualified qualified = mParent as VQualified;
                             if (qualified != null)
                             {
-                                // A qualified element without a description gets a new one first.
-                                // Undo does not remove that description again, only its
-                                // identifier.
+                                // A qualified element without a description gets a new one first;
+                                // Undo removes that description again.
                                 if (!qualified.HasDesc())
                                 {
                                     VDescription newDesc = ModelHelpers.CreateNewDescription(qualified);
                                     qualified.SetDesc(newDesc);
+                                    mCreatedDesc = true;
                                 }
                                 oldTi = qualified.Desc().GetTi();
                                 if (String.IsNullOrEmpty(ti))
@@ -154,6 +155,8 @@ namespace Vector.ODXStudio.ModelCommands
             {
                 return false;
             }
+            if (mCreatedDesc)
+                ((VQualified)mParent).SetDesc(null);
             return true;
         }
 

@@ -1,4 +1,3 @@
-#if PART001
 using System.Linq;
 using Moq;
 using Vector.DiffModel201;
@@ -171,4 +170,3 @@ namespace Odx.Tests
         }
     }
 }
-#endif

@@ -1,4 +1,3 @@
-#if PART004
 using System.Collections.Generic;
 using System.Linq;
 using Moq;
@@ -268,4 +267,3 @@ namespace Odx.Tests
         }
     }
 }
-#endif

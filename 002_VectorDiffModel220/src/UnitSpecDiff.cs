@@ -1,0 +1,39 @@
+using Vector.ODXToolset.ODX220Model;
+
+namespace Vector.DiffModel220
+{
+    /// <summary>
+    /// Differences between two unit specifications (UNIT-SPEC), its children stored by property name.
+    /// </summary>
+    public class UnitSpecDiff : OdxElementDiff, IDiffElement
+    {
+        public new VUnitSpec Left
+        {
+            get { return mLeft as VUnitSpec; }
+            set { mLeft = value; }
+        }
+
+        public new VUnitSpec Right
+        {
+            get { return mRight as VUnitSpec; }
+            set { mRight = value; }
+        }
+
+        public UnitSpecDiff(VUnitSpec left, VUnitSpec right, DiffResult result)
+            : base(left, right, result)
+        { }
+
+        public UnitSpecDiff(VUnitSpec left, VUnitSpec right)
+            : this(left, right, DiffResult.Unknown)
+        { }
+
+        private UnitSpecDiff()
+            : this(null, null, DiffResult.Unknown)
+        { }
+
+        public override void Accept(OdxDiffModelVisitor visitor)
+        {
+            visitor.VisitUnitSpec(this);
+        }
+    }
+}

@@ -1,0 +1,45 @@
+using Vector.ODXToolset.ODX220Model;
+
+namespace Vector.DiffModel220
+{
+    /// <summary>
+    /// Differences between two VALUE parameters; as the value side of an OUT-PARAM-IF choice it
+    /// is always a value, never an output param.
+    /// </summary>
+    public class ValueDiff : PositionableParamDiff, IOutParamIfDiff, IDiffElement
+    {
+        public new VValue Left
+        {
+            get { return mLeft as VValue; }
+            set { mLeft = value; }
+        }
+
+        public new VValue Right
+        {
+            get { return mRight as VValue; }
+            set { mRight = value; }
+        }
+
+        public ValueDiff(VValue left, VValue right, DiffResult result)
+            : base(left, right, result)
+        { }
+
+        public ValueDiff(VValue left, VValue right)
+            : this(left, right, DiffResult.Unknown)
+        { }
+
+        private ValueDiff()
+            : this(null, null, DiffResult.Unknown)
+        { }
+
+        public override void Accept(OdxDiffModelVisitor visitor)
+        {
+            visitor.VisitValue(this);
+        }
+
+        public bool IsOutputParam() { return false; }
+        public OutputParamDiff GetAsOutputParam() { return null; }
+        public bool IsValue() { return true; }
+        public ValueDiff GetAsValue() { return this; }
+    }
+}

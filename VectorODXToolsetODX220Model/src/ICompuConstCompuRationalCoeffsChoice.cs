@@ -1,0 +1,9 @@
+namespace Vector.ODXToolset.ODX220Model
+{
+    /// <summary>
+    /// Content of a compu scale: a constant or rational coefficients.
+    /// </summary>
+    public interface ICompuConstCompuRationalCoeffsChoice
+    {
+    }
+}

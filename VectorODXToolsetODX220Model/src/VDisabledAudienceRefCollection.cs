@@ -1,0 +1,15 @@
+namespace Vector.ODXToolset.ODX220Model
+{
+    /// <summary>
+    /// Ordered list of ADDITIONAL-AUDIENCE-LINK elements; elements added take the list as parent.
+    /// </summary>
+    public class VDisabledAudienceRefCollection : VOdxElementCollection<VAdditionalAudienceLink>, IEnabledAudienceRefsDisabledAudienceRefsChoice
+    {
+        public VDisabledAudienceRefCollection(VOdxElement iParent)
+            : base(iParent)
+        {
+        }
+
+        public override void Accept(VOdxElementVisitor visitor) { visitor.VisitDisabledAudienceRefCollection(this); }
+    }
+}

@@ -1,0 +1,44 @@
+namespace Vector.ODXToolset.ODX220Model
+{
+    /// <summary>
+    /// Class representation for element LIBRARY.
+    /// </summary>
+    public class VLibrary : VQualified
+    {
+        protected string mCodeFile;
+        protected string mEncryption;
+        protected string mEntrypoint;
+        protected string mId;
+        protected string mRevision;
+        protected string mSyntax;
+
+        public VLibrary(VOdxElement iParent)
+            : base(iParent)
+        {
+        }
+
+        public string GetCodeFile() { return mCodeFile; }
+        public void SetCodeFile(string iCodeFile) { mCodeFile = iCodeFile; }
+
+        public string GetEncryption() { return mEncryption; }
+        public void SetEncryption(string iEncryption) { mEncryption = iEncryption; }
+        public bool HasEncryption() { return mEncryption != null; }
+        public void ResetEncryption() { mEncryption = null; }
+
+        public string GetEntrypoint() { return mEntrypoint; }
+        public void SetEntrypoint(string iEntrypoint) { mEntrypoint = iEntrypoint; }
+        public bool HasEntrypoint() { return mEntrypoint != null; }
+        public void ResetEntrypoint() { mEntrypoint = null; }
+
+        public string GetId() { return mId; }
+        public void SetId(string iId) { mId = iId; }
+
+        public string GetRevision() { return mRevision; }
+        public void SetRevision(string iRevision) { mRevision = iRevision; }
+
+        public string GetSyntax() { return mSyntax; }
+        public void SetSyntax(string iSyntax) { mSyntax = iSyntax; }
+
+        public override void Accept(VOdxElementVisitor visitor) { visitor.VisitLibrary(this); }
+    }
+}

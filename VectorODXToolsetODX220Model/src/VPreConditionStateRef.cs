@@ -1,0 +1,30 @@
+namespace Vector.ODXToolset.ODX220Model
+{
+    /// <summary>
+    /// Class representation for element PRE-CONDITION-STATE-REF.
+    /// </summary>
+    public class VPreConditionStateRef : VOdxlink
+    {
+        protected VInParamIfLink mInParamIfLink;
+        protected string mValue;
+
+        public VPreConditionStateRef(VOdxElement iParent)
+            : base(iParent)
+        {
+        }
+
+        public VInParamIfLink GetInParamIfLink() { return mInParamIfLink; }
+        public void SetInParamIfLink(VInParamIfLink iInParamIfLink) { mInParamIfLink = iInParamIfLink; }
+
+        public string GetValue() { return mValue; }
+        public void SetValue(string iValue) { mValue = iValue; }
+
+        public override void Accept(VOdxElementVisitor visitor) { visitor.VisitPreConditionStateRef(this); }
+
+        internal override void CloneChildren()
+        {
+            base.CloneChildren();
+            mInParamIfLink = CloneChild(mInParamIfLink);
+        }
+    }
+}
