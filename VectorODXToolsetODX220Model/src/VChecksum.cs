@@ -19,7 +19,6 @@ namespace Vector.ODXToolset.ODX220Model
 
         public string GetChecksumAlg() { return mChecksumAlg; }
         public void SetChecksumAlg(string iChecksumAlg) { mChecksumAlg = iChecksumAlg; }
-        public bool HasChecksumAlg() { return mChecksumAlg != null; }
 
         public VChecksumResult GetChecksumResult() { return mChecksumResult; }
         public void SetChecksumResult(VChecksumResult iChecksumResult) { mChecksumResult = iChecksumResult; }
