@@ -75,7 +75,7 @@ namespace Odx.Tests
             Assert.True(byName.Execute());
             Assert.Equal("F1", Names(nodes));
             Assert.True(alg.Execute());
-            Assert.False(checksum.HasChecksumAlg());
+            Assert.Null(checksum.GetChecksumAlg());
             Assert.Equal("CRC32", alg.Comment);
             byName.Undo();
             alg.Undo();
