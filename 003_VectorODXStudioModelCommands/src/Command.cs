@@ -9,9 +9,7 @@ namespace Vector.ODXStudio.Patterns
     public abstract class Command
     {
         private string mCommandName;
-        private string mComment;
         private bool mCommandNameSet;
-        private bool mCommentSet;
 
         /// <summary>
         /// The name and comment are not built here: derived commands build them from fields that
@@ -55,25 +53,9 @@ namespace Vector.ODXStudio.Patterns
         }
 
         /// <summary>
-        /// The command's comment; built by InitializeComment when it is first wanted, unless it was set before.
+        /// The command's comment, set by InitializeComment.
         /// </summary>
-        public string Comment
-        {
-            get
-            {
-                if (!mCommentSet)
-                {
-                    mCommentSet = true;
-                    InitializeComment();
-                }
-                return mComment;
-            }
-            set
-            {
-                mCommentSet = true;
-                mComment = value;
-            }
-        }
+        public string Comment { get; set; }
 
         /// <summary>
         /// Applies the change; false when nothing was changed.

@@ -17,6 +17,7 @@ namespace Vector.ODXStudio.ODXHelpers
             if (element is VBaseVariantLink) return ((VBaseVariantLink)element).GetLink();
             if (element is VEcuVariantLink) return ((VEcuVariantLink)element).GetLink();
             if (element is VLibraryLink) return ((VLibraryLink)element).GetLink();
+            if (element is VDataObjectPropLink) return ((VDataObjectPropLink)element).GetLink();
             return null;
         }
 
@@ -30,6 +31,7 @@ namespace Vector.ODXStudio.ODXHelpers
             else if (element is VBaseVariantLink) ((VBaseVariantLink)element).SetLink(link);
             else if (element is VEcuVariantLink) ((VEcuVariantLink)element).SetLink(link);
             else if (element is VLibraryLink) ((VLibraryLink)element).SetLink(link);
+            else if (element is VDataObjectPropLink) ((VDataObjectPropLink)element).SetLink(link);
             else return false;
             return true;
         }
