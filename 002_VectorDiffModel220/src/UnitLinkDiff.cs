@@ -7,6 +7,34 @@ namespace Vector.DiffModel220
     /// </summary>
     public class UnitLinkDiff : OdxElementDiff, IDiffElement
     {
+        public ILinkDiff Link
+        {
+            get
+            {
+                IDiffElement diff = null;
+                if (mProperties != null)
+                {
+                    mProperties.TryGetValue("Link", out diff);
+                }
+                return diff as ILinkDiff;
+            }
+            set { mProperties["Link"] = value; }
+        }
+
+        public UnitDiff Unit
+        {
+            get
+            {
+                IDiffElement diff = null;
+                if (mProperties != null)
+                {
+                    mProperties.TryGetValue("Unit", out diff);
+                }
+                return diff as UnitDiff;
+            }
+            set { mProperties["Unit"] = value; }
+        }
+
         public new VUnitLink Left
         {
             get { return mLeft as VUnitLink; }
@@ -34,6 +62,18 @@ namespace Vector.DiffModel220
         public override void Accept(OdxDiffModelVisitor visitor)
         {
             visitor.VisitUnitLink(this);
+        }
+
+        public override void Accept(VOdxElementVisitor visitor)
+        {
+            if (Result == DiffResult.Added)
+            {
+                visitor.VisitUnitLink(Right);
+            }
+            else
+            {
+                visitor.VisitUnitLink(Left);
+            }
         }
     }
 }

@@ -35,5 +35,17 @@ namespace Vector.DiffModel220
         {
             visitor.VisitUnitSpec(this);
         }
+
+        public override void Accept(VOdxElementVisitor visitor)
+        {
+            if (Result == DiffResult.Added)
+            {
+                visitor.VisitUnitSpec(Right);
+            }
+            else
+            {
+                visitor.VisitUnitSpec(Left);
+            }
+        }
     }
 }

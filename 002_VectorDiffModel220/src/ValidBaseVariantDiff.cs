@@ -35,5 +35,17 @@ namespace Vector.DiffModel220
         {
             visitor.VisitValidBaseVariant(this);
         }
+
+        public override void Accept(VOdxElementVisitor visitor)
+        {
+            if (Result == DiffResult.Added)
+            {
+                visitor.VisitValidBaseVariant(Right);
+            }
+            else
+            {
+                visitor.VisitValidBaseVariant(Left);
+            }
+        }
     }
 }

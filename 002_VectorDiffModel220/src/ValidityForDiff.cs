@@ -35,5 +35,17 @@ namespace Vector.DiffModel220
         {
             visitor.VisitValidityFor(this);
         }
+
+        public override void Accept(VOdxElementVisitor visitor)
+        {
+            if (Result == DiffResult.Added)
+            {
+                visitor.VisitValidityFor(Right);
+            }
+            else
+            {
+                visitor.VisitValidityFor(Left);
+            }
+        }
     }
 }

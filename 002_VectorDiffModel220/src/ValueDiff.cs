@@ -37,6 +37,18 @@ namespace Vector.DiffModel220
             visitor.VisitValue(this);
         }
 
+        public override void Accept(VOdxElementVisitor visitor)
+        {
+            if (Result == DiffResult.Added)
+            {
+                visitor.VisitValue(Right);
+            }
+            else
+            {
+                visitor.VisitValue(Left);
+            }
+        }
+
         public bool IsOutputParam() { return false; }
         public OutputParamDiff GetAsOutputParam() { return null; }
         public bool IsValue() { return true; }

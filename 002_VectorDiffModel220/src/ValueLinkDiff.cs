@@ -39,6 +39,20 @@ namespace Vector.DiffModel220
             visitor.VisitValueLink(this);
         }
 
+        public override void Accept(VOdxElementVisitor visitor)
+        {
+            // Left and Right are the VSnref or VSnpathref itself, so the element's own Accept picks
+            // VisitSnref or VisitSnpathref; unlike a typed hook it needs the handed side to be set.
+            if (Result == DiffResult.Added)
+            {
+                Right.Accept(visitor);
+            }
+            else
+            {
+                Left.Accept(visitor);
+            }
+        }
+
         public bool IsCodedConstSnref() { return false; }
         public CodedConstLinkDiff GetAsCodedConstSnref() { return null; }
         public bool IsCodedConstSnpathref() { return false; }

@@ -5,7 +5,7 @@ namespace Vector.DiffModel220
     /// <summary>
     /// Differences between two variable groups (VARIABLE-GROUP).
     /// </summary>
-    public class VariableGroupDiff : OdxElementDiff, IDiffElement
+    public class VariableGroupDiff : QualifiedDiff, IDiffElement
     {
         public new VVariableGroup Left
         {
@@ -34,6 +34,18 @@ namespace Vector.DiffModel220
         public override void Accept(OdxDiffModelVisitor visitor)
         {
             visitor.VisitVariableGroup(this);
+        }
+
+        public override void Accept(VOdxElementVisitor visitor)
+        {
+            if (Result == DiffResult.Added)
+            {
+                visitor.VisitVariableGroup(Right);
+            }
+            else
+            {
+                visitor.VisitVariableGroup(Left);
+            }
         }
     }
 }

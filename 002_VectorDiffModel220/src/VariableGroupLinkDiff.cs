@@ -7,6 +7,34 @@ namespace Vector.DiffModel220
     /// </summary>
     public class VariableGroupLinkDiff : OdxElementDiff, IDiffElement
     {
+        public ILinkDiff Link
+        {
+            get
+            {
+                IDiffElement diff = null;
+                if (mProperties != null)
+                {
+                    mProperties.TryGetValue("Link", out diff);
+                }
+                return diff as ILinkDiff;
+            }
+            set { mProperties["Link"] = value; }
+        }
+
+        public VariableGroupDiff VariableGroup
+        {
+            get
+            {
+                IDiffElement diff = null;
+                if (mProperties != null)
+                {
+                    mProperties.TryGetValue("VariableGroup", out diff);
+                }
+                return diff as VariableGroupDiff;
+            }
+            set { mProperties["VariableGroup"] = value; }
+        }
+
         public new VVariableGroupLink Left
         {
             get { return mLeft as VVariableGroupLink; }
@@ -34,6 +62,18 @@ namespace Vector.DiffModel220
         public override void Accept(OdxDiffModelVisitor visitor)
         {
             visitor.VisitVariableGroupLink(this);
+        }
+
+        public override void Accept(VOdxElementVisitor visitor)
+        {
+            if (Result == DiffResult.Added)
+            {
+                visitor.VisitVariableGroupLink(Right);
+            }
+            else
+            {
+                visitor.VisitVariableGroupLink(Left);
+            }
         }
     }
 }

@@ -4,8 +4,9 @@ using System.Collections.Generic;
 namespace Vector.ODXToolset.ODX201Model
 {
     /// <summary>
-    /// Collection of character accesses, as compared by the 2.0.1 diff model; it is counted and
-    /// visited like the other collections.
+    /// Stand-in for a collection of character accesses, the type the 2.0.1 diff model's CharAccDiff
+    /// compares. It has no way to add items and nothing fills it, so Count() is always 0; the
+    /// traverser's VisitCharAccCollection does nothing with it.
     /// </summary>
     [Serializable]
     public class VCharAccCollection : VOdxElement

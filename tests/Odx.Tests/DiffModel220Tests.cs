@@ -103,13 +103,19 @@ namespace Odx.Tests
         public void AcceptHandsRightWhenAddedElseLeft()
         {
             var flashes = Tree().FlashCollection.Flash.Cast<FlashDiff>().ToList();
+            var addedFor = new ValidityForDiff(null, new VValidityFor(mRight), DiffResult.Added);
+            var changedFor = new ValidityForDiff(new VValidityFor(mLeft), new VValidityFor(mRight), DiffResult.Changed);
             var model = new Mock<VOdxElementVisitor>();
 
             flashes[2].Accept(model.Object);
             flashes[1].Accept(model.Object);
+            addedFor.Accept(model.Object);
+            changedFor.Accept(model.Object);
 
             model.Verify(v => v.VisitFlash(flashes[2].Right), Times.Once());
             model.Verify(v => v.VisitFlash(flashes[1].Left), Times.Once());
+            model.Verify(v => v.VisitValidityFor(addedFor.Right), Times.Once());
+            model.Verify(v => v.VisitValidityFor(changedFor.Left), Times.Once());
             model.VerifyNoOtherCalls();
         }
 
