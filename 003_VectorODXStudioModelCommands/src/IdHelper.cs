@@ -4,7 +4,7 @@ namespace Vector.ODXStudio.ODXHelpers
 {
     /// <summary>
     /// Reads and writes the ODX ID of the element kinds that have one: categories, libraries,
-    /// requests and responses.
+    /// requests, responses and SDG captions.
     /// </summary>
     public static class IdHelper
     {
@@ -17,6 +17,7 @@ namespace Vector.ODXStudio.ODXHelpers
             if (element is VLibrary) return ((VLibrary)element).GetId();
             if (element is VRequest) return ((VRequest)element).GetId();
             if (element is VResponse) return ((VResponse)element).GetId();
+            if (element is VSdgCaption) return ((VSdgCaption)element).GetId();
             return null;
         }
 
@@ -29,6 +30,7 @@ namespace Vector.ODXStudio.ODXHelpers
             else if (element is VLibrary) ((VLibrary)element).SetId(id);
             else if (element is VRequest) ((VRequest)element).SetId(id);
             else if (element is VResponse) ((VResponse)element).SetId(id);
+            else if (element is VSdgCaption) ((VSdgCaption)element).SetId(id);
             else return false;
             return true;
         }

@@ -1,3 +1,5 @@
+using System.Text;
+
 namespace Vector.ODXToolset.ODX220Model
 {
     /// <summary>
@@ -14,6 +16,23 @@ namespace Vector.ODXToolset.ODX220Model
 
         public byte[] GetBytes() { return mBytes; }
         public void SetBytes(byte[] iBytes) { mBytes = iBytes; }
+
+        /// <summary>
+        /// The bytes as hex, two upper-case digits each and no separator, e.g. "0102"; empty when
+        /// no bytes are set.
+        /// </summary>
+        public override string ToString()
+        {
+            StringBuilder s = new StringBuilder();
+            if (mBytes != null)
+            {
+                foreach (byte b in mBytes)
+                {
+                    s.Append(b.ToString("X2"));
+                }
+            }
+            return s.ToString();
+        }
 
         public override void Accept(VOdxElementVisitor visitor) { visitor.VisitByteStream(this); }
 

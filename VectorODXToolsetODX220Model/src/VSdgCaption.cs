@@ -5,10 +5,15 @@ namespace Vector.ODXToolset.ODX220Model
     /// </summary>
     public class VSdgCaption : VQualified, ISdgCaptionLinkSdgCaptionChoice
     {
+        protected string mId;
+
         public VSdgCaption(VOdxElement iParent)
             : base(iParent)
         {
         }
+
+        public string GetId() { return mId; }
+        public void SetId(string iId) { mId = iId; }
 
         public VSdgCaption GetAsSdgCaption() { return this; }
 

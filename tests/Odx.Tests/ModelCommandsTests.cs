@@ -34,6 +34,16 @@ namespace Odx.Tests
             return ecu;
         }
 
+        private static VConfigDataDictionarySpec Spec(VSdgCaption caption)
+        {
+            var spec = new VConfigDataDictionarySpec(null);
+            spec.SetUnitSpec(new VUnitSpec(spec));
+            var sdg = new VSdg(null);
+            sdg.SetSdgCaptionLinkSdgCaptionChoice(caption);
+            spec.GetUnitSpec().SdgCollection().Add(sdg);
+            return spec;
+        }
+
         [Fact]
         public void DeleteFromCollection_UndoAppendsTheEntriesBack()
         {
@@ -145,6 +155,24 @@ namespace Odx.Tests
             create.Undo();
             Assert.False(ecu.HasAdminData());
             Assert.False(new CmdSetAdminData(new VConfigData(null), null, Cat).Execute());
+
+            // A new spec's captions get IDs after the config's ID; Undo does the same for the old spec's.
+            VSdgCaption oldCaption = Named(new VSdgCaption(null), "OLD"), newCaption = Named(new VSdgCaption(null), "NEW");
+            ecu.SetConfigDataDictionarySpec(Spec(oldCaption));
+            var spec = new CmdSetConfigDataDictionarySpec(ecu, Spec(newCaption), Cat);
+            Assert.True(spec.Execute());
+            Assert.Equal(("ID.ECU.NEW", null), (newCaption.GetId(), oldCaption.GetId()));
+            Assert.True(spec.Undo());
+            Assert.Equal("ID.ECU.OLD", oldCaption.GetId());
+
+            var offset = new VPosOffset(null);
+            VByteStream oldBytes = new VByteStream(offset), newBytes = new VByteStream(offset);
+            oldBytes.SetBytes(new byte[] { 0xFF });
+            newBytes.SetBytes(new byte[] { 0x01, 0x02 });
+            offset.SetPositiveOffset(oldBytes);
+            var bytes = new CmdSetByteStream(offset, newBytes, VOdxTagEnum.endOdxTagEnum, Cat);
+            Assert.True(bytes.Execute());
+            Assert.Equal(("Setting of Positive Offset", "FF -> 0102"), (bytes.CommandName, bytes.Comment));
         }
 
         [Fact]
@@ -282,14 +310,12 @@ namespace Odx.Tests
         [Fact]
         public void NullInput_IsRefusedWithoutAChange()
         {
-            var ecu = Ecu("ECU");
             Assert.False(new CmdDelCompanyData(null, null, Cat).Execute());
             Assert.False(new CmdSetLongNameContent(null, "x", Cat).Execute());
             Assert.False(new CmdSetRelationType(new VCommRelation(null), null, Cat).Execute());
             Assert.False(new CmdMoveParam(Params("P1", "P2"), null, false, Cat).Execute());
             Assert.False(new CmdSetDtcLink(new VDtcProxyCollection(null), new VDtcLink(null), null, Cat).Execute());
             Assert.False(new CmdDelParam(Params("P1"), new List<VQualified> { Named(new VValue(null), "OTHER") }, Cat).Execute());
-            Assert.Equal("ECU", ecu.GetShortName());
         }
 
         [Fact]
@@ -312,6 +338,16 @@ namespace Odx.Tests
             flag.Execute();
             flag.Undo();
             Assert.True(audience.IsSupplier());
+
+            // The write flag picks an option item's WRITE-AUDIENCE; READ-AUDIENCE stays as it was.
+            var option = new VOptionItem(null);
+            option.SetWriteAudience(audience);
+            var write = new CmdSetAudience(option, new VAudience(option), true, Cat);
+            Assert.True(write.Execute());
+            Assert.Equal(("Set Audience", false), (write.CommandName, option.HasReadAudience()));
+            Assert.NotSame(audience, option.GetWriteAudience());
+            Assert.True(write.Undo());
+            Assert.Same(audience, option.GetWriteAudience());
 
             var relation = new VCommRelation(null);
             var relationType = new CmdSetRelationType(relation, "CURR", Cat);
