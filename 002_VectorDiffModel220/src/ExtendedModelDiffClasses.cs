@@ -549,11 +549,11 @@ namespace Vector.DiffModel220
             if (null != right)
                max = right.Count();
          }
-         // Unlike the sibling classes, the list stored here is typed
-         // DiffList<MatchingBaseVariantParameterDiff>. The MatchingBaseVariantParameter getter
+         // As in the sibling classes, the list stored here is typed
+         // DiffList<OdxElementDiff>. The MatchingBaseVariantParameter getter
          // reads it back with an as-cast to DiffList<OdxElementDiff>, which only succeeds if that
          // cast holds for the stored type.
-         this.mProperties["MatchingBaseVariantParameterCollection"] = new DiffList<MatchingBaseVariantParameterDiff>(max);
+         this.mProperties["MatchingBaseVariantParameterCollection"] = new DiffList<OdxElementDiff>(max);
 
       }
       ///<summary>
