@@ -71,9 +71,9 @@ namespace Vector.DiffModel220
       }
       else if (right != null)
         leftListMaxCount = right.Count();
-      // The list is stored with the element type MultipleEcuJobLinkDiff, while the getter reads it
-      // through the key as DiffList<OdxElementDiff>.
-      mProperties["MultipleEcuJobLinkCollection"] = new DiffList<MultipleEcuJobLinkDiff>(leftListMaxCount);
+      // The list is stored as DiffList<OdxElementDiff>, the same type the getter reads it as
+      // through the key.
+      mProperties["MultipleEcuJobLinkCollection"] = new DiffList<OdxElementDiff>(leftListMaxCount);
     }
 
     ///<summary>
