@@ -478,15 +478,15 @@ namespace Vector.DiffModel220
 			// instruction at depth 1 descends. A nested one at depth 2 still gets its pre- and
 			// post-process calls but does not descend.
 			mCurDepth++;
-			// SkipFirstElement suppresses the pre- and post-process handlers at every depth, not
-			// just the first, while descent still happens.
-			if (!mSkipFirstElement)
+			// SkipFirstElement suppresses the pre- and post-process handlers only at the first
+			// depth, while descent still happens.
+			if (!mSkipFirstElement || mCurDepth > 1)
 				PreProcessProcessingInstruction(diff);
 
 			if (mCurDepth <= mMaxDepth)
 				DescendProcessingInstruction(diff);
 
-			if (!mSkipFirstElement)
+			if (!mSkipFirstElement || mCurDepth > 1)
 				PostProcessProcessingInstruction(diff);
 
 			// This must pair with the increment above. Depth stays balanced only because no early
