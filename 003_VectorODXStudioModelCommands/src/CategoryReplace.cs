@@ -275,11 +275,11 @@ namespace Vector.ODXStudio.ModelCommands
                                   Comment = comparamSpecToWorkOn.GetShortName()
                               };
 
-            // The general fields are tagged DataProtection while the outer macro uses Diagnostic;
+            // The general fields are tagged Diagnostic like the outer macro;
             // admin and company data are always replaced here.
             Command subCommand = GetReplaceOdxCategoryCommand(comparamSpecNewData,
                                                               comparamSpecToWorkOn,
-                                                              ModelCategory.DataProtection, false);
+                                                              ModelCategory.Diagnostic, false);
 
             if (subCommand != null)
             {
