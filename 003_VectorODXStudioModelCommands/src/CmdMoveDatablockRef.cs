@@ -49,8 +49,9 @@ namespace Vector.ODXStudio.ModelCommands
         {
             if (mDatablockLinkCollection == null) return false;
             if (mDatablockLink == null) return false;
-            // No upper bound is checked; an index past the end after removal is left to Insert.
+            // An index past the end of the list once the link is removed is refused.
             if (mNewIndex < 0) return false;
+            if (mNewIndex >= mDatablockLinkCollection.Count()) return false;
             mOldIndex = mDatablockLinkCollection.IndexOf(mDatablockLink);
             if (mOldIndex < 0) return false;
 
