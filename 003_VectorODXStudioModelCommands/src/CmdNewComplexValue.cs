@@ -10,6 +10,7 @@ namespace Vector.ODXStudio.ModelCommands
     {
         private readonly VComplexValue mComplexValue;
         private readonly VComplexValueCollection mComplexValueCollection;
+        private bool mAdded;
 
         public CmdNewComplexValue(VComplexValueCollection iComplexValueCollection, VComplexValue iComplexValue, ModelCategory iImpacts)
             : base(iComplexValueCollection, iImpacts)
@@ -33,7 +34,8 @@ namespace Vector.ODXStudio.ModelCommands
 
             // The membership check keeps a repeated Execute, such as a redo, from adding a
             // duplicate entry.
-            if (!mComplexValueCollection.Contains(mComplexValue))
+            mAdded = !mComplexValueCollection.Contains(mComplexValue);
+            if (mAdded)
             {
                 mComplexValueCollection.Add(mComplexValue);
             }
@@ -45,9 +47,10 @@ namespace Vector.ODXStudio.ModelCommands
         {
             // Removal is guarded too, so an undo without a matching add still reports success. The
             // collection is not null-checked here, unlike in Execute.
-            if (mComplexValueCollection.Contains(mComplexValue))
+            if (mAdded && mComplexValueCollection.Contains(mComplexValue))
             {
                 mComplexValueCollection.Remove(mComplexValue);
+                mAdded = false;
             }
 
             return true;
