@@ -56,21 +56,23 @@ namespace Vector.ODXStudio.ModelCommands
                 // chooses which one is set.
                 VDynIdDefModeInfo tDynIdDefModeInfo = mOdxElement as VDynIdDefModeInfo;
                 // A new link with none of the six tags changes nothing, yet Execute still returns
-                // true. A null new link throws here.
-                if (mNewDiagCommLink.GetOdxTag() == VOdxTagEnum.CLEAR_DYN_DEFINED_MESSAGE_REF ||
-                    mNewDiagCommLink.GetOdxTag() == VOdxTagEnum.CLEAR_DYN_DEFINED_MESSAGE_SNREF)
+                // true. A null new link takes the tag of the supplied old link, if any.
+                VOdxTagEnum tTag = mNewDiagCommLink != null ? mNewDiagCommLink.GetOdxTag()
+                    : mOldDiagCommLink != null ? mOldDiagCommLink.GetOdxTag() : mOdxElement.GetOdxTag();
+                if (tTag == VOdxTagEnum.CLEAR_DYN_DEFINED_MESSAGE_REF ||
+                    tTag == VOdxTagEnum.CLEAR_DYN_DEFINED_MESSAGE_SNREF)
                 {
                     mOldDiagCommLink = tDynIdDefModeInfo.GetClearDynDefMessageRef();
                     tDynIdDefModeInfo.SetClearDynDefMessageRef(mNewDiagCommLink);
                 }
-                else if (mNewDiagCommLink.GetOdxTag() == VOdxTagEnum.READ_DYN_DEFINED_MESSAGE_REF ||
-                    mNewDiagCommLink.GetOdxTag() == VOdxTagEnum.READ_DYN_DEFINED_MESSAGE_SNREF)
+                else if (tTag == VOdxTagEnum.READ_DYN_DEFINED_MESSAGE_REF ||
+                    tTag == VOdxTagEnum.READ_DYN_DEFINED_MESSAGE_SNREF)
                 {
                     mOldDiagCommLink = tDynIdDefModeInfo.GetReadDynDefMessageRef();
                     tDynIdDefModeInfo.SetReadDynDefMessageRef(mNewDiagCommLink);
                 }
-                else if (mNewDiagCommLink.GetOdxTag() == VOdxTagEnum.DYN_DEFINED_MESSAGE_REF ||
-                    mNewDiagCommLink.GetOdxTag() == VOdxTagEnum.DYN_DEFINED_MESSAGE_SNREF)
+                else if (tTag == VOdxTagEnum.DYN_DEFINED_MESSAGE_REF ||
+                    tTag == VOdxTagEnum.DYN_DEFINED_MESSAGE_SNREF)
                 {
                     mOldDiagCommLink = tDynIdDefModeInfo.GetDynDefMessageRef();
                     tDynIdDefModeInfo.SetDynDefMessageRef(mNewDiagCommLink);
@@ -158,9 +160,10 @@ namespace Vector.ODXStudio.ModelCommands
             {
                 VDynIdDefModeInfo tDynIdDefModeInfo = mOdxElement as VDynIdDefModeInfo;
                 // The target slot comes from the new link's tag again. When the new link is null,
-                // the element's own tag is used instead, and no message link changes unless that
-                // tag is one of the six.
-                VOdxTagEnum tTag = mNewDiagCommLink != null ? mNewDiagCommLink.GetOdxTag() : mOdxElement.GetOdxTag();
+                // the old link's tag is used instead, or the element's own tag when both are null,
+                // and no message link changes unless that tag is one of the six.
+                VOdxTagEnum tTag = mNewDiagCommLink != null ? mNewDiagCommLink.GetOdxTag()
+                    : mOldDiagCommLink != null ? mOldDiagCommLink.GetOdxTag() : mOdxElement.GetOdxTag();
                 if (tTag == VOdxTagEnum.CLEAR_DYN_DEFINED_MESSAGE_REF ||
                     tTag == VOdxTagEnum.CLEAR_DYN_DEFINED_MESSAGE_SNREF)
                 {
