@@ -1,5 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
+using System.Runtime.Serialization;
 
 using Vector.ODXToolset.ODX201EventPublisher;
 
@@ -787,11 +788,15 @@ namespace Vector.ODXToolset.ODX201Model
         #region MemberVariables
 
         /// <summary>
-        /// The thread-local holder is not serialized, so after deserialization this field is null
-        /// until something assigns it. GetRequest and HasRequest read it without a null check.
+        /// The thread-local holder is not serialized, so it is created anew after deserialization.
         /// </summary>
         [System.NonSerialized]
         protected System.Threading.ThreadLocal<VRequest> mpRequest;
+        [OnDeserialized]
+        private void OnDeserializedRequestLink(StreamingContext context)
+        {
+            this.mpRequest = new System.Threading.ThreadLocal<VRequest>();
+        }
         protected IModelCache<VRequest> mpRequestCache;
         protected ILink mpLink;
 
@@ -812,10 +817,9 @@ namespace Vector.ODXToolset.ODX201Model
         public VRequestLink(VRequestLink iRhs, VOdxElement iParent)
             : base(iRhs, iParent)
         {
-            // The thread-local holder is shared with the source rather than copied, so a request
-            // set or resolved on one of the two links is seen through the other on the same
-            // thread.
-            this.mpRequest = iRhs.mpRequest != null ? iRhs.mpRequest : new System.Threading.ThreadLocal<VRequest>();
+            // The thread-local holder is created anew rather than shared with the source, so a
+            // request set or resolved on one of the two links is not seen through the other.
+            this.mpRequest = new System.Threading.ThreadLocal<VRequest>();
             if (iRhs.HasLink() == true)
             {
                 ILink lTmpLink = iRhs.GetLink().CloneLink(this);
