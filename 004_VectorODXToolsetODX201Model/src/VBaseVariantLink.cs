@@ -24,9 +24,8 @@ namespace Vector.ODXToolset.ODX201Model
 		public VBaseVariantLink( VBaseVariantLink iRhs, VOdxElement iParent )
 			: base( iRhs, iParent )
 		{
-			// The copy shares the source's per-thread slot rather than getting a new one; the link
-			// itself is cloned under this element.
-			mpBaseVariant = iRhs.mpBaseVariant ?? new System.Threading.ThreadLocal<VBaseVariant>();
+			// The copy gets its own per-thread slot; the link itself is cloned under this element.
+			mpBaseVariant = new System.Threading.ThreadLocal<VBaseVariant>();
 			if( iRhs.HasLink() )
 			{
 				ILink l = iRhs.GetLink().CloneLink( this );
@@ -119,12 +118,18 @@ namespace Vector.ODXToolset.ODX201Model
       }
 
       /// <summary>
-      /// The per-thread slot is not serialized, so after deserialization it is null until it is set
-      /// again.
+      /// The per-thread slot is not serialized, so after deserialization a new, empty slot is
+      /// created.
       /// </summary>
       [NonSerialized]
       protected System.Threading.ThreadLocal<VBaseVariant> mpBaseVariant;
       protected IModelCache<VBaseVariant> mpBaseVariantCache;
+
+      [System.Runtime.Serialization.OnDeserialized]
+      private void OnDeserializedBaseVariantLink( System.Runtime.Serialization.StreamingContext context )
+      {
+         mpBaseVariant = new System.Threading.ThreadLocal<VBaseVariant>();
+      }
 
       public ILink GetLink()
 		{
