@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.Serialization;
 using System.Threading;
 
 namespace Vector.ODXToolset.ODX201Model
@@ -20,8 +21,8 @@ namespace Vector.ODXToolset.ODX201Model
         // copy constructor
         public VBaseVariantRef(VBaseVariantRef iRhs, VOdxElement iParent) : base(iRhs, iParent)
         {
-            // we only copy the pointer; therefore it exactly behaves like a shallow copy
-            mpBaseVariant = iRhs.mpBaseVariant ?? new ThreadLocal<VBaseVariant>();
+            // the copy gets its own per-thread holder
+            mpBaseVariant = new ThreadLocal<VBaseVariant>();
         }
 
         public override VOdxlink Clone(VOdxElement iParent)
@@ -108,6 +109,15 @@ namespace Vector.ODXToolset.ODX201Model
             return (false);
         }
 
+
+        [OnDeserialized]
+        private void OnDeserializedBaseVariantRef(StreamingContext context)
+        {
+            if (mpBaseVariant == null)
+            {
+                mpBaseVariant = new ThreadLocal<VBaseVariant>();
+            }
+        }
 
         [NonSerialized]
         protected ThreadLocal<VBaseVariant> mpBaseVariant;
