@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.Serialization;
 using System.Threading;
 
 namespace Vector.ODXToolset.ODX201Model
@@ -19,8 +20,8 @@ namespace Vector.ODXToolset.ODX201Model
         // copy constructor
         public VBasicStructureLink(VBasicStructureLink iRhs, VOdxElement iParent) : base(iRhs, iParent)
         {
-            // we only copy the pointer; therefore it exactly behaves like a shallow copy
-            mpBasicStructure = iRhs.mpBasicStructure ?? new ThreadLocal<VBasicStructure>();
+            // the copy gets its own per-thread holder
+            mpBasicStructure = new ThreadLocal<VBasicStructure>();
 
             // clone our link
             if (iRhs.HasLink())
@@ -146,9 +147,9 @@ namespace Vector.ODXToolset.ODX201Model
         #region VBasicStructureRefEnvDataDescRefChoice
 
         /// <summary>
-        /// Throws if no link is set.
+        /// This type is always a basic structure reference, whatever kind of link it uses.
         /// </summary>
-        public bool IsBasicStructureRef() { return mpLink.IsOdxlink(); }
+        public bool IsBasicStructureRef() { return true; }
 
         public VBasicStructureLink GetAsBasicStructureRef() { return this; }
 
@@ -163,6 +164,12 @@ namespace Vector.ODXToolset.ODX201Model
             return false;
         }
 
+
+        [OnDeserialized]
+        private void RestoreBasicStructure(StreamingContext iContext)
+        {
+            mpBasicStructure = new ThreadLocal<VBasicStructure>();
+        }
 
         [NonSerialized]
         protected ThreadLocal<VBasicStructure> mpBasicStructure;
