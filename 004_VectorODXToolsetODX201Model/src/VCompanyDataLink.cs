@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-
+using System.Runtime.Serialization;
 using System.Threading;
 
 namespace Vector.ODXToolset.ODX201Model
@@ -14,8 +14,7 @@ namespace Vector.ODXToolset.ODX201Model
         : VOdxElement
     {
         /// <summary>
-        /// Not serialized, so after deserialization this field is null until a constructor assigns
-        /// it again.
+        /// Not serialized, so it is assigned again after deserialization.
         /// </summary>
         [NonSerialized]
         protected ThreadLocal<VCompanyData> mpCompanyData;
@@ -38,10 +37,9 @@ namespace Vector.ODXToolset.ODX201Model
         public VCompanyDataLink(VCompanyDataLink iRhs, VOdxElement iParent)
             : base(iRhs, iParent)
         {
-            // The clone shares the source's per-thread holder, so setting company data on either
-            // object changes what the other returns on the same thread.
-            mpCompanyData = iRhs.mpCompanyData ??
-                            new ThreadLocal<VCompanyData>();
+            // The clone gets its own per-thread holder, so setting company data on either
+            // object does not change what the other returns.
+            mpCompanyData = new ThreadLocal<VCompanyData>();
             // The link is cloned with this element as its owner instead of being shared, so both
             // objects never hold the same link instance.
             if (iRhs.HasLink())
@@ -49,6 +47,12 @@ namespace Vector.ODXToolset.ODX201Model
                 ILink clonedLink = iRhs.GetLink().CloneLink(this);
                 this.InnerSetLink(clonedLink);
             }
+        }
+
+        [OnDeserialized]
+        private void OnCompanyDataLinkDeserialized(StreamingContext iContext)
+        {
+            mpCompanyData = new ThreadLocal<VCompanyData>();
         }
 
         public VCompanyDataLink Clone(VOdxElement iParent)
