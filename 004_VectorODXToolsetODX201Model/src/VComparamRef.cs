@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.Serialization;
 using System.Threading;
 
 namespace Vector.ODXToolset.ODX201Model
@@ -12,8 +13,7 @@ namespace Vector.ODXToolset.ODX201Model
     public class VComparamRef : VOdxlink 
     {
         /// <summary>
-        /// ThreadLocal cannot be serialized, so after deserialization this field is null until it
-        /// is assigned again.
+        /// ThreadLocal cannot be serialized, so it is created again after deserialization.
         /// </summary>
         [NonSerialized]
         protected ThreadLocal<VComparam> mpComparam;
@@ -21,6 +21,12 @@ namespace Vector.ODXToolset.ODX201Model
         protected VDescription mDesc;
         protected VProtocolLink mProtocolSnref;
         protected string mValue = "";
+
+        [OnDeserialized]
+        private void OnDeserializedComparam(StreamingContext iContext)
+        {
+            mpComparam = new ThreadLocal<VComparam>();
+        }
 
         public VComparamRef( VOdxElement iOdxElement, VOdxTagEnum iOdxTagEnum ) : base( iOdxElement )
         {
@@ -33,9 +39,9 @@ namespace Vector.ODXToolset.ODX201Model
             : base(iRhs,iParent)
         {
             mValue = iRhs.GetValue();
-            // The copy shares the source's ThreadLocal instance, so setting the cached target on
-            // either one affects both; a new one is created only if the source has none.
-            mpComparam = iRhs.mpComparam ?? new ThreadLocal<VComparam>();
+            // The copy gets its own ThreadLocal instance, so setting the cached target on
+            // one does not affect the other.
+            mpComparam = new ThreadLocal<VComparam>();
             if (iRhs.HasDesc())
             {
                 VDescription _tmp_Desc = (iRhs.GetDesc().Clone(this) as VDescription);
