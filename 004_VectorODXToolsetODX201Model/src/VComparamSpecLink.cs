@@ -1,5 +1,6 @@
 using System;
 using System.Resources;
+using System.Runtime.Serialization;
 using System.Threading;
 
 namespace Vector.ODXToolset.ODX201Model
@@ -8,13 +9,19 @@ namespace Vector.ODXToolset.ODX201Model
 	public class VComparamSpecLink : VOdxElement
 	{
 		/// <summary>
-		/// The per-thread slot is not serialized, so after deserialization it is null until a
-		/// constructor path assigns one.
+		/// The per-thread slot is not serialized, so it is recreated empty after
+		/// deserialization.
 		/// </summary>
 		[NonSerialized()]
 		protected ThreadLocal<VComparamSpec> mpComparamSpec;
 		protected IModelCache<VComparamSpec> mpComparamSpecCache;
 		protected ILink mpLink;
+
+		[OnDeserialized()]
+		private void RecreateComparamSpecSlot(StreamingContext context)
+		{
+			mpComparamSpec = new ThreadLocal<VComparamSpec>();
+		}
 
 			
 
@@ -30,9 +37,9 @@ namespace Vector.ODXToolset.ODX201Model
 		public VComparamSpecLink(VComparamSpecLink iRhs, VOdxElement iParent)
 			: base(iRhs, iParent)
 		{
-			// The copy shares the source's ThreadLocal instance, so resolving on either object
-			// sets the target seen by both on that thread.
-			mpComparamSpec = iRhs.mpComparamSpec ?? new ThreadLocal<VComparamSpec>();
+			// The copy gets its own ThreadLocal instance, so resolving on either object
+			// does not change the target seen by the other.
+			mpComparamSpec = new ThreadLocal<VComparamSpec>();
 			if (iRhs.HasLink())
 			{
 				// The link is cloned with this element as owner rather than shared with the
