@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Threading;
+using System.Runtime.Serialization;
 
 namespace Vector.ODXToolset.ODX201Model
 {
@@ -18,8 +19,8 @@ namespace Vector.ODXToolset.ODX201Model
     public class VDatablockLink : VOdxElement
     {
         /// <summary>
-        /// The resolved target is kept per thread and is not serialized. After deserialization it
-        /// is null, so it has to be recreated before use.
+        /// The resolved target is kept per thread and is not serialized. It is recreated after
+        /// deserialization.
         /// </summary>
         [NonSerialized]
         protected ThreadLocal<VDatablock> mpDatablock;
@@ -28,6 +29,12 @@ namespace Vector.ODXToolset.ODX201Model
         /// lock.
         /// </summary>
         protected IModelCache<VDatablock> mpDatablockCache = null;
+
+        [OnDeserialized]
+        private void RestoreDatablockHolder(StreamingContext context)
+        {
+            mpDatablock = new ThreadLocal<VDatablock>();
+        }
 
         protected ILink mpLink;
 
@@ -42,9 +49,8 @@ namespace Vector.ODXToolset.ODX201Model
 
         public VDatablockLink(VDatablockLink iRhs, VOdxElement iParent) : base(iRhs, iParent)
         {
-            // The per-thread holder object is taken over from the source, or a new one is made
-            // when the source has none.
-            mpDatablock = iRhs.mpDatablock ?? new ThreadLocal<VDatablock>(); //According to the TUX/ODX Spec, a DATABLOCK REFERENCE may not contain a DATABLOCK
+            // The copy gets its own per-thread holder object.
+            mpDatablock = new ThreadLocal<VDatablock>(); //According to the TUX/ODX Spec, a DATABLOCK REFERENCE may not contain a DATABLOCK
 
             if (iRhs.HasLink()) 
             {
