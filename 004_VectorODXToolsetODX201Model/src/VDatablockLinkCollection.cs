@@ -199,7 +199,7 @@ namespace Vector.ODXToolset.ODX201Model
             // Passing this asks the parent for the path down to and including this collection.
             xPathRetVal += GetPhysicalParent().GetInternalXPath(this, ref index, type);
 
-            return (xPathRetVal + "/DATABLOCK-LINKS");
+            return (xPathRetVal + "/DATABLOCK-REFS");
         }
 
         public override string GetInternalXPath(VOdxElement callerElement, ref string index, VXPathType type)
