@@ -11,13 +11,19 @@ namespace Vector.ODXToolset.ODX201Model
     {
         /// <summary>
         /// The resolved target is held per thread, because resolving against different context
-        /// layers on different threads can give different results; being non-serialized, it can be
-        /// null after deserialization.
+        /// layers on different threads can give different results; being non-serialized, it is
+        /// created again after deserialization.
         /// </summary>
         [NonSerialized]
         protected System.Threading.ThreadLocal<VDiagComm> mpDiagComm;
         protected IModelCache<VDiagComm, VQualified> mpDiagCommCache;
         protected ILink mpLink;
+
+        [System.Runtime.Serialization.OnDeserialized]
+        private void OnDeserializedDiagComm(System.Runtime.Serialization.StreamingContext iContext)
+        {
+            mpDiagComm = new System.Threading.ThreadLocal<VDiagComm>();
+        }
 
         // *
         //    *     CONSTRUCTION
@@ -37,7 +43,7 @@ namespace Vector.ODXToolset.ODX201Model
             base(iRhs, iParent)
         {
             // Member variables
-            mpDiagComm = iRhs.mpDiagComm ?? new System.Threading.ThreadLocal<VDiagComm>();
+            mpDiagComm = new System.Threading.ThreadLocal<VDiagComm>();
 
             // Special containment references for ODXLINKs and QUERYs
             if (iRhs.HasLink())
@@ -260,8 +266,8 @@ namespace Vector.ODXToolset.ODX201Model
         }
         public bool IsDiagCommRef()
         {
-            // Throws when no link is set; a short-name link gives false.
-            return mpLink.IsOdxlink();
+            // This type is always a diag comm reference, whatever kind of link it uses.
+            return true;
         }
         public VDiagCommLink GetAsDiagCommRef()
         {
