@@ -48,7 +48,7 @@ namespace Vector.ODXToolset.ODX201Model
        
         foreach (IDiagCommProxy i in iRhs.mCollection)
         {
-          mCollection.Add(i.CloneDiagCommProxy(iParent));
+          mCollection.Add(i.CloneDiagCommProxy(this));
         }
         SetRootElement(iParent.GetRootElement());
       }
@@ -290,8 +290,8 @@ namespace Vector.ODXToolset.ODX201Model
               InvokeIdRefMapAdderAndLinkResolver(item.GetAsSingleEcuJob());
            }
         }
-        OnChanged();
          mCollection.Insert(index, item);
+        OnChanged();
       }
 
       /// <summary>
