@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Runtime.Serialization;
 using System.Threading;
 namespace Vector.ODXToolset.ODX201Model
 {
@@ -16,6 +17,12 @@ namespace Vector.ODXToolset.ODX201Model
     protected IModelCache<VDiagLayer> mpDiagLayerCache;
 
     protected ILink mpLink;
+
+    [OnDeserialized]
+    private void OnDeserializedDiagLayer(StreamingContext iContext)
+    {
+      mpDiagLayer = new ThreadLocal<VDiagLayer>();
+    }
 
     /// <summary>
     /// Base constructor for all derived classes.
@@ -39,7 +46,7 @@ namespace Vector.ODXToolset.ODX201Model
     public VDiagLayerLink(VDiagLayerLink iRhs, VOdxElement iParent)
     :base(iRhs, iParent)
     {
-      mpDiagLayer = iRhs.mpDiagLayer ?? new ThreadLocal<VDiagLayer>();
+      mpDiagLayer = new ThreadLocal<VDiagLayer>();
 
       if (iRhs.HasLink())
       {
