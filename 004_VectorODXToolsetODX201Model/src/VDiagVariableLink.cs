@@ -13,7 +13,7 @@ namespace Vector.ODXToolset.ODX201Model
         
         /// <summary>
         /// The resolved variable is kept per thread and is not serialized; after deserialization it
-        /// stays null until a constructor sets it.
+        /// is recreated empty by the deserialization callback.
         /// </summary>
         [NonSerialized]
         protected System.Threading.ThreadLocal<VDiagVariable> mpDiagVariable;
@@ -50,9 +50,9 @@ namespace Vector.ODXToolset.ODX201Model
         public VDiagVariableLink(VDiagVariableLink iRhs, VOdxElement iParent)
             : base(iRhs, iParent)
         {
-            // The clone shares the source's per-thread slot, so a value resolved on one of them is
-            // seen by the other on the same thread.
-            mpDiagVariable = iRhs.mpDiagVariable ?? new System.Threading.ThreadLocal<VDiagVariable>();
+            // The clone gets its own per-thread slot, so a value resolved on one of them is
+            // not seen by the other.
+            mpDiagVariable = new System.Threading.ThreadLocal<VDiagVariable>();
 
             if (iRhs.HasLink())
             {
@@ -272,13 +272,12 @@ namespace Vector.ODXToolset.ODX201Model
         #region overridden virtual methods
 
         /// <summary>
-        /// Is this element a reference by ODX link?
+        /// Is this element a reference to a diag variable?
         /// </summary>
-        /// <returns>true, if the link is an ODX link</returns>
+        /// <returns>true, whatever kind of link it uses</returns>
         public bool IsDiagVariableRef()
         {
-            // Throws if no link is set; a short-name link gives false.
-            return mpLink.IsOdxlink();
+            return true;
         }
 
         /// <summary>
@@ -322,6 +321,12 @@ namespace Vector.ODXToolset.ODX201Model
         {
             // Link elements take no children; the link is set directly, not through tag handling.
             return false;
+        }
+
+        [System.Runtime.Serialization.OnDeserialized]
+        private void OnDiagVariableLinkDeserialized(System.Runtime.Serialization.StreamingContext iContext)
+        {
+            mpDiagVariable = new System.Threading.ThreadLocal<VDiagVariable>();
         }
 
         #endregion
