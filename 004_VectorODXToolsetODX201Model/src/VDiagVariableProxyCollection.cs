@@ -37,9 +37,8 @@ namespace Vector.ODXToolset.ODX201Model
             this.SetRootElement(iParent.GetRootElement());
             foreach (IDiagVariableProxy elem in iRhs.mCollection)
             {
-                // Members are cloned with the new parent, not with this collection, so their
-                // physical parent differs from the one Insert would give them.
-                IDiagVariableProxy member = elem.CloneDiagVariableProxy(iParent);
+                // Members are cloned with this collection as parent, as Insert would give them.
+                IDiagVariableProxy member = elem.CloneDiagVariableProxy(this);
                 mCollection.Add(member);
             }
 
@@ -90,11 +89,10 @@ namespace Vector.ODXToolset.ODX201Model
                 // A proxy is either a variable or a link; the concrete element is taken so that
                 // the visitors and parent setting can work on it.
                 VOdxElement elem = (!iElementToRemove.IsDiagVariable()) ? iElementToRemove.GetAsDiagVariableRef() : iElementToRemove.GetAsDiagVariable();
-                if (elem != null)
+                if (elem != null && mCollection.Contains(iElementToRemove))
                 {
                     // The parent is set to this collection before unregistration, so the visitor
-                    // resolves the root through this collection even for an element from
-                    // elsewhere.
+                    // resolves the root through this collection.
                     elem.SetPhysicalParent(this);
                     if (IsInEditMode)
                     {
@@ -106,8 +104,8 @@ namespace Vector.ODXToolset.ODX201Model
                     return ret;
                 }
             }
-            // A null argument, or a proxy that gives no element, returns false without
-            // notification.
+            // A null argument, a proxy that gives no element, or a proxy that is not a member
+            // returns false without notification.
             return false;
         }
 
