@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.Serialization;
 using System.Threading;
 
 namespace Vector.ODXToolset.ODX201Model
@@ -12,13 +13,21 @@ namespace Vector.ODXToolset.ODX201Model
     public class VDopBaseLink : VOdxElement
     {
         /// <summary>
-        /// ThreadLocal cannot be serialized. After deserialization the field is null until it is
-        /// set again.
+        /// ThreadLocal cannot be serialized. After deserialization the field is created again.
         /// </summary>
         [NonSerialized]
         protected ThreadLocal<VDopBase> mpDopBase = null;
         protected IModelCache<VDopBase, VDiagLayer> mpDopBaseCache = null;
         protected ILink mpLink = null;
+
+        [OnDeserialized]
+        private void OnDopBaseLinkDeserialized(StreamingContext iContext)
+        {
+            if (mpDopBase == null)
+            {
+                mpDopBase = new ThreadLocal<VDopBase>();
+            }
+        }
 
         public VDopBaseLink(VOdxElement iOdxElement, VOdxTagEnum iOdxTagEnum)
             : base(iOdxElement)
@@ -31,9 +40,9 @@ namespace Vector.ODXToolset.ODX201Model
         public VDopBaseLink(VDopBaseLink iRhs, VOdxElement iParent)
             : base(iRhs, iParent)
         {
-            // The copy shares the same ThreadLocal instance as iRhs, so a target resolved on one
-            // of them is seen by the other on the same thread.
-            mpDopBase = iRhs.mpDopBase ?? new ThreadLocal<VDopBase>(); // if iRhs.mpDopBase is null, a new ThreadLocal is used
+            // The copy gets its own ThreadLocal instance, so a target resolved on one of them is
+            // not seen by the other.
+            mpDopBase = new ThreadLocal<VDopBase>();
             if (iRhs.HasLink())
             {
                 var link = iRhs.GetLink().CloneLink(this);
