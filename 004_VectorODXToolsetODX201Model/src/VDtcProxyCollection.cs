@@ -22,7 +22,7 @@ namespace Vector.ODXToolset.ODX201Model
         }
 
         /// <summary>
-        /// Each proxy is cloned with iParent as its parent, not with the new collection.
+        /// Each proxy is cloned with the new collection as its parent.
         /// </summary>
         public VDtcProxyCollection(VDtcProxyCollection iRhs, VOdxElement iParent)
           : base((VOdxElement)iRhs, iParent)
@@ -30,7 +30,7 @@ namespace Vector.ODXToolset.ODX201Model
             this.mCollection = new List<IDtcProxy>();
             this.SetRootElement(iParent.GetRootElement());
             foreach (IDtcProxy iDtcProxy in iRhs.mCollection)
-                this.mCollection.Add(iDtcProxy.CloneDtcProxy(iParent));
+                this.mCollection.Add(iDtcProxy.CloneDtcProxy((VOdxElement)this));
             this.SetRootElement(iParent.GetRootElement());
         }
 
