@@ -10,13 +10,18 @@ namespace Vector.ODXToolset.ODX201Model
     public class VDynEndDopRef : VOdxlink
     {
         /// <summary>
-        /// Not serialized, so it is null after deserialization; the copy constructor falls back to
-        /// a new instance in that case.
+        /// Not serialized, so it is created again after deserialization.
         /// </summary>
         [NonSerialized]
         protected System.Threading.ThreadLocal<VDopBase> mpDopBase;
         protected IModelCache<VDopBase> mpDopBaseCache;
         protected String mTerminationValue = "";
+
+        [System.Runtime.Serialization.OnDeserialized]
+        private void OnDeserializedDopBase(System.Runtime.Serialization.StreamingContext iContext)
+        {
+            mpDopBase = new System.Threading.ThreadLocal<VDopBase>();
+        }
 
         // constructors
         public VDynEndDopRef(VOdxElement iOdxElement, VOdxTagEnum iOdxTagEnum)
@@ -31,9 +36,9 @@ namespace Vector.ODXToolset.ODX201Model
             : base(iRhs, iParent)
         {
             mTerminationValue = iRhs.GetTerminationValue();
-            // The copy reuses the source's thread-local holder instead of creating its own, so
-            // setting the target on either object is visible to both on the same thread.
-            mpDopBase = (iRhs.mpDopBase != null) ? iRhs.mpDopBase : new System.Threading.ThreadLocal<VDopBase>();
+            // The copy creates its own thread-local holder, so setting the target on one object
+            // is not visible to the other.
+            mpDopBase = new System.Threading.ThreadLocal<VDopBase>();
         }
         public override VOdxlink Clone(VOdxElement iParent)
         {
