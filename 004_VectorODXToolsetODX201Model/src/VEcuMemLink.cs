@@ -1,6 +1,7 @@
 namespace Vector.ODXToolset.ODX201Model
 {
     using System;
+    using System.Runtime.Serialization;
     using System.Threading;
 
     /// <summary>
@@ -30,9 +31,9 @@ namespace Vector.ODXToolset.ODX201Model
         public VEcuMemLink(VEcuMemLink iRhs, VOdxElement iParent)
             : base(iRhs, iParent)
         {
-            // The copy shares the source's per-thread holder, so setting the target on one also
-            // changes it for the other on the same thread.
-            this.mpEcuMem = iRhs.mpEcuMem != null ? iRhs.mpEcuMem : new ThreadLocal<VEcuMem>();
+            // The copy gets its own per-thread holder, so setting the target on one does not
+            // change it for the other.
+            this.mpEcuMem = new ThreadLocal<VEcuMem>();
             if (iRhs.HasLink() == true)
             {
                 // The link itself is cloned with this element as owner; InnerSetLink is used so
@@ -173,6 +174,12 @@ namespace Vector.ODXToolset.ODX201Model
         public bool HasLink()
         {
             return this.mpLink != null;
+        }
+
+        [OnDeserialized]
+        private void OnEcuMemLinkDeserialized(StreamingContext iContext)
+        {
+            this.mpEcuMem = new ThreadLocal<VEcuMem>();
         }
 
         #endregion
