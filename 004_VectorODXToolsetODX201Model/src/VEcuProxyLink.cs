@@ -1,6 +1,7 @@
 namespace Vector.ODXToolset.ODX201Model
 {
     using System;
+    using System.Runtime.Serialization;
     using System.Threading;
 
     /// <summary>
@@ -30,9 +31,9 @@ namespace Vector.ODXToolset.ODX201Model
         public VEcuProxyLink(VEcuProxyLink iRhs, VOdxElement iParent)
             : base(iRhs, iParent)
         {
-            // The copy shares the source's per-thread holder, so a target set through one is seen
-            // through the other on the same thread.
-            this.mpEcuProxy = iRhs.mpEcuProxy != null ? iRhs.mpEcuProxy : new ThreadLocal<VEcuProxy>();
+            // The copy gets its own per-thread holder, so setting the target on one does not
+            // change it for the other.
+            this.mpEcuProxy = new ThreadLocal<VEcuProxy>();
             if (iRhs.HasLink() == true)
             {
                 // The link is cloned with this element as owner; InnerSetLink avoids a change
@@ -172,6 +173,12 @@ namespace Vector.ODXToolset.ODX201Model
         public bool HasLink()
         {
             return this.mpLink != null;
+        }
+
+        [OnDeserialized]
+        private void OnDeserializedEcuProxy(StreamingContext iContext)
+        {
+            this.mpEcuProxy = new ThreadLocal<VEcuProxy>();
         }
 
         #endregion
