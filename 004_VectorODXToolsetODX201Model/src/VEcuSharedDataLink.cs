@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using System.Threading;
 
@@ -27,6 +28,12 @@ namespace Vector.ODXToolset.ODX201Model
         /// </summary>
         protected ILink mpLink;
 
+        [OnDeserialized]
+        private void OnDeserializedEcuSharedData(StreamingContext iContext)
+        {
+            mpEcuSharedData = new ThreadLocal<VEcuSharedData>();
+        }
+
         #region Constructors
 
         public VEcuSharedDataLink(VOdxElement iOdxElement, VOdxTagEnum iOdxTagEnum)
@@ -39,9 +46,9 @@ namespace Vector.ODXToolset.ODX201Model
 
         public VEcuSharedDataLink(VEcuSharedDataLink iRhs, VOdxElement iParent) : base(iRhs, iParent) 
         {
-            // The clone shares the source's per-thread holder instead of making its own, so a
-            // value set through one object is seen through the other.
-            this.mpEcuSharedData = (iRhs.mpEcuSharedData == null) ? new ThreadLocal<VEcuSharedData>() : iRhs.mpEcuSharedData;
+            // The clone makes its own per-thread holder, so a value set through one object
+            // is not seen through the other.
+            this.mpEcuSharedData = new ThreadLocal<VEcuSharedData>();
             if (iRhs.HasLink())
             {
                 ILink lLink = iRhs.GetLink().CloneLink(this);
