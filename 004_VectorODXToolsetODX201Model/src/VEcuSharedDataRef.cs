@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using System.Threading;
 
@@ -19,6 +20,12 @@ namespace Vector.ODXToolset.ODX201Model
         //Modell Cache; always use only temporarily: the cache can be dropped at any time
         protected IModelCache<VEcuSharedData> mpEcuSharedDataCache;
 
+        [OnDeserialized]
+        private void OnDeserializedEcuSharedData(StreamingContext iContext)
+        {
+            mpEcuSharedData = new ThreadLocal<VEcuSharedData>();
+        }
+
         #region Constructors
 
         public VEcuSharedDataRef(VOdxElement iOdxElement, VOdxTagEnum iOdxTagEnum)
@@ -32,8 +39,8 @@ namespace Vector.ODXToolset.ODX201Model
         public VEcuSharedDataRef(VEcuSharedDataRef iRhs, VOdxElement iParent)
             : base(iRhs, iParent)
         {
-            // As with the link type, the clone shares the source's per-thread holder.
-            this.mpEcuSharedData = (iRhs.mpEcuSharedData == null) ? new ThreadLocal<VEcuSharedData>() : iRhs.mpEcuSharedData;
+            // The clone gets its own per-thread holder, independent of the source.
+            this.mpEcuSharedData = new ThreadLocal<VEcuSharedData>();
         }
 
         #endregion
