@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.Serialization;
 using System.Threading;
 
 namespace Vector.ODXToolset.ODX201Model
@@ -23,9 +24,9 @@ namespace Vector.ODXToolset.ODX201Model
     public VEnvDataDescLink(VEnvDataDescLink iRhs, VOdxElement iParent) :
       base(iRhs, iParent)
     {
-      // The clone shares the source's thread-local holder. After deserialization that holder is
-      // null, because it is NonSerialized, so a new one is made.
-      mpEnvDataDesc = iRhs.mpEnvDataDesc ?? new ThreadLocal<VEnvDataDesc>();
+      // The clone gets its own thread-local holder, so its resolved value is kept apart from the
+      // source's.
+      mpEnvDataDesc = new ThreadLocal<VEnvDataDesc>();
 
       if (iRhs.HasLink()) { ILink lCopy = iRhs.GetLink().CloneLink(this); InnerSetLink(lCopy); }
     }
@@ -180,8 +181,8 @@ namespace Vector.ODXToolset.ODX201Model
     /// <see cref="IBasicStructureRefEnvDataDescRefChoice.IsEnvDataDescRef()"/>
     public bool IsEnvDataDescRef()
     {
-      // This throws if no link is set.
-      return mpLink.IsOdxlink();
+      // This type is always an env data desc reference, whatever kind of link it uses.
+      return true;
     }
 
     /// <see cref="IBasicStructureRefEnvDataDescRefChoice.GetAsEnvDataDescRef()"/>
@@ -204,6 +205,12 @@ namespace Vector.ODXToolset.ODX201Model
     protected ILink mpLink;
 
     protected IModelCache<VEnvDataDesc> mpEnvDataDescCache;
+
+    [OnDeserialized]
+    private void OnDeserializedEnvDataDesc(StreamingContext iContext)
+    {
+      mpEnvDataDesc = new ThreadLocal<VEnvDataDesc>();
+    }
 
     #endregion
   }
