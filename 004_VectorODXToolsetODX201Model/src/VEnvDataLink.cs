@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.Serialization;
 using System.Threading;
 
 namespace Vector.ODXToolset.ODX201Model
@@ -23,9 +24,9 @@ namespace Vector.ODXToolset.ODX201Model
     public VEnvDataLink(VEnvDataLink iRhs, VOdxElement iParent) :
       base(iRhs, iParent)
     {
-      // The clone shares the source's thread-local holder. A new one is made only when the
-      // source's holder is null after deserialization.
-      mpEnvData = iRhs.mpEnvData ?? new ThreadLocal<VEnvData>();
+      // The clone gets its own thread-local holder, so its resolved value is kept apart from the
+      // source's.
+      mpEnvData = new ThreadLocal<VEnvData>();
 
       if (iRhs.HasLink()) { ILink lCopy = iRhs.GetLink().CloneLink(this); InnerSetLink(lCopy); }
     }
@@ -176,8 +177,8 @@ namespace Vector.ODXToolset.ODX201Model
     /// <see cref="IEnvDataProxy.IsEnvDataRef"/>
     public bool IsEnvDataRef()
     {
-      // This throws if no link is set.
-      return mpLink.IsOdxlink();
+      // This type is always an env data reference, whatever kind of link it uses.
+      return true;
     }
 
     /// <see cref="IEnvDataProxy.GetAsEnvDataRef"/>
@@ -212,6 +213,12 @@ namespace Vector.ODXToolset.ODX201Model
     protected ILink mpLink;
 
     protected IModelCache<VEnvData> mpEnvDataCache;
+
+    [OnDeserialized]
+    private void OnDeserializedEnvData(StreamingContext iContext)
+    {
+      mpEnvData = new ThreadLocal<VEnvData>();
+    }
 
     #endregion
   }
