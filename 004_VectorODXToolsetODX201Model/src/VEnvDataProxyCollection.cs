@@ -33,9 +33,9 @@ public class VEnvDataProxyCollection : VOdxElement,IOdxElementCollection, IList<
 		SetRootElement(iParent.GetRootElement());
 		foreach (IEnvDataProxy it in iRhs.mCollection)
 		{
-			// Items are cloned with iParent, not this collection, as the parent they receive at
+			// Items are cloned with this collection as the parent they receive at
 			// construction.
-			mCollection.Add(it.CloneEnvDataProxy(iParent));
+			mCollection.Add(it.CloneEnvDataProxy(this));
 		}
 		SetRootElement(iParent.GetRootElement());
 	}
