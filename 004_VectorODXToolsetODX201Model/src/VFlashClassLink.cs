@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Runtime.Serialization;
 using System.Threading;
 
 namespace Vector.ODXToolset.ODX201Model{
@@ -11,8 +12,7 @@ namespace Vector.ODXToolset.ODX201Model{
 	public class VFlashClassLink : VOdxElement
 	{
 		/// <summary>
-		/// ThreadLocal is not serialized, so after deserialization this field is null. The copy
-		/// constructor handles that by creating a new instance.
+		/// ThreadLocal is not serialized, so it is created again after deserialization.
 		/// </summary>
 		[NonSerialized]
 		protected ThreadLocal<VFlashClass> mpFlashClass;
@@ -20,6 +20,12 @@ namespace Vector.ODXToolset.ODX201Model{
 
 
 		protected ILink mpLink;
+
+		[OnDeserialized]
+		private void OnDeserializedFlashClass(StreamingContext iContext)
+		{
+			mpFlashClass = new ThreadLocal<VFlashClass>();
+		}
 
 		public VFlashClassLink(VOdxElement iOdxElement, VOdxTagEnum iOdxTagEnum)
 			: base(iOdxElement)
@@ -33,8 +39,8 @@ namespace Vector.ODXToolset.ODX201Model{
 		public VFlashClassLink(VFlashClassLink iRhs, VOdxElement iParent)
 			: base(iRhs, iParent)
 		{
-			// Reuses the source's per-thread slot when it exists.
-			mpFlashClass = iRhs.mpFlashClass ?? new ThreadLocal<VFlashClass>();
+			// The copy gets its own per-thread slot.
+			mpFlashClass = new ThreadLocal<VFlashClass>();
 
 			if (iRhs.HasLink())
 			{
