@@ -245,7 +245,7 @@ namespace Vector.ODXToolset.ODX201Model{
 			string result = "";
 			string lTheIndex = "" ;
 			result += GetPhysicalParent().GetInternalXPath(this, ref lTheIndex, type);
-			return (result + "/FLASH-CLASS-LINKS");
+			return (result + "/" + VOdxTagEnumMapper.EnumToChar(GetOdxTag()));
 		}
 
 		/// <summary>
