@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.Serialization;
 
 namespace Vector.ODXToolset.ODX201Model
 {
@@ -28,10 +29,9 @@ namespace Vector.ODXToolset.ODX201Model
     public VFlashdataLink(VFlashdataLink iRhs, VOdxElement iParent)
       : base(iRhs, iParent)
     {
-      // The clone shares the source's ThreadLocal holder, so a value set through either object
-      // afterwards is seen by both on the same thread; a fresh holder is created only when the
-      // source has none.
-      mpFlashdata = (iRhs.mpFlashdata == null) ? new System.Threading.ThreadLocal<VFlashdata>() : iRhs.mpFlashdata;
+      // The clone gets its own ThreadLocal holder, so a value set through either object
+      // afterwards is not seen by the other.
+      mpFlashdata = new System.Threading.ThreadLocal<VFlashdata>();
       if (iRhs.HasLink())
       {
         // The link is cloned with this element as its owner, so the clone never shares the
@@ -214,8 +214,8 @@ namespace Vector.ODXToolset.ODX201Model
     #region Internal Members
 
     /// <summary>
-    /// Thread-local values cannot be serialized, so after deserialization this field is null and
-    /// every Get/Has/Set call on it throws until it is recreated.
+    /// Thread-local values cannot be serialized, so this field is recreated empty after
+    /// deserialization.
     /// </summary>
     [NonSerialized]
     protected System.Threading.ThreadLocal<VFlashdata> mpFlashdata;
@@ -224,6 +224,15 @@ namespace Vector.ODXToolset.ODX201Model
     // true if this -> Flashdata exist and is resolved
 
     protected ILink mpLink; // (\e optional) path to the Flashdata, if not local within the same layer
+
+    [OnDeserialized]
+    private void RecreateFlashdataHolder(StreamingContext context)
+    {
+      if (mpFlashdata == null)
+      {
+        mpFlashdata = new System.Threading.ThreadLocal<VFlashdata>();
+      }
+    }
 
     #endregion
   }
