@@ -28,9 +28,9 @@ namespace Vector.ODXToolset.ODX201Model
     public VFunctClassLink(VFunctClassLink iRhs, VOdxElement iParent)
       : base(iRhs, iParent)
     {
-      // The clone shares the source's ThreadLocal holder, so a value set through either object
-      // afterwards is seen by both on the same thread.
-      mpFunctClass = (iRhs.mpFunctClass == null) ? new System.Threading.ThreadLocal<VFunctClass>() : iRhs.mpFunctClass;
+      // The clone gets its own ThreadLocal holder, so a value set through either object
+      // afterwards is not seen by the other.
+      mpFunctClass = new System.Threading.ThreadLocal<VFunctClass>();
       if (iRhs.HasLink())
       {
         // The link is cloned with this element as its owner, so the source and the clone never
@@ -211,11 +211,16 @@ namespace Vector.ODXToolset.ODX201Model
     #region Internal Members
 
     /// <summary>
-    /// Not serialized: after deserialization this holder is null and the accessors that use it
-    /// throw.
+    /// Not serialized: after deserialization this holder is recreated empty.
     /// </summary>
     [NonSerialized]
     protected System.Threading.ThreadLocal<VFunctClass> mpFunctClass;
+
+    [System.Runtime.Serialization.OnDeserialized]
+    private void OnDeserializedFunctClassLink(System.Runtime.Serialization.StreamingContext context)
+    {
+      mpFunctClass = new System.Threading.ThreadLocal<VFunctClass>();
+    }
 
     protected IModelCache<VFunctClass> mpFunctClassCache;
     // true if this -> FunctClass exist and is resolved
