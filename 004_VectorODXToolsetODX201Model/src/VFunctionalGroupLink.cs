@@ -28,9 +28,9 @@ namespace Vector.ODXToolset.ODX201Model
     public VFunctionalGroupLink(VFunctionalGroupLink iRhs, VOdxElement iParent)
       : base(iRhs, iParent)
     {
-      // The clone shares the source's ThreadLocal holder, so thread-local values set through
-      // either object are shared between them.
-      mpFunctionalGroup = (iRhs.mpFunctionalGroup == null) ? new System.Threading.ThreadLocal<VFunctionalGroup>() : iRhs.mpFunctionalGroup;
+      // The clone gets its own ThreadLocal holder, so thread-local values set through one
+      // object are not seen by the other.
+      mpFunctionalGroup = new System.Threading.ThreadLocal<VFunctionalGroup>();
       if (iRhs.HasLink())
       {
         // The link is cloned with this element as its owner, so the clone does not share the
@@ -212,11 +212,16 @@ namespace Vector.ODXToolset.ODX201Model
     #region Internal Members
 
     /// <summary>
-    /// ThreadLocal cannot be serialized; after deserialization this holder is null and its
-    /// accessors throw.
+    /// ThreadLocal cannot be serialized; after deserialization this holder is created again.
     /// </summary>
     [NonSerialized]
     protected System.Threading.ThreadLocal<VFunctionalGroup> mpFunctionalGroup;
+
+    [System.Runtime.Serialization.OnDeserialized]
+    private void OnDeserializedFunctionalGroup(System.Runtime.Serialization.StreamingContext iContext)
+    {
+      mpFunctionalGroup = new System.Threading.ThreadLocal<VFunctionalGroup>();
+    }
 
     protected IModelCache<VFunctionalGroup> mpFunctionalGroupCache;
     // true if this -> FunctionalGroup exist and is resolved
