@@ -1,6 +1,7 @@
 namespace Vector.ODXToolset.ODX201Model
 {
     using System;
+	using System.Runtime.Serialization;
 	using System.Xml.Serialization;
 	using System.Threading;
     /// <summary>
@@ -12,12 +13,16 @@ namespace Vector.ODXToolset.ODX201Model
     {
 
         /// <summary>
-        /// Excluded from serialization, so after deserialization this field is null until a
-        /// constructor assigns it.
+        /// Excluded from serialization, so it is created again after deserialization.
         /// </summary>
         [NonSerialized]
         protected ThreadLocal<VFunctionalGroup> mpFunctionalGroup;// 0..1
         protected IModelCache<VFunctionalGroup> mpFunctionalGroupCache;
+        [OnDeserialized]
+        private void OnDeserializedFunctionalGroup( StreamingContext iContext )
+        {
+            mpFunctionalGroup = new ThreadLocal<VFunctionalGroup>();
+        }
         public VFunctionalGroupRef( VOdxElement iOdxElement, VOdxTagEnum iOdxTagEnum )
             : base( iOdxElement )
         {
@@ -31,9 +36,9 @@ namespace Vector.ODXToolset.ODX201Model
             : base( iRhs, iParent )
         {
 
-            // The clone shares the source's per-thread slot, so a later set on either object is
-            // seen by both on the same thread.
-            mpFunctionalGroup = iRhs.mpFunctionalGroup ?? new ThreadLocal<VFunctionalGroup>();
+            // The clone gets its own per-thread slot, so a later set on either object is not seen
+            // by the other.
+            mpFunctionalGroup = new ThreadLocal<VFunctionalGroup>();
 
         }
         public override VOdxlink Clone( VOdxElement iParent )
