@@ -2,6 +2,7 @@ namespace Vector.ODXToolset.ODX201Model
 {
     using System;
     using System.Collections.Generic;
+    using System.Runtime.Serialization;
     using System.Xml.Serialization;
     using System.Threading;
 
@@ -19,6 +20,12 @@ namespace Vector.ODXToolset.ODX201Model
         protected IModelCache<VGatewayLogicalLink> mpGatewayLogicalLinkCache;
         protected ILink mpLink; // 0..1
 
+        [OnDeserialized]
+        private void OnDeserializedGatewayLogicalLink( StreamingContext iContext )
+        {
+            mpGatewayLogicalLink = new ThreadLocal<VGatewayLogicalLink>();
+        }
+
         public VGatewayLogicalLinkLink( VOdxElement iOdxElement, VOdxTagEnum iOdxTagEnum )
             : base( iOdxElement )
         {
@@ -35,9 +42,9 @@ namespace Vector.ODXToolset.ODX201Model
         {
 
 
-            // The clone shares the source's per-thread slot; the link itself is cloned onto the
+            // The clone gets its own per-thread slot; the link itself is cloned onto the
             // new owner.
-            mpGatewayLogicalLink = iRhs.mpGatewayLogicalLink ?? new ThreadLocal<VGatewayLogicalLink>(); 
+            mpGatewayLogicalLink = new ThreadLocal<VGatewayLogicalLink>(); 
 
             if ( iRhs.HasLink() )
             {
