@@ -20,6 +20,12 @@ namespace Vector.ODXToolset.ODX201Model
         //      identifies the HVx_HIERARCHY-ELEMENT which is subordinate in the hierarchy.
         protected ILink mpLink;
 
+        [System.Runtime.Serialization.OnDeserialized]
+        private void OnDeserializedHierarchyElement(System.Runtime.Serialization.StreamingContext iContext)
+        {
+            mpHierarchyElement = new System.Threading.ThreadLocal<VHierarchyElement>();
+        }
+
         public VHierarchyElementLink(VOdxElement iOdxElement, VOdxTagEnum iOdxTagEnum)
             : base(iOdxElement)
         {
@@ -31,9 +37,9 @@ namespace Vector.ODXToolset.ODX201Model
         public VHierarchyElementLink(VHierarchyElementLink iRhs, VOdxElement iParent)
             : base(iRhs, iParent)
         {
-            // The clone shares the source's thread-local slot rather than getting a fresh one, so
-            // setting the element on either object is visible through both.
-            mpHierarchyElement = iRhs.mpHierarchyElement ?? new System.Threading.ThreadLocal<VHierarchyElement>();
+            // The clone gets its own thread-local slot rather than sharing the source's, so
+            // setting the element on one object is not visible through the other.
+            mpHierarchyElement = new System.Threading.ThreadLocal<VHierarchyElement>();
             if (iRhs.HasLink())
             {
                 // The link is cloned with this object as its owner and set through InnerSetLink,
