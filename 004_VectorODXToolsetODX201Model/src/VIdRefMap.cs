@@ -15,7 +15,13 @@ namespace Vector.ODXToolset.ODX201Model
         private readonly System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<IReferencable>> mIdRefMultiMap;
 
         [System.NonSerializedAttribute()]
-        private readonly System.Threading.ReaderWriterLockSlim _lock = new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion);
+        private System.Threading.ReaderWriterLockSlim _lock = new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion);
+
+        [System.Runtime.Serialization.OnDeserializingAttribute()]
+        private void OnDeserializing(System.Runtime.Serialization.StreamingContext context)
+        {
+            _lock = new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion);
+        }
 
         /// <summary>
         /// The constructor
