@@ -21,6 +21,12 @@ namespace Vector.ODXToolset.ODX201Model
         //      a link to an IVx_IDENT-IF element.
         protected ILink mpLink;
 
+        [System.Runtime.Serialization.OnDeserialized]
+        private void OnDeserializedIdentif(System.Runtime.Serialization.StreamingContext iContext)
+        {
+            mpIdentif = new System.Threading.ThreadLocal<IIdentIf>();
+        }
+
         public VIdentIfLink(VOdxElement iOdxElement, VOdxTagEnum iOdxTagEnum)
             : base(iOdxElement)
         {
@@ -32,7 +38,7 @@ namespace Vector.ODXToolset.ODX201Model
         public VIdentIfLink(VIdentIfLink iRhs, VOdxElement iParent)
             : base(iRhs, iParent)
         {
-            mpIdentif = iRhs.mpIdentif ?? new System.Threading.ThreadLocal<IIdentIf>();
+            mpIdentif = new System.Threading.ThreadLocal<IIdentIf>();
             if (iRhs.HasLink())
             {
                 ILink link = iRhs.GetLink().CloneLink(this);
