@@ -25,6 +25,12 @@ namespace Vector.ODXToolset.ODX201Model
         /// </summary>
         protected ILink mpLink;
 
+        [System.Runtime.Serialization.OnDeserializedAttribute()]
+        private void OnDeserializedInfoComponent(System.Runtime.Serialization.StreamingContext iContext)
+        {
+            this.mpInfoComponent = new System.Threading.ThreadLocal<VInfoComponent>();
+        }
+
         /// <summary>
         /// Construct XML VInfoComponentLink element.
         /// </summary>
@@ -48,9 +54,9 @@ namespace Vector.ODXToolset.ODX201Model
         base(iRhs, iParent)
         {
 
-            // The copy shares the source's thread-local holder when it has one, so a component set
-            // on one is seen by the other on the same thread.
-            this.mpInfoComponent = iRhs.mpInfoComponent ?? new System.Threading.ThreadLocal<VInfoComponent>();
+            // The copy gets its own thread-local holder, so a component set on one is not seen by
+            // the other.
+            this.mpInfoComponent = new System.Threading.ThreadLocal<VInfoComponent>();
             if (iRhs.HasLink())
             {
                 // The link is cloned with this element as owner, and set without a change notice
