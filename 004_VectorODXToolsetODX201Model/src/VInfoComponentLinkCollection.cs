@@ -259,8 +259,8 @@ namespace Vector.ODXToolset.ODX201Model
 
             xPath += this.GetPhysicalParent().GetInternalXPath(this, ref index, type);
 
-            // Example: a parent path of /A/B gives /A/B/INFO-COMPONENT-LINKS.
-            return xPath += "/INFO-COMPONENT-LINKS";
+            // Example: a parent path of /A/B gives /A/B followed by the collection's own tag name.
+            return xPath += "/" + VOdxTagEnumMapper.EnumToChar(this.GetOdxTag());
         }
 
         public override string GetInternalXPath(VOdxElement callerElement, ref string index, VXPathType type)
