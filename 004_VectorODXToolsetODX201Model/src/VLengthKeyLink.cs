@@ -26,6 +26,12 @@ namespace Vector.ODXToolset.ODX201Model
         /// </summary>
         protected ILink mpLink;
 
+        [System.Runtime.Serialization.OnDeserialized]
+        private void OnDeserializedLengthKey(System.Runtime.Serialization.StreamingContext iContext)
+        {
+            mpLengthKey = new System.Threading.ThreadLocal<VLengthKey>();
+        }
+
         /// <summary>
         /// Constructor
         /// </summary>
@@ -45,9 +51,9 @@ namespace Vector.ODXToolset.ODX201Model
         public VLengthKeyLink(VLengthKeyLink iRhs, VOdxElement iParent)
             : base(iRhs, iParent)
         {
-            // The copy shares the source's per-thread holder object instead of getting a new one,
-            // so setting the key on either instance also changes what the other returns.
-            mpLengthKey = iRhs.mpLengthKey ?? new System.Threading.ThreadLocal<VLengthKey>();
+            // The copy gets its own per-thread holder object, so setting the key on either
+            // instance does not change what the other returns.
+            mpLengthKey = new System.Threading.ThreadLocal<VLengthKey>();
 
             if (iRhs.HasLink())
             {
