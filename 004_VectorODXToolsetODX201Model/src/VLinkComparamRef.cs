@@ -16,6 +16,12 @@ namespace Vector.ODXToolset.ODX201Model
         protected VDescription mDesc;
         protected string mValue;
 
+        [System.Runtime.Serialization.OnDeserialized]
+        private void OnDeserializedComparam(System.Runtime.Serialization.StreamingContext iContext)
+        {
+            mpComparam = new System.Threading.ThreadLocal<VComparam>();
+        }
+
         public VLinkComparamRef(VOdxElement iOdxElement, VOdxTagEnum iOdxTagEnum)
             : base(iOdxElement)
         {
@@ -28,9 +34,9 @@ namespace Vector.ODXToolset.ODX201Model
             : base(iRhs, iParent)
         {
             mValue = iRhs.GetValue();
-            // The per-thread holder is shared with the source instance, and so is the comparam
-            // value it holds.
-            mpComparam = iRhs.mpComparam ?? new System.Threading.ThreadLocal<VComparam>();
+            // The clone gets its own per-thread holder, so setting or resolving one does not
+            // change the comparam the other returns.
+            mpComparam = new System.Threading.ThreadLocal<VComparam>();
 
             if (iRhs.HasDesc())
             {
