@@ -22,6 +22,12 @@ namespace Vector.ODXToolset.ODX201Model
         /// </summary>
         protected ILink mpLink;
 
+        [System.Runtime.Serialization.OnDeserialized]
+        private void OnDeserializedLogicalLink(System.Runtime.Serialization.StreamingContext iContext)
+        {
+            mpLogicalLink = new System.Threading.ThreadLocal<VLogicalLink>();
+        }
+
         public VLogicalLinkLink(VOdxElement iOdxElement, VOdxTagEnum iOdxTagEnum)
             : base(iOdxElement)
         {
@@ -33,9 +39,9 @@ namespace Vector.ODXToolset.ODX201Model
         public VLogicalLinkLink(VLogicalLinkLink iRhs, VOdxElement iParent)
             : base(iRhs, iParent)
         {
-            // The source's per-thread holder is reused, so the two instances share the stored
-            // logical link.
-            mpLogicalLink = iRhs.mpLogicalLink ?? new System.Threading.ThreadLocal<VLogicalLink>();
+            // Each instance gets its own per-thread holder, so the stored logical link is not
+            // shared with the source.
+            mpLogicalLink = new System.Threading.ThreadLocal<VLogicalLink>();
             
             if (iRhs.HasLink())
             {
