@@ -258,7 +258,7 @@ namespace Vector.ODXToolset.ODX201Model
 			// The parent fills in the path down to this collection; the index it reports is not
 			// used, since the collection itself carries no index.
 			lResult += GetPhysicalParent().GetInternalXPath( this, ref lIndex, type );
-			lResult += "/NEG-RESPONSE-LINKS";
+			lResult += "/" + VOdxTagEnumMapper.EnumToChar( GetOdxTag() );
 
 			return lResult;
 		}
