@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Collections;
+using System.Runtime.Serialization;
 using System.Threading;
 
 
@@ -1047,10 +1048,9 @@ namespace Vector.ODXToolset.ODX201Model
         public VNegResponseLink(VNegResponseLink iRhs, VOdxElement iParent)
             : base(iRhs, iParent)
         {
-            // The clone reuses the source's per-thread holder rather than creating a new one. The
-            // field is NonSerialized, so after deserialization the source's holder can be null,
-            // and a fresh one is made in that case.
-            mpNegResponse = iRhs.mpNegResponse ?? new ThreadLocal<VNegResponse>();
+            // The clone gets its own per-thread holder, so its resolved response is kept apart
+            // from the source's.
+            mpNegResponse = new ThreadLocal<VNegResponse>();
 
             if (iRhs.HasLink())
             {
@@ -1206,6 +1206,11 @@ namespace Vector.ODXToolset.ODX201Model
         //members
         [NonSerialized]
         protected ThreadLocal<VNegResponse> mpNegResponse;
+        [OnDeserialized]
+        private void OnDeserializedNegResponseLink(StreamingContext context)
+        {
+            mpNegResponse = new ThreadLocal<VNegResponse>();
+        }
         protected IModelCache<VNegResponse> mpNegResponseCache;
         protected ILink mpLink;
     }
