@@ -104,8 +104,7 @@ namespace Vector.ODXToolset.ODX201Model
             mDiagLayerContainerCollection = new VDiagLayerContainerCollection(this);
             mFlashCollection              = new VFlashCollection(this);
             mMultipleEcuJobSpecCollection = new VMultipleEcuJobSpecCollection(this);
-            // This is the only collection built without an owner reference, and the copy
-            // constructor never creates it, so UnresolvedIdRefCollection returns null on a clone.
+            // This is the only collection built without an owner reference.
             mUnresolvedIdRefCollection    = new VUnresolvedIdRefCollection();
             mVehicleInfoSpecCollection    = new VVehicleInfoSpecCollection(this);
 
@@ -151,6 +150,7 @@ namespace Vector.ODXToolset.ODX201Model
             mVehicleInfoSpecCollection    = new VVehicleInfoSpecCollection(iRhs.VehicleInfoSpecCollection(), this);
             mFlashCollection              = new VFlashCollection(iRhs.FlashCollection(), this);
             mMultipleEcuJobSpecCollection = new VMultipleEcuJobSpecCollection(iRhs.MultipleEcuJobSpecCollection(), this);
+            mUnresolvedIdRefCollection    = new VUnresolvedIdRefCollection();
 
             // The resolver reference is shared with the source object, not duplicated.
             mSnrefResolver = iRhs.mSnrefResolver;
