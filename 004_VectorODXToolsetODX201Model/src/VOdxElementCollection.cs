@@ -28,13 +28,9 @@ namespace Vector.ODXToolset.ODX201Model
         /// <param name="index">Index location of item to be removed</param>
         public void RemoveAt(int index)
         {
-            // An out-of-range index throws here; the cast is redundant because the list already
-            // holds VOdxElement.
-            VOdxElement tmpElement = mCollection[index] as VOdxElement;
-
-            // This removes the first equal element, which may sit at a lower index than the one
-            // given when duplicates exist, and a null entry at the index is not removed.
-            Remove(tmpElement);
+            // This removes the element at the given index, even when duplicates exist or the entry
+            // is null.
+            mCollection.RemoveAt(index);
         }
 
         /// <summary>
