@@ -90,6 +90,17 @@ namespace Vector.ODXToolset.ODX201Model
             mFileName = iRhs.mFileName.ToString();
             mReadOnly = iRhs.mReadOnly;
             mIsModified = iRhs.mIsModified;
+            if (iRhs.mComments != null)
+            {
+                mComments = new List<string>(iRhs.mComments);
+            }
+            if (iRhs.mProcessingInstructionCollection != null)
+            {
+                foreach (VProcessingInstruction lProcessingInstruction in iRhs.mProcessingInstructionCollection)
+                {
+                    mProcessingInstructionCollection.Add(new VProcessingInstruction(lProcessingInstruction));
+                }
+            }
             // Rebuilt from its components, so sub-second precision and the DateTimeKind of the
             // source are dropped in the copy.
             mModificationDate = new DateTime(iRhs.ModificationDate.Year,
