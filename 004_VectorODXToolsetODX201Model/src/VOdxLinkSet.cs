@@ -16,11 +16,17 @@ namespace Vector.ODXToolset.ODX201Model
         private readonly System.Collections.Generic.HashSet<VOdxlink> mOdxlinkSet;
 
         [System.NonSerialized]
-        private readonly System.Threading.ReaderWriterLockSlim _lock = new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion);
+        private System.Threading.ReaderWriterLockSlim _lock = new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion);
 
         public VOdxLinkSet()
         {
             mOdxlinkSet = new HashSet<VOdxlink>();
+        }
+
+        [System.Runtime.Serialization.OnDeserialized]
+        private void OnDeserialized(System.Runtime.Serialization.StreamingContext iContext)
+        {
+            _lock = new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion);
         }
 
         /// <summary>
