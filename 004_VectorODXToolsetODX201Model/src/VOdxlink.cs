@@ -218,8 +218,7 @@ namespace Vector.ODXToolset.ODX201Model
 
         /// <summary>
         /// Properties are computed first and the target is swapped only on success; on failure the
-        /// old referencable stays registered, though the id ref may already be rewritten for a
-        /// container-based link.
+        /// old referencable stays registered.
         /// </summary>
         private bool InnerSetReferencable(IReferencable iReferenced, VLinkType linkType)
         {
@@ -323,7 +322,10 @@ namespace Vector.ODXToolset.ODX201Model
             {
                 currentLayer = VOdxLinkUtil.GetCategory(iReferencable.GetOdxElement());
                 InnerSetIdRef(iReferencable.GetId());
-                SetContainerBasedLink(currentLayer);
+                if (currentLayer != null)
+                {
+                    SetContainerBasedLink(currentLayer);
+                }
                 return true;
             }
             if (linkType == VLinkType.LT_LayerBasedLink)
