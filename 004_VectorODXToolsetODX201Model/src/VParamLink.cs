@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.Serialization;
 using System.Threading;
 
 namespace Vector.ODXToolset.ODX201Model
@@ -61,9 +62,9 @@ namespace Vector.ODXToolset.ODX201Model
     public VParamLink(VParamLink iRhs, VOdxElement iParent)
       : base(iRhs, iParent)
     {
-      // The clone shares the source's per-thread storage, so setting the parameter on one is
-      // visible through the other on the same thread.
-      mpParam = iRhs.mpParam ?? new ThreadLocal<VParam>();
+      // The clone gets its own per-thread storage, so setting the parameter on one is not
+      // visible through the other.
+      mpParam = new ThreadLocal<VParam>();
       if (iRhs.HasLink())
       {
         // The link is cloned rather than shared so that it points at this element as its parent.
@@ -248,10 +249,15 @@ namespace Vector.ODXToolset.ODX201Model
 
     protected ILink mpLink;
     /// <summary>
-    /// Not serialized, so after deserialization this field is null and GetParam would throw.
+    /// Not serialized; it is recreated empty after deserialization.
     /// </summary>
     [NonSerialized]
     protected ThreadLocal<VParam> mpParam;
+    [OnDeserialized]
+    private void OnParamLinkDeserialized(StreamingContext iContext)
+    {
+      mpParam = new ThreadLocal<VParam>();
+    }
     protected IModelCache<VParam, VQualified, VDiagLayer> mpParamCache;
 
     #endregion
