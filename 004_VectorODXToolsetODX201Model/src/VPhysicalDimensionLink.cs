@@ -37,10 +37,9 @@ namespace Vector.ODXToolset.ODX201Model
       public VPhysicalDimensionLink(VPhysicalDimensionLink iRhs, VOdxElement iParent)
          : base(iRhs, iParent)
       {
-         // The copy reuses the source's per-thread holder when there is one, so at first both
-         // objects return the same resolved dimension on a given thread. A new holder is created
-         // only when the source's is null.
-         this.mpPhysicalDimension = iRhs.mpPhysicalDimension ?? new System.Threading.ThreadLocal<VPhysicalDimension>();
+         // The copy gets its own per-thread holder, so setting a dimension on one object does not
+         // change the other's target.
+         this.mpPhysicalDimension = new System.Threading.ThreadLocal<VPhysicalDimension>();
          // The link is cloned with this object as its owner, so the copy refers to the same target
          // through its own link object.
          if (iRhs.HasLink())
@@ -226,13 +225,19 @@ namespace Vector.ODXToolset.ODX201Model
          return false;
       }
 
+      [System.Runtime.Serialization.OnDeserialized]
+      private void OnDeserializedPhysicalDimension(System.Runtime.Serialization.StreamingContext context)
+      {
+         this.mpPhysicalDimension = new ThreadLocal<VPhysicalDimension>();
+      }
+
       #endregion
 
       #region Fields
 
       /// <summary>
-      /// ThreadLocal cannot be serialized, so it is left out. After deserialization the field is
-      /// null, and the getters would throw until it is set again.
+      /// ThreadLocal cannot be serialized, so it is left out. It is created again after
+      /// deserialization.
       /// </summary>
       [NonSerialized]
       protected ThreadLocal<VPhysicalDimension> mpPhysicalDimension;
