@@ -36,9 +36,8 @@ namespace Vector.ODXToolset.ODX201Model
       public VPhysicalVehicleLinkLink(VPhysicalVehicleLinkLink iRhs, VOdxElement iParent)
          : base(iRhs, iParent)
       {
-         // The copy reuses the source's per-thread holder when there is one, so both return the
-         // same cached target on a thread until one of them changes it.
-         this.mpPhysicalVehicleLink = iRhs.mpPhysicalVehicleLink ?? new System.Threading.ThreadLocal<VPhysicalVehicleLink>();
+         // The copy gets its own per-thread holder, so its target is kept apart from the source's.
+         this.mpPhysicalVehicleLink = new System.Threading.ThreadLocal<VPhysicalVehicleLink>();
          if (iRhs.HasLink())
          {
             ILink link = iRhs.GetLink().CloneLink(this);
@@ -211,13 +210,18 @@ namespace Vector.ODXToolset.ODX201Model
          return false;
       }
 
+      [System.Runtime.Serialization.OnDeserialized]
+      private void RecreatePhysicalVehicleLinkHolder(System.Runtime.Serialization.StreamingContext context)
+      {
+         this.mpPhysicalVehicleLink = new ThreadLocal<VPhysicalVehicleLink>();
+      }
+
       #endregion
 
       #region Fields
 
       /// <summary>
-      /// ThreadLocal cannot be serialized. After deserialization this field is null until it is set
-      /// again.
+      /// ThreadLocal cannot be serialized. After deserialization this field is recreated empty.
       /// </summary>
       [NonSerialized]
       protected ThreadLocal<VPhysicalVehicleLink> mpPhysicalVehicleLink;
