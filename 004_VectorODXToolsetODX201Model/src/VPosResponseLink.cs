@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.Serialization;
 
 namespace Vector.ODXToolset.ODX201Model
 {
@@ -22,10 +23,9 @@ namespace Vector.ODXToolset.ODX201Model
 		public VPosResponseLink(VPosResponseLink iRhs, VOdxElement iParent)
 			: base(iRhs, iParent)
 		{
-            // The clone shares the source's thread-local slot. It is recreated only when that slot
-            // is null, which is the case after deserialization because the field is not
-            // serialized.
-            mpPosResponse = iRhs.mpPosResponse ?? new System.Threading.ThreadLocal<VPosResponse>();
+            // The clone gets its own thread-local slot, so each overwrites only its own resolved
+            // target.
+            mpPosResponse = new System.Threading.ThreadLocal<VPosResponse>();
 			if (iRhs.HasLink() == true)
 			{
 				ILink lLinkClone = iRhs.GetLink().CloneLink(this);
@@ -133,6 +133,11 @@ namespace Vector.ODXToolset.ODX201Model
 
         [NonSerialized]
         protected System.Threading.ThreadLocal<VPosResponse> mpPosResponse;	// Derived attribute
+        [OnDeserialized]
+        private void OnDeserializedPosResponseLink(StreamingContext context)
+        {
+            mpPosResponse = new System.Threading.ThreadLocal<VPosResponse>();
+        }
         protected IModelCache<VPosResponse> mpPosResponseCache;	// Derived attribute Cache
 		protected ILink mpLink;	// (ODXLINK or ID-REF)
 	} //class VPosResponseLink
