@@ -120,7 +120,7 @@ namespace Vector.ODXToolset.ODX201Model
 			string index = string.Empty;
 			// The index produced by the parent is dropped; only the collection tag is appended.
 			lPath += GetPhysicalParent().GetInternalXPath(this, ref index, type);
-			lPath += "/POS-RESPONSE-LINKS";
+			lPath += "/" + VOdxTagEnumMapper.EnumToChar(GetOdxTag());
 			return lPath;
 		}
 		/// <summary>
