@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.Serialization;
 
 namespace Vector.ODXToolset.ODX201Model
 {
@@ -12,10 +13,16 @@ namespace Vector.ODXToolset.ODX201Model
   {
     /// <summary>
     /// Per-thread slot, so each thread sees the protocol it last resolved; not serialized, so it is
-    /// null after deserialization.
+    /// created anew after deserialization.
     /// </summary>
     [NonSerialized()]
     protected System.Threading.ThreadLocal<VProtocol> mpProtocol;
+
+    [OnDeserialized]
+    private void OnDeserializedProtocolLink(StreamingContext context)
+    {
+      mpProtocol = new System.Threading.ThreadLocal<VProtocol>();
+    }
 
     /// <summary>
     /// Created on the first HasProtocol call and replaced when that call misses the cache; it stays
@@ -37,9 +44,8 @@ namespace Vector.ODXToolset.ODX201Model
     public VProtocolLink(VProtocolLink iRhs, VOdxElement iParent) : 
             base(iRhs, iParent)
     {
-      // The copy shares the source's per-thread slot instead of getting its own, so setting the
-      // protocol on either object changes what the other returns on the same thread.
-      mpProtocol = ((iRhs.mpProtocol != null) ? iRhs.mpProtocol : new System.Threading.ThreadLocal<VProtocol>());
+      // The copy gets its own per-thread slot instead of sharing the source's.
+      mpProtocol = new System.Threading.ThreadLocal<VProtocol>();
       if (iRhs.HasLink())
       {
                 // The link is cloned with the new element as its owner, so the copy does not point
