@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.Serialization;
 
 namespace Vector.ODXToolset.ODX201Model
 {
@@ -11,6 +12,12 @@ namespace Vector.ODXToolset.ODX201Model
   {
     [NonSerialized()]
     protected System.Threading.ThreadLocal<VProtocol> mpProtocol;
+
+    [OnDeserialized]
+    private void OnDeserializedProtocolRef(StreamingContext context)
+    {
+      mpProtocol = new System.Threading.ThreadLocal<VProtocol>();
+    }
 
     /// <summary>
     /// Created on the first HasProtocol call and then reused for every later call.
@@ -29,8 +36,8 @@ namespace Vector.ODXToolset.ODX201Model
     public VProtocolRef(VProtocolRef iRhs, VOdxElement iParent) : 
             base(iRhs, iParent)
     {
-      // The copy shares the source's per-thread slot instead of getting its own.
-      mpProtocol = ((iRhs.mpProtocol != null) ? iRhs.mpProtocol : new System.Threading.ThreadLocal<VProtocol>());
+      // The copy gets its own per-thread slot instead of sharing the source's.
+      mpProtocol = new System.Threading.ThreadLocal<VProtocol>();
     }
 
     public override VOdxlink Clone(VOdxElement iParent)
