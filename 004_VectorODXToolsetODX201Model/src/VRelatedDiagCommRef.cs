@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.Serialization;
 
 namespace Vector.ODXToolset.ODX201Model
 {
@@ -10,6 +11,12 @@ namespace Vector.ODXToolset.ODX201Model
   {
     [NonSerialized()]
     protected System.Threading.ThreadLocal<VDiagComm> mpDiagComm;
+
+    [OnDeserialized]
+    private void OnDeserializedRelatedDiagCommRef(StreamingContext context)
+    {
+      mpDiagComm = new System.Threading.ThreadLocal<VDiagComm>();
+    }
 
     protected IModelCache<VDiagComm> mpDiagCommCache;
 
@@ -29,9 +36,8 @@ namespace Vector.ODXToolset.ODX201Model
     {
       mRelationType = iRhs.GetRelationType(
       );
-      // Shares the source's per-thread slot, so on the same thread the copy sees the source's
-      // resolved target.
-      mpDiagComm = ((iRhs.mpDiagComm != null) ? iRhs.mpDiagComm : new System.Threading.ThreadLocal<VDiagComm>());
+      // Gets its own per-thread slot, so the copy and the source keep their resolved targets apart.
+      mpDiagComm = new System.Threading.ThreadLocal<VDiagComm>();
     }
 
     public override VOdxlink Clone(VOdxElement iParent)
