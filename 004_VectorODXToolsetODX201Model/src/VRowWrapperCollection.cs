@@ -21,8 +21,7 @@ namespace Vector.ODXToolset.ODX201Model
     }
 
     /// <summary>
-    /// Copy constructor: each wrapper is cloned with iParent as its parent, not with this
-    /// collection.
+    /// Copy constructor: each wrapper is cloned with this collection as its parent.
     /// </summary>
     public VRowWrapperCollection( VRowWrapperCollection iRhs, VOdxElement iParent )
       : base( iRhs, iParent )
@@ -33,7 +32,7 @@ namespace Vector.ODXToolset.ODX201Model
 
       foreach( IRowWrapper wrapper in iRhs.mCollection )
       {
-        mCollection.Add( wrapper.CloneRowWrapper( iParent ) );
+        mCollection.Add( wrapper.CloneRowWrapper( this ) );
       }
       // The root element is set again after the wrappers are cloned, so the copy ends up under
       // iParent's root.
