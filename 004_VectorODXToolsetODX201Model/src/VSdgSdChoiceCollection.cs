@@ -32,9 +32,9 @@ namespace Vector.ODXToolset.ODX201Model
 
       foreach (var element in iRhs.mCollection)
       {
-        // Items are cloned with the collection's parent, not the new collection, as their parent;
+        // Items are cloned with the new collection as their parent;
         // Insert is bypassed, so no ID map registration or change notification happens here.
-        mCollection.Add(element.CloneSdgSdChoice(iParent));
+        mCollection.Add(element.CloneSdgSdChoice(this));
       }
 
       // The root is set again after the items are cloned.
