@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.Serialization;
 using System.Threading;
 
 namespace Vector.ODXToolset.ODX201Model
@@ -32,9 +33,9 @@ namespace Vector.ODXToolset.ODX201Model
         public VSessionLink(VSessionLink iRhs, VOdxElement iParent )
             : base( iRhs, iParent )
       {
-          // A copy shares the source's per-thread slot rather than getting its own. The cache is
+          // A copy gets its own per-thread slot rather than sharing the source's. The cache is
           // not copied, so the clone resolves again on first use.
-          this.mpSession = iRhs.mpSession ?? new ThreadLocal<VSession>();
+          this.mpSession = new ThreadLocal<VSession>();
           if (iRhs.HasLink())
           {
               ILink lLink = iRhs.GetLink().CloneLink( this );
@@ -47,6 +48,12 @@ namespace Vector.ODXToolset.ODX201Model
       public VSessionLink Clone( VOdxElement iParent )
       {
           return new VSessionLink(this, iParent);
+      }
+
+      [OnDeserialized]
+      private void InitSessionAfterDeserialization( StreamingContext iContext )
+      {
+          mpSession = new ThreadLocal<VSession>();
       }
 
       /// <summary>
