@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.Serialization;
 using System.Threading;
 
 namespace Vector.ODXToolset.ODX201Model
@@ -37,9 +38,9 @@ namespace Vector.ODXToolset.ODX201Model
     public VStructureLink(VStructureLink iRhs, VOdxElement iParent)
       : base(iRhs, iParent)
     {
-      // The copy shares the source's per-thread holder, so a structure set on one link is also
-      // seen through the other on that thread.
-      mpStructure = iRhs.mpStructure ?? new ThreadLocal<VStructure>();
+      // The copy gets its own per-thread holder, so a structure set on one link is not seen
+      // through the other.
+      mpStructure = new ThreadLocal<VStructure>();
 
       if (iRhs.HasLink())
       {
@@ -210,11 +211,16 @@ namespace Vector.ODXToolset.ODX201Model
     #region ODX-Elements
 
     /// <summary>
-    /// The per-thread holder is not serialized, so after deserialization it is null; the copy
-    /// constructor creates a new one in that case.
+    /// The per-thread holder is not serialized, so a new one is created after deserialization.
     /// </summary>
     [NonSerialized]
     protected ThreadLocal<VStructure> mpStructure;
+
+    [OnDeserialized]
+    private void RestoreStructureHolder(StreamingContext context)
+    {
+      mpStructure = new ThreadLocal<VStructure>();
+    }
     protected IModelCache<VStructure> mpStructureCache;
 
     protected ILink mpLink;
