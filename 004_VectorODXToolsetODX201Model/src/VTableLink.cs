@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.Serialization;
 using System.Threading;
 namespace Vector.ODXToolset.ODX201Model
 {
@@ -18,7 +19,7 @@ namespace Vector.ODXToolset.ODX201Model
 
 		public VTableLink(VTableLink iRhs, VOdxElement iParent) : base(iRhs, iParent)
 		{
-			this.mpTable = (iRhs.mpTable ?? new ThreadLocal<VTable>());
+			this.mpTable = new ThreadLocal<VTable>();
 			if (iRhs.HasLink())
 			{
 				ILink link = iRhs.GetLink().CloneLink(this);
@@ -161,8 +162,8 @@ namespace Vector.ODXToolset.ODX201Model
 
 		public bool IsTableRef()
 		{
-			// True for an ID link and false for a short-name link.
-			return this.mpLink.IsOdxlink();
+			// This type is always a table reference, whatever kind of link it uses.
+			return true;
 		}
 
 		public VTableLink GetAsTableRef()
@@ -188,6 +189,12 @@ namespace Vector.ODXToolset.ODX201Model
 
 		[NonSerialized]
 		protected ThreadLocal<VTable> mpTable;
+
+		[OnDeserialized]
+		private void OnDeserializedTableLink(StreamingContext context)
+		{
+			this.mpTable = new ThreadLocal<VTable>();
+		}
 
 		protected IModelCache<VTable, VDiagLayer> mpTableCache;
 
