@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.Serialization;
 using System.Threading;
 using Vector.ODXToolset.ODX201EventPublisher;
 
@@ -23,9 +24,9 @@ namespace Vector.ODXToolset.ODX201Model
 		}
 		public VTeamMemberLink(VTeamMemberLink iRhs, VOdxElement iParent) : base(iRhs, iParent)
 		{
-	    // The copy shares the source's thread-local slot, so a resolved team member set on either
-	    // object is visible through the other on the same thread.
-	    mpTeamMember = iRhs.mpTeamMember ?? new ThreadLocal<VTeamMember>();
+	    // The copy gets its own thread-local slot, so a resolved team member set on either
+	    // object is not visible through the other.
+	    mpTeamMember = new ThreadLocal<VTeamMember>();
 		  if (iRhs.HasLink())
 		  {
         // The link is cloned with this element as its owner, and InnerSetLink first detaches any
@@ -150,6 +151,11 @@ namespace Vector.ODXToolset.ODX201Model
     // pointer to ODX element
     [NonSerialized]
     protected ThreadLocal<VTeamMember> mpTeamMember;
+    [OnDeserialized]
+    private void OnDeserializedTeamMemberLink(StreamingContext context)
+    {
+      mpTeamMember = new ThreadLocal<VTeamMember>();
+    }
 	  protected IModelCache<VTeamMember> mpTeamMemberCache;
 
     protected ILink mpLink;
