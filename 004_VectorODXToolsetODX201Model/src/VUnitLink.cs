@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.Serialization;
 using System.Threading;
 using Vector.ODXToolset.ODX201EventPublisher;
 
@@ -23,9 +24,9 @@ namespace Vector.ODXToolset.ODX201Model
 		}
 		public VUnitLink(VUnitLink iRhs, VOdxElement iParent) : base(iRhs, iParent)
 		{
-	    // The copy shares the source's thread-local slot, so a unit resolved on either object is
-	    // visible through the other on the same thread.
-	    mpUnit = iRhs.mpUnit ?? new ThreadLocal<VUnit>();
+	    // The copy gets its own thread-local slot, so a unit set on either object is not
+	    // visible through the other.
+	    mpUnit = new ThreadLocal<VUnit>();
 		  if (iRhs.HasLink())
 		  {
         ILink link = iRhs.GetLink().CloneLink(this);
@@ -145,6 +146,11 @@ namespace Vector.ODXToolset.ODX201Model
     // pointer to ODX element
     [NonSerialized]
     protected ThreadLocal<VUnit> mpUnit;
+    [OnDeserialized]
+    private void OnDeserializedUnitLink(StreamingContext context)
+    {
+      mpUnit = new ThreadLocal<VUnit>();
+    }
 	  protected IModelCache<VUnit> mpUnitCache;
 
     protected ILink mpLink;
