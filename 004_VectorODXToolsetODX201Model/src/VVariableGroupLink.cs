@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.Serialization;
 using System.Threading;
 
 namespace Vector.ODXToolset.ODX201Model
@@ -34,10 +35,9 @@ namespace Vector.ODXToolset.ODX201Model
                 public VVariableGroupLink(VVariableGroupLink iRhs, VOdxElement iParent)
                                 : base(iRhs, iParent)
                 {
-                        // The copy shares the source's ThreadLocal object, so setting the target
-                        // on either link changes it for both on that thread. The null fallback
-                        // covers a source whose non-serialized field was not rebuilt.
-                        mpVariableGroup = iRhs.mpVariableGroup ?? new ThreadLocal<VVariableGroup>();
+                        // The copy gets its own ThreadLocal object, so setting the target
+                        // on one link does not change it for the other.
+                        mpVariableGroup = new ThreadLocal<VVariableGroup>();
 
                         if (iRhs.HasLink())
                         {
@@ -187,11 +187,17 @@ namespace Vector.ODXToolset.ODX201Model
 
 
                 /// <summary>
-                /// A ThreadLocal cannot be serialized, so after deserialization this field is null
-                /// until the copy constructor's fallback or other code sets it.
+                /// A ThreadLocal cannot be serialized, so after deserialization this field is
+                /// rebuilt empty.
                 /// </summary>
                 [NonSerialized]
                 protected ThreadLocal<VVariableGroup> mpVariableGroup;
+
+                [OnDeserialized]
+                private void RestoreVariableGroupHolder(StreamingContext context)
+                {
+                        mpVariableGroup = new ThreadLocal<VVariableGroup>();
+                }
 
                 protected IModelCache<VVariableGroup> mpVariableGroupCache;
 
