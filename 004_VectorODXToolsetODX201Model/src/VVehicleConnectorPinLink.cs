@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.Serialization;
 using System.Threading;
 
 namespace Vector.ODXToolset.ODX201Model
@@ -11,11 +12,17 @@ namespace Vector.ODXToolset.ODX201Model
 	{
 
 		/// <summary>
-		/// Each thread keeps its own resolved pin; it is not serialized and is rebuilt by
-		/// resolution.
+		/// Each thread keeps its own resolved pin; it is not serialized and is created anew after
+		/// deserialization.
 		/// </summary>
 		[NonSerialized]
 		protected ThreadLocal<VVehicleConnectorPin> mpVehicleConnectorPin;
+
+		[OnDeserialized]
+		private void OnDeserializedVehicleConnectorPinLink(StreamingContext context)
+		{
+			mpVehicleConnectorPin = new ThreadLocal<VVehicleConnectorPin>();
+		}
 
 		/// <summary>
 		/// Shared cache of the resolved target, filled under the lock in HasVehicleConnectorPin and
@@ -39,9 +46,9 @@ namespace Vector.ODXToolset.ODX201Model
 		// copy constructor
         public VVehicleConnectorPinLink(VVehicleConnectorPinLink iRhs, VOdxElement iParent):base(iRhs, iParent)
 		{
-			// The clone shares the source's ThreadLocal holder, so a pin set on one object shows
-			// up on the other on the same thread.
-			this.mpVehicleConnectorPin = (iRhs.mpVehicleConnectorPin != null) ? iRhs.mpVehicleConnectorPin : new ThreadLocal<VVehicleConnectorPin>();
+			// The clone gets its own ThreadLocal holder, so a pin set on one object does not show
+			// up on the other.
+			this.mpVehicleConnectorPin = new ThreadLocal<VVehicleConnectorPin>();
 			if (iRhs.HasLink())
 			{
 				// The link is cloned with this element as owner, so the copy's reference points
