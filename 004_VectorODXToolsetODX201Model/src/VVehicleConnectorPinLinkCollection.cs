@@ -203,7 +203,7 @@ namespace Vector.ODXToolset.ODX201Model
 
             result += GetPhysicalParent().GetInternalXPath(this, ref index, type);
 
-            return result + "/VEHICLE-CONNECTOR-PIN-LINKS";
+            return result + "/VEHICLE-CONNECTOR-PIN-REFS";
         }
 
         public override string GetInternalXPath(VOdxElement callerElement, ref string index, VXPathType type)
