@@ -327,10 +327,9 @@ namespace Vector.DiffModel201
       // with the default MaxDepth of 1, a top-level element is at depth 1 and descends. Its
       // children reach depth 2, get their pre- and post-hooks, but do not descend further.
       this.mCurDepth++;
-      // The flag is read at every level, not only the outermost one. While it is set, no
-      // processing-instruction element at any depth gets its pre- or post-hook. Descent still
+      // The flag suppresses the pre- and post-hook only at the first depth. Descent still
       // happens.
-      if (!mSkipFirstElement)
+      if (!mSkipFirstElement || this.mCurDepth > 1)
       {
         PreProcessProcessingInstruction(diff);
       }
@@ -340,7 +339,7 @@ namespace Vector.DiffModel201
       {
         DescendProcessingInstruction(diff);
       }
-      if (!mSkipFirstElement)
+      if (!mSkipFirstElement || this.mCurDepth > 1)
       {
         PostProcessProcessingInstruction(diff);
       }
