@@ -15,6 +15,7 @@ namespace Vector.ODXStudio.ModelCommands
   {
     private readonly ISimpleValueComplexValueChoice mValueChoice;
     private readonly VSimpleValueComplexValueChoiceCollection mParentCollection;
+    private bool mAdded;
 
 
     public CmdNewValueChoice(VSimpleValueComplexValueChoiceCollection iParent, ISimpleValueComplexValueChoice iValueChoice, ModelCategory iImpacts)
@@ -33,7 +34,8 @@ namespace Vector.ODXStudio.ModelCommands
       if (mValueChoice == null) return false;
 
       // The Contains check keeps a repeated Execute from adding a second entry.
-      if (!mParentCollection.Contains(mValueChoice))
+      mAdded = !mParentCollection.Contains(mValueChoice);
+      if (mAdded)
         mParentCollection.Add(mValueChoice);
 
       return true;
@@ -42,8 +44,11 @@ namespace Vector.ODXStudio.ModelCommands
     public override bool Undo()
     {
       // Undo has no null guard on the collection, although Execute has one.
-      if (mParentCollection.Contains(mValueChoice))
+      if (mAdded && mParentCollection.Contains(mValueChoice))
+      {
         mParentCollection.Remove(mValueChoice);
+        mAdded = false;
+      }
 
       return true;
     }
