@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.Serialization;
 using System.Threading;
 
 namespace Vector.ODXToolset.ODX201Model
@@ -25,9 +26,9 @@ namespace Vector.ODXToolset.ODX201Model
         public VDataObjectPropLink(VDataObjectPropLink iRhs, VOdxElement iParent)
             : base(iRhs, iParent)
         {
-            // The copy shares the source's per-thread holder when there is one, and the cache is
-            // not copied, so the clone resolves again.
-            mpDataObjectProp = iRhs.mpDataObjectProp != null ? iRhs.mpDataObjectProp : new ThreadLocal<VDataObjectProp>();
+            // The copy gets its own per-thread holder, and the cache is not copied, so the clone
+            // resolves again.
+            mpDataObjectProp = new ThreadLocal<VDataObjectProp>();
             if (iRhs.HasLink())
             {
                 ILink link = iRhs.GetLink().CloneLink(this);
@@ -201,13 +202,19 @@ namespace Vector.ODXToolset.ODX201Model
         #region Member Variables
 
         /// <summary>
-        /// ThreadLocal cannot be serialized, so the holder is skipped and comes back null after
+        /// ThreadLocal cannot be serialized, so the holder is skipped and created again after
         /// deserialization.
         /// </summary>
         [NonSerialized]
         protected ThreadLocal<VDataObjectProp> mpDataObjectProp;
         protected IModelCache<VDataObjectProp, VDiagLayer> mpDataObjectPropCache;
         protected ILink mpLink;
+
+        [OnDeserialized]
+        private void OnDeserializedDataObjectProp(StreamingContext iContext)
+        {
+            mpDataObjectProp = new ThreadLocal<VDataObjectProp>();
+        }
 
         #endregion
     }
