@@ -1,6 +1,7 @@
 namespace Vector.ODXToolset.ODX201Model
 {
     using System;
+    using System.Runtime.Serialization;
     using System.Threading;
 
     /// <summary>
@@ -10,13 +11,19 @@ namespace Vector.ODXToolset.ODX201Model
     public class VDtcLink : VOdxElement, IDtcProxy
     {
         /// <summary>
-        /// The thread-local cache is not serialized, so after deserialization it is null until it
-        /// is rebuilt.
+        /// The thread-local cache is not serialized, so it is created again after
+        /// deserialization.
         /// </summary>
         [NonSerialized]
         protected ThreadLocal<VDtc> mpDtc;
         protected IModelCache<VDtc> mpDtcCache;
         protected ILink mpLink;
+
+        [OnDeserialized]
+        private void OnDeserializedDtc(StreamingContext iContext)
+        {
+            this.mpDtc = new ThreadLocal<VDtc>();
+        }
 
         public VDtcLink(VOdxElement iOdxElement, VOdxTagEnum iOdxTagEnum)
           : base(iOdxElement)
@@ -27,21 +34,13 @@ namespace Vector.ODXToolset.ODX201Model
         }
 
         /// <summary>
-        /// The per-thread value is shared with the source, so a DTC resolved on one object is
-        /// visible through the copy on the same thread; the link itself is cloned.
+        /// The copy gets its own per-thread value, so a DTC resolved on one object is not
+        /// visible through the other; the link itself is cloned.
         /// </summary>
         public VDtcLink(VDtcLink iRhs, VOdxElement iParent)
           : base((VOdxElement)iRhs, iParent)
         {
-            if (iRhs.mpDtc != null)
-            {
-                this.mpDtc = iRhs.mpDtc;
-            }
-            else
-            {
-                ThreadLocal<VDtc> threadLocal = new ThreadLocal<VDtc>();
-                this.mpDtc = threadLocal;
-            }
+            this.mpDtc = new ThreadLocal<VDtc>();
             if (!iRhs.HasLink())
                 return;
             ILink iLink = iRhs.GetLink().CloneLink((VOdxElement)this);
