@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.Serialization;
 using System.Threading;
 namespace Vector.ODXToolset.ODX201Model
 {
@@ -25,16 +26,9 @@ namespace Vector.ODXToolset.ODX201Model
 		/// \param iParent reference to parent element
 		public VInParamIfLink( VInParamIfLink iRhs, VOdxElement iParent) : base(iRhs, iParent)
 			{
-				// A copy shares the source's ThreadLocal instance rather than copying it, so the
-				// copy and the source read and write the same per-thread slot.
-				if (iRhs.mpInparamif == null)
-				{
-					mpInparamif = new ThreadLocal<IInParamIf>();
-				}
-				else
-				{
-					mpInparamif = iRhs.mpInparamif;	
-				}
+				// A copy gets its own ThreadLocal instance, so the copy and the source do not share
+				// a per-thread slot.
+				mpInparamif = new ThreadLocal<IInParamIf>();
 				// The link is cloned with this element as its owner, so the copy does not point
 				// back into the source's link object.
 				if (iRhs.HasLink())
@@ -229,6 +223,11 @@ namespace Vector.ODXToolset.ODX201Model
 		protected IModelCache<IInParamIf, VDiagLayer, VDiagComm> mpInparamifCache; 
 		/// \brief local copy of attribute mLink
 		protected ILink mpLink;
+		[OnDeserialized]
+		private void OnDeserializedInparamif(StreamingContext iContext)
+		{
+			mpInparamif = new ThreadLocal<IInParamIf>();
+		}
 		#endregion
 	}
 }			
