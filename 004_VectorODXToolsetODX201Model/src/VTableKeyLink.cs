@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.Serialization;
 using System.Threading;
 namespace Vector.ODXToolset.ODX201Model
 {
@@ -18,9 +19,9 @@ namespace Vector.ODXToolset.ODX201Model
 
 		public VTableKeyLink(VTableKeyLink iRhs, VOdxElement iParent) : base(iRhs, iParent)
 		{
-			// The clone shares the source's per-thread holder, so a value set through either
-			// object is seen through both.
-			this.mpTableKey = (iRhs.mpTableKey ?? new ThreadLocal<VTableKey>());
+			// The clone gets its own per-thread holder, so a value set through either object is
+			// not seen through the other.
+			this.mpTableKey = new ThreadLocal<VTableKey>();
 			if (iRhs.HasLink())
 			{
 				ILink link = iRhs.GetLink().CloneLink(this);
@@ -129,6 +130,12 @@ namespace Vector.ODXToolset.ODX201Model
 		/// </summary>
 		[NonSerialized]
 		protected ThreadLocal<VTableKey> mpTableKey;
+
+		[OnDeserialized]
+		private void OnDeserializedTableKeyLink(StreamingContext context)
+		{
+			this.mpTableKey = new ThreadLocal<VTableKey>();
+		}
 
 		protected IModelCache<VTableKey> mpTableKeyCache;
 
