@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.Serialization;
 using System.Threading;
 
 namespace Vector.ODXToolset.ODX201Model
@@ -26,6 +27,12 @@ namespace Vector.ODXToolset.ODX201Model
         [NonSerialized]
         protected ThreadLocal<VTableRow> mpTableRow;
 
+        [OnDeserialized]
+        private void OnDeserializedTableRowLink(StreamingContext context)
+        {
+            mpTableRow = new ThreadLocal<VTableRow>();
+        }
+
         /// <summary>
         /// ModelCache
         /// </summary>
@@ -50,8 +57,8 @@ namespace Vector.ODXToolset.ODX201Model
         public VTableRowLink(VTableRowLink iRhs, VOdxElement iParent)
             : base(iRhs, iParent)
         {
-            //if the Rhs object has a cache reuse it, otherwise create a new one
-            mpTableRow = iRhs.mpTableRow ?? new ThreadLocal<VTableRow>();
+            // The copy gets its own per-thread holder rather than sharing the source's.
+            mpTableRow = new ThreadLocal<VTableRow>();
             if (iRhs.HasLink())
             {
                 // The link is cloned with this element as its parent and installed without raising
@@ -197,8 +204,8 @@ namespace Vector.ODXToolset.ODX201Model
         /// </summary>
         public bool IsTableRowRef()
         {
-            // Throws if no link is set; HasLink should be checked first.
-            return mpLink.IsOdxlink();
+            // This type is always a table row reference, whatever kind of link it uses.
+            return true;
         }
 
         /// <summary>
