@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.Serialization;
 using System.Threading;
 namespace Vector.ODXToolset.ODX201Model
 {
@@ -14,11 +15,15 @@ namespace Vector.ODXToolset.ODX201Model
         protected IModelCache<VMultipleEcuJob> mpMultipleEcuJobCache;
 
         /// <summary>
-        /// The thread-local is not serialized, so after deserialization it is null; the copy
-        /// constructor replaces a null with a new one.
+        /// The thread-local is not serialized, so it is created anew after deserialization.
         /// </summary>
         [NonSerialized]
         protected ThreadLocal<VMultipleEcuJob> mpMultipleEcuJob;
+        [OnDeserialized]
+        private void OnDeserializedMultipleEcuJobLink(StreamingContext context)
+        {
+            this.mpMultipleEcuJob = new ThreadLocal<VMultipleEcuJob>();
+        }
         protected ILink mpLink;
 
         public VMultipleEcuJobLink(VOdxElement iOdxElement, VOdxTagEnum iOdxTagEnum)
@@ -32,9 +37,9 @@ namespace Vector.ODXToolset.ODX201Model
         public VMultipleEcuJobLink(VMultipleEcuJobLink iRhs, VOdxElement iParent)
             : base(iRhs, iParent)
         {
-            // The copy shares the source's thread-local, so a job set on one thread is seen
-            // through both objects until either is set again.
-            this.mpMultipleEcuJob = iRhs.mpMultipleEcuJob ?? new ThreadLocal<VMultipleEcuJob>();
+            // The copy gets its own thread-local, so a job set on one object is not seen
+            // through the other.
+            this.mpMultipleEcuJob = new ThreadLocal<VMultipleEcuJob>();
             if (iRhs.HasLink())
             {
                  ILink cLink = iRhs.GetLink().CloneLink(this);
@@ -158,11 +163,11 @@ namespace Vector.ODXToolset.ODX201Model
         }
 
         /// <summary>
-        /// Throws if no link is set, since the link is dereferenced without a check.
+        /// This type is always a multiple ECU job reference, whatever kind of link it uses.
         /// </summary>
         public bool IsMultipleEcuJobRef()
         {
-            return mpLink.IsOdxlink();
+            return true;
         }
 
         public VMultipleEcuJobLink GetAsMultipleEcuJobRef()
