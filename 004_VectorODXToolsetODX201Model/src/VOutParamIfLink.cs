@@ -1,6 +1,7 @@
 namespace Vector.ODXToolset.ODX201Model
 {
   using System;
+  using System.Runtime.Serialization;
 
 
   /// <summary>
@@ -23,9 +24,9 @@ namespace Vector.ODXToolset.ODX201Model
 
     public VOutParamIfLink(VOutParamIfLink iRhs, VOdxElement iParent) : base(iRhs, iParent)
     {
-      // The ThreadLocal holder is shared with the source rather than copied, so setting the target
-      // on the clone also changes what the source returns on the same thread.
-      mpOutParamIf = iRhs.mpOutParamIf ?? new System.Threading.ThreadLocal<IOutParamIf>();
+      // The clone gets its own ThreadLocal holder, so setting the target on the clone does not
+      // change what the source returns.
+      mpOutParamIf = new System.Threading.ThreadLocal<IOutParamIf>();
 
       if (iRhs.HasLink())
       {
@@ -240,6 +241,12 @@ namespace Vector.ODXToolset.ODX201Model
 
     [System.NonSerialized]
     protected System.Threading.ThreadLocal<IOutParamIf> mpOutParamIf;
+
+    [OnDeserialized]
+    private void OnDeserializedOutParamIfLink(StreamingContext context)
+    {
+      mpOutParamIf = new System.Threading.ThreadLocal<IOutParamIf>();
+    }
 
     protected IModelCache<IOutParamIf, VDiagLayer, VDiagComm> mpOutParamIfCache;
 
