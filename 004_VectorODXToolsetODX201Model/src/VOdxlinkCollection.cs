@@ -14,11 +14,16 @@ namespace Vector.ODXToolset.ODX201Model
         private readonly System.Collections.Generic.HashSet<VOdxlink> mCollection;
 
         /// <summary>
-        /// The lock is not serialized and, being readonly with an initializer, is not recreated on
-        /// deserialization; a deserialized instance has a null lock.
+        /// The lock is not serialized; it is recreated after deserialization.
         /// </summary>
         [System.NonSerialized]
-        private readonly System.Threading.ReaderWriterLockSlim _lock = new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion);
+        private System.Threading.ReaderWriterLockSlim _lock = new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion);
+
+        [System.Runtime.Serialization.OnDeserialized]
+        private void OnDeserialized(System.Runtime.Serialization.StreamingContext iContext)
+        {
+            _lock = new System.Threading.ReaderWriterLockSlim(System.Threading.LockRecursionPolicy.SupportsRecursion);
+        }
 
         /// <summary>
         /// Inherits root element and file info from the parent, so the parent must already be
