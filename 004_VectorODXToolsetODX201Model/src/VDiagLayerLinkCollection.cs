@@ -378,7 +378,7 @@ namespace Vector.ODXToolset.ODX201Model
             ret += this.GetPhysicalParent().GetInternalXPath(this, ref index, type);
             // The container itself never gets an index; only its children are addressed by short
             // name or position.
-            ret += "/DIAG-LAYER-LINKS";    // no index is provided in case of a container
+            ret += "/DIAG-LAYER-REFS";    // no index is provided in case of a container
             return ret;
         }
 
