@@ -208,7 +208,7 @@ namespace Vector.ODXToolset.ODX201Model
             String lIndex = "";
             lReturn += GetPhysicalParent().GetInternalXPath(this, ref lIndex, type);
 
-            return lReturn += "/ECU-PROXY-LINKS";
+            return lReturn += "/ECU-PROXY-REFS";
         }
         
         public override string GetInternalXPath(VOdxElement callerElement, ref string index, VXPathType type)
