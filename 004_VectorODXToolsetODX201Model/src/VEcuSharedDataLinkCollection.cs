@@ -223,7 +223,7 @@ namespace Vector.ODXToolset.ODX201Model
             // not used here.
             lReturn += GetPhysicalParent().GetInternalXPath(this, ref lIndex, type);
 
-            return lReturn += "/ECU-SHARED-DATA-LINKS";
+            return lReturn += "/IMPORT-REFS";
         }
         
         public override string GetInternalXPath(VOdxElement callerElement, ref string index, VXPathType type)
