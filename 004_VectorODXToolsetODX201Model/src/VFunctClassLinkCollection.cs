@@ -189,9 +189,7 @@ namespace Vector.ODXToolset.ODX201Model
       string str = "";
       string dummyIndex = "";
       str += GetPhysicalParent().GetInternalXPath(this, ref dummyIndex, type);
-      // This fixed suffix is not built from the tag. The collection's tag is FUNCT-CLASS-REFS, so
-      // this suffix can differ from the one GetInternalXPath builds for its children.
-      return str + "/FUNCT-CLASS-LINKS";
+      return str + "/FUNCT-CLASS-REFS";
     }
 
     public override string GetInternalXPath(VOdxElement callerElement, ref string index, VXPathType type)
