@@ -195,7 +195,7 @@ namespace Vector.ODXToolset.ODX201Model
             string xPath = "";
             string name_without_index = "";
             xPath += GetPhysicalParent().GetInternalXPath(this, ref name_without_index, type);
-            xPath += "/GATEWAY-LOGICAL-LINK-LINKS";
+            xPath += "/GATEWAY-LOGICAL-LINK-REFS";
             return xPath;
 
         }
