@@ -146,7 +146,7 @@ namespace Vector.ODXToolset.ODX201Model
             // tag name.
             xPathFromParent += GetPhysicalParent().GetInternalXPath(this, ref emptyIndex, type);
 
-            return xPathFromParent += "/HIERARCHY-ELEMENT-LINKS";
+            return xPathFromParent += "/LAYER-REFS";
         }
 
         public override string GetInternalXPath(VOdxElement callerElement, ref string index, VXPathType type)
