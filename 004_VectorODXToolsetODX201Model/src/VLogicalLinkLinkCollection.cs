@@ -212,7 +212,7 @@ namespace Vector.ODXToolset.ODX201Model
             // The parent's index output is written into str2 and then ignored.
             str1 += this.GetPhysicalParent().GetInternalXPath(this, ref str2, type);
                         
-            return str1 + "/LOGICAL-LINK-LINKS";
+            return str1 + "/LOGICAL-LINK-REFS";
         }
 
         public override string GetInternalXPath(VOdxElement callerElement, ref string index, VXPathType type)
