@@ -211,11 +211,11 @@ namespace Vector.ODXToolset.ODX201Model
                 public override string GetXPath(VXPathType type)
                 {
                         // Builds this collection's own path from its parent's path plus the
-                        // UNIT-LINKS step.
+                        // UNIT-REFS step.
                         string result = "";
                         string index = "";
                         result += GetPhysicalParent().GetInternalXPath(this, ref index, type);
-                        return result += "/UNIT-LINKS";
+                        return result += "/UNIT-REFS";
                 }
                 /// <summary>
                 /// Called by a child to get its own path. The child's step goes into the return
