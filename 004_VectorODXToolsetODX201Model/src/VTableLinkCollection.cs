@@ -4,7 +4,7 @@ namespace Vector.ODXToolset.ODX201Model
 {
     #region Class VTableLinkCollection
     /// <summary>
-    /// Implements the ODX element collection VTableLinkCollection describing the XML schema element 'TABLE-LINKS'.
+    /// Implements the ODX element collection VTableLinkCollection describing the XML schema element 'SELECTION-TABLE-REFS'.
     /// Implements IList&lt;VTableLink&gt; and IOdxElementCollection.
     /// Represents an ordered collection of VTableLink objects.
     /// </summary>
@@ -268,7 +268,7 @@ namespace Vector.ODXToolset.ODX201Model
             // This collection appears only once under its parent, so the index passed up is left
             // unused and only the fixed segment is appended.
             toReturn += GetPhysicalParent().GetInternalXPath(this, ref index, type);
-            return toReturn += "/TABLE-LINKS";
+            return toReturn += "/SELECTION-TABLE-REFS";
         }
 
         /// <summary>
