@@ -50,15 +50,15 @@ namespace Vector.ODXToolset.ODX201Model
         }
 
         /// <summary>
-        /// Null, or a proxy that yields no element, returns false and changes nothing. In edit mode
-        /// the element's IDs are removed from the map before it leaves the list.
+        /// Null, a non-member, or a proxy that yields no element returns false and changes nothing. In
+        /// edit mode the element's IDs are removed from the map before it leaves the list.
         /// </summary>
         public bool Remove(IDtcProxy iElementToRemove)
         {
             if (iElementToRemove != null)
             {
                 VOdxElement voxElement = !iElementToRemove.IsDtc() ? (VOdxElement)iElementToRemove.GetAsDtcRef() : (VOdxElement)iElementToRemove.GetAsDtc();
-                if (voxElement != null)
+                if (voxElement != null && this.mCollection.Contains(iElementToRemove))
                 {
                     voxElement.SetPhysicalParent((VOdxElement)this);
                     if (this.IsInEditMode)
