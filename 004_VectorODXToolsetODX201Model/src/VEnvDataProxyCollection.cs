@@ -77,9 +77,9 @@ public class VEnvDataProxyCollection : VOdxElement,IOdxElementCollection, IList<
 			}
 			
 			asOdxElementCollection = tempElement;
-			// A proxy whose wrapped element is null is left in the list and false is returned,
-			// with no change notification.
-			if (asOdxElementCollection != null) {
+			// A proxy whose wrapped element is null, or that is not in the list, is left alone and
+			// false is returned, with no change notification.
+			if (asOdxElementCollection != null && mCollection.Contains(iElementToRemove)) {
 				asOdxElementCollection.SetPhysicalParent(this);
 				if (IsInEditMode) {
 					// In edit mode the element's ids and links are taken out of the root's maps
@@ -88,8 +88,6 @@ public class VEnvDataProxyCollection : VOdxElement,IOdxElementCollection, IList<
 					asOdxElementCollection.Accept(new IdRefMapRemover(GetRootElement()));
 				}
 				bool removed = (mCollection.Remove(iElementToRemove));
-				// OnChanged is raised even when the proxy was not in the list and removed is
-				// false.
 				OnChanged();
 				return removed;
 			}
