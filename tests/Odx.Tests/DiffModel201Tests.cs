@@ -168,5 +168,20 @@ namespace Odx.Tests
             Assert.Equal("PreProcessCompuScale,VisitPrimitiveType,PostProcessCompuScale", Log(m));
             Assert.False(m.Object.SkipFirstElement);
         }
+
+        [Fact]
+        public void SkipFirstElementSkipsOnlyTheProcessingInstructionCollectionNotItsInstructions()
+        {
+            VProcessingInstructionCollection l = new VProcessingInstructionCollection(), r = new VProcessingInstructionCollection();
+            l.Add(new VProcessingInstruction());
+            r.Add(new VProcessingInstruction());
+            var instructions = new ProcessingInstructionCollectionDiff(l, r, DiffResult.Changed);
+            instructions.ProcessingInstructionCollection.Add(new ProcessingInstructionDiff(l[0], r[0], DiffResult.Changed));
+            var m = Walker();
+            m.Object.SkipFirstElement = true;
+            instructions.Accept(m.Object);
+
+            Assert.Equal("PreProcessProcessingInstruction,PostProcessProcessingInstruction", Log(m));
+        }
     }
 }

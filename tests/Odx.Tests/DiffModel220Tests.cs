@@ -100,6 +100,42 @@ namespace Odx.Tests
         }
 
         [Fact]
+        public void CollectionDiffsHandOutTheirListSoChildDiffsAreKeptAndWalked()
+        {
+            var parameters = new VMatchingBaseVariantParameterCollection(mLeft);
+            parameters.Add(new VMatchingBaseVariantParameter(parameters));
+            var jobLinks = new VMultipleEcuJobLinkCollection(mLeft);
+            jobLinks.Add(new VMultipleEcuJobLink(jobLinks));
+            var parameterDiff = new MatchingBaseVariantParameterCollectionDiff(parameters, parameters, DiffResult.Changed);
+            parameterDiff.MatchingBaseVariantParameter.Add(new MatchingBaseVariantParameterDiff(parameters[0], parameters[0], DiffResult.Changed));
+            var jobLinkDiff = new MultipleEcuJobLinkCollectionDiff(jobLinks, jobLinks, DiffResult.Changed);
+            jobLinkDiff.MultipleEcuJobLink.Add(new MultipleEcuJobLinkDiff(jobLinks[0], jobLinks[0], DiffResult.Changed));
+            var m = Walker();
+            parameterDiff.Accept(m.Object);
+            jobLinkDiff.Accept(m.Object);
+
+            Assert.Equal("PreProcessMatchingBaseVariantParameterCollection,PreProcessMatchingBaseVariantParameter,PostProcessMatchingBaseVariantParameter,PostProcessMatchingBaseVariantParameterCollection,"
+                + "PreProcessMultipleEcuJobLinkCollection,PreProcessMultipleEcuJobLink,PostProcessMultipleEcuJobLink,PostProcessMultipleEcuJobLinkCollection", Log(m));
+        }
+
+        [Fact]
+        public void SkipFirstElementSkipsOnlyTheProcessingInstructionCollectionNotItsInstructions()
+        {
+            VProcessingInstructionCollection l = new VProcessingInstructionCollection(mLeft), r = new VProcessingInstructionCollection(mRight);
+            l.Add(new VProcessingInstruction("a", "1"));
+            r.Add(new VProcessingInstruction("a", "2"));
+            r.Add(new VProcessingInstruction("b", "3"));
+            var instructions = new ProcessingInstructionCollectionDiff(l, r, DiffResult.Changed);
+            instructions.ProcessingInstructionCollection.Add(new ProcessingInstructionDiff(l[0], r[0], DiffResult.Changed));
+            instructions.ProcessingInstructionCollection.Add(new ProcessingInstructionDiff(null, r[1], DiffResult.Added));
+            var m = Walker();
+            m.Object.SkipFirstElement = true;
+            instructions.Accept(m.Object);
+
+            Assert.Equal("PreProcessProcessingInstruction,PostProcessProcessingInstruction,PreProcessProcessingInstruction,PostProcessProcessingInstruction", Log(m));
+        }
+
+        [Fact]
         public void AcceptHandsRightWhenAddedElseLeft()
         {
             var flashes = Tree().FlashCollection.Flash.Cast<FlashDiff>().ToList();

@@ -108,6 +108,22 @@ namespace Odx.Tests
         }
 
         [Fact]
+        public void New_ForAValueAlreadyThere_UndoKeepsIt()
+        {
+            var values = new VComplexValueCollection(null);
+            var choices = new VSimpleValueComplexValueChoiceCollection(null);
+            var value = new VComplexValue(null);
+            values.Add(value);
+            choices.Add(value);
+            var newValue = new CmdNewComplexValue(values, value, Cat);
+            var newChoice = new CmdNewValueChoice(choices, value, Cat);
+
+            Assert.True(newValue.Execute() && newChoice.Execute());
+            Assert.True(newValue.Undo() && newChoice.Undo());
+            Assert.Equal((1, 1), (values.Count(), choices.Count()));
+        }
+
+        [Fact]
         public void Move_SwapsWithTheNeighbourAndRefusesAtTheEnd()
         {
             var p = Params("P1", "P2", "P3");
@@ -173,6 +189,35 @@ namespace Odx.Tests
             var bytes = new CmdSetByteStream(offset, newBytes, VOdxTagEnum.endOdxTagEnum, Cat);
             Assert.True(bytes.Execute());
             Assert.Equal(("Setting of Positive Offset", "FF -> 0102"), (bytes.CommandName, bytes.Comment));
+        }
+
+        [Fact]
+        public void MoveDatablockLink_DownFromTheEndIsRefusedAndKeepsTheLink()
+        {
+            var links = new VDatablockLinkCollection(null);
+            VDatablockLink first = new VDatablockLink(null), last = new VDatablockLink(null);
+            links.Add(first);
+            links.Add(last);
+
+            Assert.False(new CmdMoveDatablockRef(links, last, false, Cat).Execute());
+            Assert.Equal(new[] { first, last }, links);
+            Assert.True(new CmdMoveDatablockRef(links, first, 1, Cat).Execute());
+            Assert.Equal(new[] { last, first }, links);
+        }
+
+        [Fact]
+        public void ClearDynDefinedMessageLink_WithANullNewLinkAndUndo()
+        {
+            var info = new VDynIdDefModeInfo(null);
+            var read = new VDiagCommLink(info);
+            read.SetOdxTag(VOdxTagEnum.READ_DYN_DEFINED_MESSAGE_REF);
+            info.SetReadDynDefMessageRef(read);
+            var clear = new CmdSetDiagCommLink(info, null, read, Cat);
+
+            Assert.True(clear.Execute());
+            Assert.Null(info.GetReadDynDefMessageRef());
+            Assert.True(clear.Undo());
+            Assert.Same(read, info.GetReadDynDefMessageRef());
         }
 
         [Fact]

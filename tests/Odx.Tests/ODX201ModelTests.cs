@@ -178,6 +178,23 @@ namespace Odx.Tests
         }
 
         [Fact]
+        public void ClonedLink_SetOnTheCloneLeavesTheSourceTarget()
+        {
+            odx.Accept(new IdRefMapAdder(odx));
+            odx.Accept(new OdxlinkResolver(odx));
+            Assert.True(commRef.HasDiagComm());
+            VDiagService other = F.MakeDiagService(bv2.DiagCommProxyCollection(), VOdxTagEnum.OT_DiagService);
+            other.SetShortName("DS_Write");
+            other.SetId("DS2");
+
+            VDiagCommLink copy = commRef.Clone(bv2);
+            copy.SetDiagComm(other, VOdxlink.VLinkType.LT_LayerBasedLink);
+
+            Assert.Same(other, copy.GetDiagComm());
+            Assert.Same(service, commRef.GetDiagComm());
+        }
+
+        [Fact]
         public void Job9_ModelCacheValidUntilTheModelChanges()
         {
             IModelCache<VDiagLayer> cache = odx.GetModelCacheFactory().CreateRefModelCache<VDiagLayer>(bv1, bv1);
@@ -254,6 +271,57 @@ namespace Odx.Tests
         }
 
         [Fact]
+        public void Copies_KeepUnresolvedIdRefsCommentsAndProcessingInstructions()
+        {
+            VOdx odxCopy = odx.Clone();
+            odxCopy.UnresolvedIdRefCollection().AppendNew("GONE", odxCopy);
+            Assert.Equal("GONE", Assert.Single(odxCopy.UnresolvedIdRefCollection()).Key);
+
+            VOdxFileInfo info = new VOdxFileInfo("a.odx", false, new System.DateTime(2020, 1, 1));
+            info.CommentList.Add("generated");
+            VProcessingInstruction pi = new VProcessingInstruction();
+            pi.SetName("xml-stylesheet");
+            pi.SetContent("href='odx.xsl'");
+            info.ProcessingInstructionCollection.Add(pi);
+            VOdxFileInfo copy = new VOdxFileInfo(info);
+            Assert.Equal(new[] { "generated" }, copy.CommentList);
+            Assert.Equal("href='odx.xsl'", copy.ProcessingInstructionCollection.Find("xml-stylesheet").GetContent());
+
+            // The copy's instructions are its own.
+            VProcessingInstruction added = new VProcessingInstruction();
+            added.SetName("other");
+            copy.ProcessingInstructionCollection.Add(added);
+            Assert.Equal(1, info.ProcessingInstructionCollection.Count());
+        }
+
+        [Fact]
+        public void ElementCollectionRemoveAt_RemovesTheEntryAtThatIndex()
+        {
+            VOdxElementCollection elements = new VOdxElementCollection();
+            elements.Add(bv1);
+            elements.Add(null);
+            elements.Add(bv2);
+            elements.Add(bv1);
+
+            elements.RemoveAt(3);
+            Assert.Equal(new VOdxElement[] { bv1, null, bv2 }, elements);
+            elements.RemoveAt(1);
+            Assert.Equal(new VOdxElement[] { bv1, bv2 }, elements);
+        }
+
+        [Fact]
+        public void ContainerBasedLink_ToATargetOutsideAnyContainerSetsTheIdRef()
+        {
+            VDiagService detached = F.MakeDiagService(odx, VOdxTagEnum.OT_DiagService);
+            detached.SetId("DS_DETACHED");
+
+            Assert.True(link.SetReferencable(detached, VOdxlink.VLinkType.LT_ContainerBasedLink));
+            Assert.Equal("DS_DETACHED", link.GetIdRef());
+            Assert.Same(detached, link.GetReferencable());
+            Assert.False(link.HasDocref());
+        }
+
+        [Fact]
         public void UnsignedBaseType_SetsDecimalRadixOnlyInEditMode()
         {
             VPhysicalType read = F.MakePhysicalType(bv1, VOdxTagEnum.OT_PhysicalType);
@@ -264,6 +332,113 @@ namespace Odx.Tests
 
             Assert.Equal(VPhysicalType.VRadix.endRadix, read.GetDisplayRadix());
             Assert.Equal(VPhysicalType.VRadix.RA_Dec, edited.GetDisplayRadix());
+        }
+
+        [Fact]
+        public void TableKeyChoice_ReportsItsBranchWhateverTheLink()
+        {
+            VTableKey key = F.MakeTableKey(bv1, VOdxTagEnum.OT_TableKey);
+            VTableLink tableRef = F.MakeTableLink(key, VOdxTagEnum.OT_TableRef);
+            Assert.True(key.HandleTag(VOdxTagEnum.OT_TableRef, tableRef));
+            Assert.True(key.GetTableRefTableRowRefChoice().IsTableRef());
+
+            VSnref snref = F.MakeSnref(tableRef, VOdxTagEnum.OT_Snref);
+            snref.SetShortName("TAB_1");
+            tableRef.SetLink(snref);
+            Assert.True(key.GetTableRefTableRowRefChoice().IsTableRef());
+            Assert.False(key.GetTableRefTableRowRefChoice().IsTableRowRef());
+
+            VTableRowLink rowRef = F.MakeTableRowLink(key, VOdxTagEnum.OT_TableRowRef);
+            Assert.True(key.HandleTag(VOdxTagEnum.OT_TableRowRef, rowRef));
+            Assert.True(key.GetTableRefTableRowRefChoice().IsTableRowRef());
+            Assert.False(key.GetTableRefTableRowRefChoice().IsTableRef());
+        }
+
+        [Fact]
+        public void LinkCollectionXPath_EndsInTheRefsElementItsChildrenSitIn()
+        {
+            void AssertRefsPath(VOdxElement refs, VOdxElement child, string childTag, int position)
+            {
+                string path = refs.GetXPath(VXPathType.Positional);
+                Assert.EndsWith("/" + childTag + "S", path);
+                Assert.Equal(path + "/" + childTag + "[" + position + "]", child.GetXPath(VXPathType.Positional));
+            }
+
+            VPosResponseLink pos = F.MakePosResponseLink(service, VOdxTagEnum.OT_PosResponseRef);
+            service.PosResponseLinkCollection().Add(pos);
+            AssertRefsPath(service.PosResponseLinkCollection(), pos, "POS-RESPONSE-REF", 1);
+            VNegResponseLink neg = F.MakeNegResponseLink(service, VOdxTagEnum.OT_NegResponseRef);
+            service.NegResponseLinkCollection().Add(neg);
+            AssertRefsPath(service.NegResponseLinkCollection(), neg, "NEG-RESPONSE-REF", 1);
+
+            VSession session = F.MakeSession(bv1, VOdxTagEnum.OT_Session);
+            VDatablockLink datablockRef = F.MakeDatablockLink(session.DatablockLinkCollection(), VOdxTagEnum.OT_DatablockRef);
+            session.DatablockLinkCollection().Add(datablockRef);
+            AssertRefsPath(session.DatablockLinkCollection(), datablockRef, "DATABLOCK-REF", 1);
+
+            VPhysicalVehicleLink vehicleLink = F.MakePhysicalVehicleLink(bv1, VOdxTagEnum.OT_PhysicalVehicleLink);
+            VVehicleConnectorPinLink pinRef = F.MakeVehicleConnectorPinLink(vehicleLink.VehicleConnectorPinLinkCollection(), VOdxTagEnum.OT_VehicleConnectorPinRef);
+            vehicleLink.VehicleConnectorPinLinkCollection().Add(pinRef);
+            AssertRefsPath(vehicleLink.VehicleConnectorPinLinkCollection(), pinRef, "VEHICLE-CONNECTOR-PIN-REF", 1);
+
+            // SELECTION-TABLE-REFS read from a file: each SELECTION-TABLE-REF child is handed to the collection.
+            VDynIdDefModeInfo modeInfo = F.MakeDynIdDefModeInfo(bv1, VOdxTagEnum.OT_DynIdDefModeInfo);
+            VTableLinkCollection tableRefs = modeInfo.TableLinkCollection();
+            Assert.True(tableRefs.HandleTag(VOdxTagEnum.OT_SelectionTableRef, F.MakeTableLink(tableRefs, VOdxTagEnum.OT_SelectionTableRef)));
+            VTableLink second = F.MakeTableLink(tableRefs, VOdxTagEnum.OT_SelectionTableRef);
+            Assert.True(tableRefs.HandleTag(VOdxTagEnum.OT_SelectionTableRef, second));
+            AssertRefsPath(tableRefs, second, "SELECTION-TABLE-REF", 2);
+        }
+
+        [Fact]
+        public void CopiedProxyCollections_ParentTheirMembersLikeInsert()
+        {
+            VDiagVariable variable = F.MakeDiagVariable(bv1.DiagVariableProxyCollection(), VOdxTagEnum.OT_DiagVariable);
+            variable.SetShortName("VAR_Speed");
+            bv1.DiagVariableProxyCollection().Add(variable);
+
+            VDiagLayer copy = dlc.Clone(odx).DiagLayerCollection()[0];
+            VDiagService copiedService = copy.DiagCommProxyCollection()[0].GetAsDiagService();
+            VDiagVariable copiedVariable = ((VBaseVariant)copy).DiagVariableProxyCollection()[0].GetAsDiagVariable();
+
+            Assert.Same(copy.DiagCommProxyCollection(), copiedService.GetPhysicalParent());
+            Assert.Equal(service.GetXPath(VXPathType.ShortName), copiedService.GetXPath(VXPathType.ShortName));
+            Assert.Same(((VBaseVariant)copy).DiagVariableProxyCollection(), copiedVariable.GetPhysicalParent());
+            Assert.Equal(variable.GetXPath(VXPathType.ShortName), copiedVariable.GetXPath(VXPathType.ShortName));
+        }
+
+        [Fact]
+        public void RemoveOfAProxyFromAnotherCollection_LeavesItWithItsOwner()
+        {
+            odx.ModelMode = VOdx.VModelMode.MM_EditMode;
+            VDiagVariable variable = F.MakeDiagVariable(bv1.DiagVariableProxyCollection(), VOdxTagEnum.OT_DiagVariable);
+            variable.SetId("VAR1");
+            bv1.DiagVariableProxyCollection().Add(variable);
+            VDtcDop dtcDop = F.MakeDtcDop(bv1, VOdxTagEnum.OT_DtcDop);
+            VDtc dtc = F.MakeDtc(dtcDop.DtcProxyCollection(), VOdxTagEnum.OT_Dtc);
+            dtc.SetId("DTC1");
+            dtcDop.DtcProxyCollection().Add(dtc);
+
+            Assert.False(bv2.DiagVariableProxyCollection().Remove(variable));
+            Assert.False(F.MakeDtcDop(bv2, VOdxTagEnum.OT_DtcDop).DtcProxyCollection().Remove(dtc));
+
+            Assert.Same(bv1.DiagVariableProxyCollection(), variable.GetPhysicalParent());
+            Assert.True(odx.GetIdRefMap().ContainsKey("VAR1"));
+            Assert.Same(dtcDop.DtcProxyCollection(), dtc.GetPhysicalParent());
+            Assert.True(odx.GetIdRefMap().ContainsKey("DTC1"));
+        }
+
+        [Fact]
+        public void DiagCommRefByShortName_IsRemovedFromItsProxyCollection()
+        {
+            VDiagCommLink byName = F.MakeDiagCommLink(bv2.DiagCommProxyCollection(), VOdxTagEnum.OT_DiagCommSnref);
+            VSnref snref = F.MakeSnref(byName, VOdxTagEnum.OT_Snref);
+            snref.SetShortName("DS_Read");
+            byName.SetLink(snref);
+            bv2.DiagCommProxyCollection().Add(byName);
+
+            Assert.True(bv2.DiagCommProxyCollection().Remove(byName));
+            Assert.Equal(new IDiagCommProxy[] { commRef }, bv2.DiagCommProxyCollection());
         }
     }
 }
