@@ -9,7 +9,7 @@ using Vector.ODXToolset.ODX201Model;
 namespace Example
 {
     /// <summary>
-    /// Part 001: diff trees over two small ODX 2.0.1 models, built in code as a diff engine would,
+    /// Vector.DiffModel201: diff trees over two small ODX 2.0.1 models, built in code as a diff engine would,
     /// then pruned, walked, bridged to the model's visitor and classified.
     /// </summary>
     public static class DiffModel201Example

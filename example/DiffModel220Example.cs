@@ -8,7 +8,7 @@ using Vector.ODXToolset.ODX220Model;
 namespace Example
 {
     /// <summary>
-    /// Part 002: a diff tree over two small ODX 2.2.0 models, pruned, walked, filtered and read.
+    /// Vector.DiffModel220: a diff tree over two small ODX 2.2.0 models, pruned, walked, filtered and read.
     /// </summary>
     public static class DiffModel220Example
     {

@@ -8,7 +8,7 @@ using Vector.ODXToolset.ODX220Model;
 namespace Example
 {
     /// <summary>
-    /// Part 003: one undoable command of each family on a small ODX 2.2.0 model built in code,
+    /// Vector.ODXStudio.ModelCommands: one undoable command of each family on a small ODX 2.2.0 model built in code,
     /// showing the model before, after Execute and after Undo, with the command's name and comment.
     /// </summary>
     public static class ModelCommandsExample

@@ -7,7 +7,7 @@ using Vector.ODXToolset.ODX201Model;
 namespace Example
 {
     /// <summary>
-    /// The jobs of the ODX 2.0.1 model (part 004), each on a small model built in code.
+    /// The jobs of the ODX 2.0.1 model (Vector.ODXToolset.ODX201Model), each on a small model built in code.
     /// </summary>
     public static class Odx201ModelExample
     {
