@@ -34,7 +34,7 @@ namespace Vector.DiffModel201
         // The flag is read before it is cleared so that the end of the method undoes exactly what
         // was done here. Only the first diff that gets past the guards above consumes the flag. A
         // diff rejected by those guards leaves it set for the next one.
-        bool defaultValue = mSkipFirstElement;
+        bool skipFirstElement = mSkipFirstElement;
         if ( mSkipFirstElement )
         {
             mSkipFirstElement = false;
@@ -56,7 +56,7 @@ namespace Vector.DiffModel201
         }
         // The post-hook and decrement run only when the pre-hook and increment ran, which keeps
         // mCurDepth balanced across nested visits.
-        if ( !defaultValue )
+        if ( !skipFirstElement )
         {
             // The post-hook runs before the decrement, so it sees the same depth as the pre-hook
             // did.
@@ -116,7 +116,7 @@ namespace Vector.DiffModel201
             return;
         }
 
-        bool defaultValue = mSkipFirstElement;
+        bool skipFirstElement = mSkipFirstElement;
         if ( mSkipFirstElement )
         {
             mSkipFirstElement = false;
@@ -130,7 +130,7 @@ namespace Vector.DiffModel201
         {
             DescendFunctionalGroupLink( diff );
         }
-        if ( !defaultValue )
+        if ( !skipFirstElement )
         {
             PostProcessFunctionalGroupLink( diff );
             --mCurDepth;
@@ -183,7 +183,7 @@ namespace Vector.DiffModel201
             return;
         }
 
-        bool defaultValue = mSkipFirstElement;
+        bool skipFirstElement = mSkipFirstElement;
         if ( mSkipFirstElement )
         {
             mSkipFirstElement = false;
@@ -197,7 +197,7 @@ namespace Vector.DiffModel201
         {
             DescendRequestLink( diff );
         }
-        if ( !defaultValue )
+        if ( !skipFirstElement )
         {
             PostProcessRequestLink( diff );
             --mCurDepth;
@@ -249,7 +249,7 @@ namespace Vector.DiffModel201
             return;
         }
 
-        bool defaultValue = mSkipFirstElement;
+        bool skipFirstElement = mSkipFirstElement;
         if ( mSkipFirstElement )
         {
             mSkipFirstElement = false;
@@ -263,7 +263,7 @@ namespace Vector.DiffModel201
         {
             DescendDetermineNumberOfItems( diff );
         }
-        if ( !defaultValue )
+        if ( !skipFirstElement )
         {
             PostProcessDetermineNumberOfItems( diff );
             --mCurDepth;
@@ -315,7 +315,7 @@ namespace Vector.DiffModel201
             return;
         }
 
-        bool defaultValue = mSkipFirstElement;
+        bool skipFirstElement = mSkipFirstElement;
         if ( mSkipFirstElement )
         {
             mSkipFirstElement = false;
@@ -329,7 +329,7 @@ namespace Vector.DiffModel201
         {
             DescendSegment( diff );
         }
-        if ( !defaultValue )
+        if ( !skipFirstElement )
         {
             PostProcessSegment( diff );
             --mCurDepth;
@@ -382,7 +382,7 @@ namespace Vector.DiffModel201
             return;
         }
 
-        bool defaultValue = mSkipFirstElement;
+        bool skipFirstElement = mSkipFirstElement;
         if ( mSkipFirstElement )
         {
             mSkipFirstElement = false;
@@ -396,7 +396,7 @@ namespace Vector.DiffModel201
         {
             DescendCompuConst( diff );
         }
-        if ( !defaultValue )
+        if ( !skipFirstElement )
         {
             PostProcessCompuConst( diff );
             --mCurDepth;
@@ -448,7 +448,7 @@ namespace Vector.DiffModel201
             return;
         }
 
-        bool defaultValue = mSkipFirstElement;
+        bool skipFirstElement = mSkipFirstElement;
         if ( mSkipFirstElement )
         {
             mSkipFirstElement = false;
@@ -462,7 +462,7 @@ namespace Vector.DiffModel201
         {
             DescendMultipleEcuJobLink( diff );
         }
-        if ( !defaultValue )
+        if ( !skipFirstElement )
         {
             PostProcessMultipleEcuJobLink( diff );
             --mCurDepth;
@@ -514,7 +514,7 @@ namespace Vector.DiffModel201
             return;
         }
 
-        bool defaultValue = mSkipFirstElement;
+        bool skipFirstElement = mSkipFirstElement;
         if ( mSkipFirstElement )
         {
             mSkipFirstElement = false;
@@ -528,7 +528,7 @@ namespace Vector.DiffModel201
         {
             DescendOutParamIfLink( diff );
         }
-        if ( !defaultValue )
+        if ( !skipFirstElement )
         {
             PostProcessOutParamIfLink( diff );
             --mCurDepth;
@@ -580,7 +580,7 @@ namespace Vector.DiffModel201
             return;
         }
 
-        bool defaultValue = mSkipFirstElement;
+        bool skipFirstElement = mSkipFirstElement;
         if ( mSkipFirstElement )
         {
             mSkipFirstElement = false;
@@ -594,7 +594,7 @@ namespace Vector.DiffModel201
         {
             DescendTableRowLink( diff );
         }
-        if ( !defaultValue )
+        if ( !skipFirstElement )
         {
             PostProcessTableRowLink( diff );
             --mCurDepth;
@@ -647,7 +647,7 @@ namespace Vector.DiffModel201
             return;
         }
 
-        bool defaultValue = mSkipFirstElement;
+        bool skipFirstElement = mSkipFirstElement;
         if ( mSkipFirstElement )
         {
             mSkipFirstElement = false;
@@ -661,7 +661,7 @@ namespace Vector.DiffModel201
         {
             DescendTableKeyLink( diff );
         }
-        if ( !defaultValue )
+        if ( !skipFirstElement )
         {
             PostProcessTableKeyLink( diff );
             --mCurDepth;
@@ -713,7 +713,7 @@ namespace Vector.DiffModel201
             return;
         }
 
-        bool defaultValue = mSkipFirstElement;
+        bool skipFirstElement = mSkipFirstElement;
         if ( mSkipFirstElement )
         {
             mSkipFirstElement = false;
@@ -727,7 +727,7 @@ namespace Vector.DiffModel201
         {
             DescendSdgCaption( diff );
         }
-        if ( !defaultValue )
+        if ( !skipFirstElement )
         {
             PostProcessSdgCaption( diff );
             --mCurDepth;
@@ -779,7 +779,7 @@ namespace Vector.DiffModel201
             return;
         }
 
-        bool defaultValue = mSkipFirstElement;
+        bool skipFirstElement = mSkipFirstElement;
         if ( mSkipFirstElement )
         {
             mSkipFirstElement = false;
@@ -793,7 +793,7 @@ namespace Vector.DiffModel201
         {
             DescendFunctClassLink( diff );
         }
-        if ( !defaultValue )
+        if ( !skipFirstElement )
         {
             PostProcessFunctClassLink( diff );
             --mCurDepth;
@@ -845,7 +845,7 @@ namespace Vector.DiffModel201
             return;
         }
 
-        bool defaultValue = mSkipFirstElement;
+        bool skipFirstElement = mSkipFirstElement;
         if ( mSkipFirstElement )
         {
             mSkipFirstElement = false;
@@ -859,7 +859,7 @@ namespace Vector.DiffModel201
         {
             DescendEncryptCompressMethod( diff );
         }
-        if ( !defaultValue )
+        if ( !skipFirstElement )
         {
             PostProcessEncryptCompressMethod( diff );
             --mCurDepth;
@@ -912,7 +912,7 @@ namespace Vector.DiffModel201
             return;
         }
 
-        bool defaultValue = mSkipFirstElement;
+        bool skipFirstElement = mSkipFirstElement;
         if ( mSkipFirstElement )
         {
             mSkipFirstElement = false;
@@ -926,7 +926,7 @@ namespace Vector.DiffModel201
         {
             DescendFlash( diff );
         }
-        if ( !defaultValue )
+        if ( !skipFirstElement )
         {
             PostProcessFlash( diff );
             --mCurDepth;
@@ -978,7 +978,7 @@ namespace Vector.DiffModel201
             return;
         }
 
-        bool defaultValue = mSkipFirstElement;
+        bool skipFirstElement = mSkipFirstElement;
         if ( mSkipFirstElement )
         {
             mSkipFirstElement = false;
@@ -992,7 +992,7 @@ namespace Vector.DiffModel201
         {
             DescendChecksumResult( diff );
         }
-        if ( !defaultValue )
+        if ( !skipFirstElement )
         {
             PostProcessChecksumResult( diff );
             --mCurDepth;
@@ -1044,7 +1044,7 @@ namespace Vector.DiffModel201
             return;
         }
 
-        bool defaultValue = mSkipFirstElement;
+        bool skipFirstElement = mSkipFirstElement;
         if ( mSkipFirstElement )
         {
             mSkipFirstElement = false;
@@ -1058,7 +1058,7 @@ namespace Vector.DiffModel201
         {
             DescendMemberLogicalLink( diff );
         }
-        if ( !defaultValue )
+        if ( !skipFirstElement )
         {
             PostProcessMemberLogicalLink( diff );
             --mCurDepth;
@@ -1109,7 +1109,7 @@ namespace Vector.DiffModel201
             return;
         }
 
-        bool defaultValue = mSkipFirstElement;
+        bool skipFirstElement = mSkipFirstElement;
         if ( mSkipFirstElement )
         {
             mSkipFirstElement = false;
@@ -1123,7 +1123,7 @@ namespace Vector.DiffModel201
         {
             DescendOem( diff );
         }
-        if ( !defaultValue )
+        if ( !skipFirstElement )
         {
             PostProcessOem( diff );
             --mCurDepth;
@@ -1176,7 +1176,7 @@ namespace Vector.DiffModel201
             return;
         }
 
-        bool defaultValue = mSkipFirstElement;
+        bool skipFirstElement = mSkipFirstElement;
         if ( mSkipFirstElement )
         {
             mSkipFirstElement = false;
@@ -1190,7 +1190,7 @@ namespace Vector.DiffModel201
         {
             DescendAdminData( diff );
         }
-        if ( !defaultValue )
+        if ( !skipFirstElement )
         {
             PostProcessAdminData( diff );
             --mCurDepth;
@@ -1242,7 +1242,7 @@ namespace Vector.DiffModel201
             return;
         }
 
-        bool defaultValue = mSkipFirstElement;
+        bool skipFirstElement = mSkipFirstElement;
         if ( mSkipFirstElement )
         {
             mSkipFirstElement = false;
@@ -1256,7 +1256,7 @@ namespace Vector.DiffModel201
         {
             DescendLeadingLengthInfoType( diff );
         }
-        if ( !defaultValue )
+        if ( !skipFirstElement )
         {
             PostProcessLeadingLengthInfoType( diff );
             --mCurDepth;
@@ -1308,7 +1308,7 @@ namespace Vector.DiffModel201
             return;
         }
 
-        bool defaultValue = mSkipFirstElement;
+        bool skipFirstElement = mSkipFirstElement;
         if ( mSkipFirstElement )
         {
             mSkipFirstElement = false;
@@ -1322,7 +1322,7 @@ namespace Vector.DiffModel201
         {
             DescendVehicleInformation( diff );
         }
-        if ( !defaultValue )
+        if ( !skipFirstElement )
         {
             PostProcessVehicleInformation( diff );
             --mCurDepth;
@@ -1374,7 +1374,7 @@ namespace Vector.DiffModel201
             return;
         }
 
-        bool defaultValue = mSkipFirstElement;
+        bool skipFirstElement = mSkipFirstElement;
         if ( mSkipFirstElement )
         {
             mSkipFirstElement = false;
@@ -1388,7 +1388,7 @@ namespace Vector.DiffModel201
         {
             DescendVehicleConnectorPinLink( diff );
         }
-        if ( !defaultValue )
+        if ( !skipFirstElement )
         {
             PostProcessVehicleConnectorPinLink( diff );
             --mCurDepth;
@@ -1441,7 +1441,7 @@ namespace Vector.DiffModel201
             return;
         }
 
-        bool defaultValue = mSkipFirstElement;
+        bool skipFirstElement = mSkipFirstElement;
         if ( mSkipFirstElement )
         {
             mSkipFirstElement = false;
@@ -1455,7 +1455,7 @@ namespace Vector.DiffModel201
         {
             DescendDynamicLengthField( diff );
         }
-        if ( !defaultValue )
+        if ( !skipFirstElement )
         {
             PostProcessDynamicLengthField( diff );
             --mCurDepth;
@@ -1507,7 +1507,7 @@ namespace Vector.DiffModel201
             return;
         }
 
-        bool defaultValue = mSkipFirstElement;
+        bool skipFirstElement = mSkipFirstElement;
         if ( mSkipFirstElement )
         {
             mSkipFirstElement = false;
@@ -1521,7 +1521,7 @@ namespace Vector.DiffModel201
         {
             DescendFwChecksum( diff );
         }
-        if ( !defaultValue )
+        if ( !skipFirstElement )
         {
             PostProcessFwChecksum( diff );
             --mCurDepth;
@@ -1573,7 +1573,7 @@ namespace Vector.DiffModel201
             return;
         }
 
-        bool defaultValue = mSkipFirstElement;
+        bool skipFirstElement = mSkipFirstElement;
         if ( mSkipFirstElement )
         {
             mSkipFirstElement = false;
@@ -1587,7 +1587,7 @@ namespace Vector.DiffModel201
         {
             DescendCompanyRevisionInfo( diff );
         }
-        if ( !defaultValue )
+        if ( !skipFirstElement )
         {
             PostProcessCompanyRevisionInfo( diff );
             --mCurDepth;
@@ -1639,7 +1639,7 @@ namespace Vector.DiffModel201
             return;
         }
 
-        bool defaultValue = mSkipFirstElement;
+        bool skipFirstElement = mSkipFirstElement;
         if ( mSkipFirstElement )
         {
             mSkipFirstElement = false;
@@ -1653,7 +1653,7 @@ namespace Vector.DiffModel201
         {
             DescendIdentValue( diff );
         }
-        if ( !defaultValue )
+        if ( !skipFirstElement )
         {
             PostProcessIdentValue( diff );
             --mCurDepth;
@@ -1706,7 +1706,7 @@ namespace Vector.DiffModel201
             return;
         }
 
-        bool defaultValue = mSkipFirstElement;
+        bool skipFirstElement = mSkipFirstElement;
         if ( mSkipFirstElement )
         {
             mSkipFirstElement = false;
@@ -1720,7 +1720,7 @@ namespace Vector.DiffModel201
         {
             DescendCompuRationalCoeffs( diff );
         }
-        if ( !defaultValue )
+        if ( !skipFirstElement )
         {
             PostProcessCompuRationalCoeffs( diff );
             --mCurDepth;
@@ -1772,7 +1772,7 @@ namespace Vector.DiffModel201
             return;
         }
 
-        bool defaultValue = mSkipFirstElement;
+        bool skipFirstElement = mSkipFirstElement;
         if ( mSkipFirstElement )
         {
             mSkipFirstElement = false;
@@ -1786,7 +1786,7 @@ namespace Vector.DiffModel201
         {
             DescendTable( diff );
         }
-        if ( !defaultValue )
+        if ( !skipFirstElement )
         {
             PostProcessTable( diff );
             --mCurDepth;
@@ -1838,7 +1838,7 @@ namespace Vector.DiffModel201
             return;
         }
 
-        bool defaultValue = mSkipFirstElement;
+        bool skipFirstElement = mSkipFirstElement;
         if ( mSkipFirstElement )
         {
             mSkipFirstElement = false;
@@ -1852,7 +1852,7 @@ namespace Vector.DiffModel201
         {
             DescendProgCode( diff );
         }
-        if ( !defaultValue )
+        if ( !skipFirstElement )
         {
             PostProcessProgCode( diff );
             --mCurDepth;
@@ -1904,7 +1904,7 @@ namespace Vector.DiffModel201
             return;
         }
 
-        bool defaultValue = mSkipFirstElement;
+        bool skipFirstElement = mSkipFirstElement;
         if ( mSkipFirstElement )
         {
             mSkipFirstElement = false;
@@ -1918,7 +1918,7 @@ namespace Vector.DiffModel201
         {
             DescendInternalConstr( diff );
         }
-        if ( !defaultValue )
+        if ( !skipFirstElement )
         {
             PostProcessInternalConstr( diff );
             --mCurDepth;
@@ -1971,7 +1971,7 @@ namespace Vector.DiffModel201
             return;
         }
 
-        bool defaultValue = mSkipFirstElement;
+        bool skipFirstElement = mSkipFirstElement;
         if ( mSkipFirstElement )
         {
             mSkipFirstElement = false;
@@ -1985,7 +1985,7 @@ namespace Vector.DiffModel201
         {
             DescendAudience( diff );
         }
-        if ( !defaultValue )
+        if ( !skipFirstElement )
         {
             PostProcessAudience( diff );
             --mCurDepth;
@@ -2037,7 +2037,7 @@ namespace Vector.DiffModel201
             return;
         }
 
-        bool defaultValue = mSkipFirstElement;
+        bool skipFirstElement = mSkipFirstElement;
         if ( mSkipFirstElement )
         {
             mSkipFirstElement = false;
@@ -2051,7 +2051,7 @@ namespace Vector.DiffModel201
         {
             DescendUnitLink( diff );
         }
-        if ( !defaultValue )
+        if ( !skipFirstElement )
         {
             PostProcessUnitLink( diff );
             --mCurDepth;
@@ -2103,7 +2103,7 @@ namespace Vector.DiffModel201
             return;
         }
 
-        bool defaultValue = mSkipFirstElement;
+        bool skipFirstElement = mSkipFirstElement;
         if ( mSkipFirstElement )
         {
             mSkipFirstElement = false;
@@ -2117,7 +2117,7 @@ namespace Vector.DiffModel201
         {
             DescendSession( diff );
         }
-        if ( !defaultValue )
+        if ( !skipFirstElement )
         {
             PostProcessSession( diff );
             --mCurDepth;

@@ -23,7 +23,7 @@ namespace Vector.DiffModel220 {
 			// Capture the flag before clearing it, so the post-process step below can tell whether
 			// this call skipped the pre-process step. Reading mSkipFirstElement later would always
 			// see false.
-			bool skipLastPostprocess = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			// The first node visited after mSkipFirstElement is set gets no hooks and does not
 			// raise mCurDepth. Only its children are reported, and they start at the current depth
 			// plus one.
@@ -43,7 +43,7 @@ namespace Vector.DiffModel220 {
 			// Post-process and the decrement run exactly when pre-process and the increment ran,
 			// keeping mCurDepth balanced across the recursion. If the descent throws, the
 			// decrement is not reached.
-			if (!skipLastPostprocess) {
+			if (!skipFirstElement) {
 				PostProcessComparamSubsetLink(diff);
 				--mCurDepth;
 			}
@@ -84,7 +84,7 @@ namespace Vector.DiffModel220 {
 
 			// As above, the local holds whether this call is the skipped first node, because the
 			// field is cleared before descending.
-			bool skipLastPostprocess = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement) {
 				mSkipFirstElement = false;
 			} else {
@@ -94,7 +94,7 @@ namespace Vector.DiffModel220 {
 			if (mCurDepth <= mMaxDepth) {
 				DescendSnrefToTablerow(diff);
 			}
-			if (!skipLastPostprocess) {
+			if (!skipFirstElement) {
 				PostProcessSnrefToTablerow(diff);
 				--mCurDepth;
 			}
@@ -124,7 +124,7 @@ namespace Vector.DiffModel220 {
 
 			// A skipped first node still descends when mCurDepth is within mMaxDepth, but no pre
 			// or post hook runs for it.
-			bool skipLastPostprocess = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement) {
 				mSkipFirstElement = false;
 			} else {
@@ -134,7 +134,7 @@ namespace Vector.DiffModel220 {
 			if (mCurDepth <= mMaxDepth) {
 				DescendLengthKeyLink(diff);
 			}
-			if (!skipLastPostprocess) {
+			if (!skipFirstElement) {
 				PostProcessLengthKeyLink(diff);
 				--mCurDepth;
 			}
@@ -163,7 +163,7 @@ namespace Vector.DiffModel220 {
 			}
 
 			// The skip applies to one node only; every later node in the walk gets hooks.
-			bool skipLastPostprocess = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement) {
 				mSkipFirstElement = false;
 			} else {
@@ -173,7 +173,7 @@ namespace Vector.DiffModel220 {
 			if (mCurDepth <= mMaxDepth) {
 				DescendUnitLink(diff);
 			}
-			if (!skipLastPostprocess) {
+			if (!skipFirstElement) {
 				PostProcessUnitLink(diff);
 				--mCurDepth;
 			}
@@ -202,7 +202,7 @@ namespace Vector.DiffModel220 {
 			}
 
 			// The captured flag ensures the pre and post hooks run as a pair or not at all.
-			bool skipLastPostprocess = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement) {
 				mSkipFirstElement = false;
 			} else {
@@ -212,7 +212,7 @@ namespace Vector.DiffModel220 {
 			if (mCurDepth <= mMaxDepth) {
 				DescendPhysConst(diff);
 			}
-			if (!skipLastPostprocess) {
+			if (!skipFirstElement) {
 				PostProcessPhysConst(diff);
 				--mCurDepth;
 			}
@@ -242,7 +242,7 @@ namespace Vector.DiffModel220 {
 
 			// The depth increment happens only for hooked nodes, so the skipped root does not
 			// count as a level.
-			bool skipLastPostprocess = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement) {
 				mSkipFirstElement = false;
 			} else {
@@ -252,7 +252,7 @@ namespace Vector.DiffModel220 {
 			if (mCurDepth <= mMaxDepth) {
 				DescendCommRelation(diff);
 			}
-			if (!skipLastPostprocess) {
+			if (!skipFirstElement) {
 				PostProcessCommRelation(diff);
 				--mCurDepth;
 			}
@@ -282,7 +282,7 @@ namespace Vector.DiffModel220 {
 
 			// The post hook runs after all children, so it sees any state the child hooks left
 			// behind.
-			bool skipLastPostprocess = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement) {
 				mSkipFirstElement = false;
 			} else {
@@ -292,7 +292,7 @@ namespace Vector.DiffModel220 {
 			if (mCurDepth <= mMaxDepth) {
 				DescendComparamSubset(diff);
 			}
-			if (!skipLastPostprocess) {
+			if (!skipFirstElement) {
 				PostProcessComparamSubset(diff);
 				--mCurDepth;
 			}
@@ -321,7 +321,7 @@ namespace Vector.DiffModel220 {
 			}
 
 			// The pre hook runs before the depth test, so it sees the already raised depth.
-			bool skipLastPostprocess = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement) {
 				mSkipFirstElement = false;
 			} else {
@@ -331,7 +331,7 @@ namespace Vector.DiffModel220 {
 			if (mCurDepth <= mMaxDepth) {
 				DescendOdxlink(diff);
 			}
-			if (!skipLastPostprocess) {
+			if (!skipFirstElement) {
 				PostProcessOdxlink(diff);
 				--mCurDepth;
 			}
@@ -361,7 +361,7 @@ namespace Vector.DiffModel220 {
 
 			// Children below the depth limit are cut off here, but this node's own hooks still
 			// run.
-			bool skipLastPostprocess = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement) {
 				mSkipFirstElement = false;
 			} else {
@@ -371,7 +371,7 @@ namespace Vector.DiffModel220 {
 			if (mCurDepth <= mMaxDepth) {
 				DescendSubComponent(diff);
 			}
-			if (!skipLastPostprocess) {
+			if (!skipFirstElement) {
 				PostProcessSubComponent(diff);
 				--mCurDepth;
 			}
@@ -401,7 +401,7 @@ namespace Vector.DiffModel220 {
 
 			// mCurDepth is decremented only after the post hook, so the hook still sees this
 			// node's depth.
-			bool skipLastPostprocess = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement) {
 				mSkipFirstElement = false;
 			} else {
@@ -411,7 +411,7 @@ namespace Vector.DiffModel220 {
 			if (mCurDepth <= mMaxDepth) {
 				DescendNegOffset(diff);
 			}
-			if (!skipLastPostprocess) {
+			if (!skipFirstElement) {
 				PostProcessNegOffset(diff);
 				--mCurDepth;
 			}
@@ -440,7 +440,7 @@ namespace Vector.DiffModel220 {
 			}
 
 			// Same pairing as the other element visits: no increment without a matching decrement.
-			bool skipLastPostprocess = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement) {
 				mSkipFirstElement = false;
 			} else {
@@ -450,7 +450,7 @@ namespace Vector.DiffModel220 {
 			if (mCurDepth <= mMaxDepth) {
 				DescendDtcConnector(diff);
 			}
-			if (!skipLastPostprocess) {
+			if (!skipFirstElement) {
 				PostProcessDtcConnector(diff);
 				--mCurDepth;
 			}
@@ -480,7 +480,7 @@ namespace Vector.DiffModel220 {
 
 			// Filtering is checked before the skip flag, so a filtered first node leaves
 			// mSkipFirstElement set for the next node visited.
-			bool skipLastPostprocess = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement) {
 				mSkipFirstElement = false;
 			} else {
@@ -490,7 +490,7 @@ namespace Vector.DiffModel220 {
 			if (mCurDepth <= mMaxDepth) {
 				DescendState(diff);
 			}
-			if (!skipLastPostprocess) {
+			if (!skipFirstElement) {
 				PostProcessState(diff);
 				--mCurDepth;
 			}
@@ -519,7 +519,7 @@ namespace Vector.DiffModel220 {
 			}
 
 			// Neither side set means no difference to report at this node.
-			bool skipLastPostprocess = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement) {
 				mSkipFirstElement = false;
 			} else {
@@ -529,7 +529,7 @@ namespace Vector.DiffModel220 {
 			if (mCurDepth <= mMaxDepth) {
 				DescendCompuScale(diff);
 			}
-			if (!skipLastPostprocess) {
+			if (!skipFirstElement) {
 				PostProcessCompuScale(diff);
 				--mCurDepth;
 			}
@@ -558,7 +558,7 @@ namespace Vector.DiffModel220 {
 			}
 
 			// The flag is read into a local before being cleared, for the post step below.
-			bool skipLastPostprocess = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement) {
 				mSkipFirstElement = false;
 			} else {
@@ -568,7 +568,7 @@ namespace Vector.DiffModel220 {
 			if (mCurDepth <= mMaxDepth) {
 				DescendVehicleInfoSpec(diff);
 			}
-			if (!skipLastPostprocess) {
+			if (!skipFirstElement) {
 				PostProcessVehicleInfoSpec(diff);
 				--mCurDepth;
 			}
@@ -597,7 +597,7 @@ namespace Vector.DiffModel220 {
 			}
 
 			// The depth limit is inclusive: a node at exactly mMaxDepth still descends.
-			bool skipLastPostprocess = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement) {
 				mSkipFirstElement = false;
 			} else {
@@ -607,7 +607,7 @@ namespace Vector.DiffModel220 {
 			if (mCurDepth <= mMaxDepth) {
 				DescendComparamSpecLink(diff);
 			}
-			if (!skipLastPostprocess) {
+			if (!skipFirstElement) {
 				PostProcessComparamSpecLink(diff);
 				--mCurDepth;
 			}
@@ -636,7 +636,7 @@ namespace Vector.DiffModel220 {
 			}
 
 			// Hooks are skipped only for the first node; the depth check still applies to it.
-			bool skipLastPostprocess = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement) {
 				mSkipFirstElement = false;
 			} else {
@@ -646,7 +646,7 @@ namespace Vector.DiffModel220 {
 			if (mCurDepth <= mMaxDepth) {
 				DescendDatablockLink(diff);
 			}
-			if (!skipLastPostprocess) {
+			if (!skipFirstElement) {
 				PostProcessDatablockLink(diff);
 				--mCurDepth;
 			}
@@ -675,7 +675,7 @@ namespace Vector.DiffModel220 {
 			}
 
 			// Filtered nodes return before any depth or flag change.
-			bool skipLastPostprocess = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement) {
 				mSkipFirstElement = false;
 			} else {
@@ -685,7 +685,7 @@ namespace Vector.DiffModel220 {
 			if (mCurDepth <= mMaxDepth) {
 				DescendIdentIfLink(diff);
 			}
-			if (!skipLastPostprocess) {
+			if (!skipFirstElement) {
 				PostProcessIdentIfLink(diff);
 				--mCurDepth;
 			}
@@ -714,7 +714,7 @@ namespace Vector.DiffModel220 {
 			}
 
 			// The post hook and decrement are tied to the captured flag, not the field.
-			bool skipLastPostprocess = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement) {
 				mSkipFirstElement = false;
 			} else {
@@ -724,7 +724,7 @@ namespace Vector.DiffModel220 {
 			if (mCurDepth <= mMaxDepth) {
 				DescendTableRow(diff);
 			}
-			if (!skipLastPostprocess) {
+			if (!skipFirstElement) {
 				PostProcessTableRow(diff);
 				--mCurDepth;
 			}
@@ -753,7 +753,7 @@ namespace Vector.DiffModel220 {
 			}
 
 			// Null Left and Right together mean nothing to visit.
-			bool skipLastPostprocess = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement) {
 				mSkipFirstElement = false;
 			} else {
@@ -763,7 +763,7 @@ namespace Vector.DiffModel220 {
 			if (mCurDepth <= mMaxDepth) {
 				DescendDynEndDopRef(diff);
 			}
-			if (!skipLastPostprocess) {
+			if (!skipFirstElement) {
 				PostProcessDynEndDopRef(diff);
 				--mCurDepth;
 			}
@@ -792,7 +792,7 @@ namespace Vector.DiffModel220 {
 			}
 
 			// The first visited node is not counted as a level.
-			bool skipLastPostprocess = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement) {
 				mSkipFirstElement = false;
 			} else {
@@ -802,7 +802,7 @@ namespace Vector.DiffModel220 {
 			if (mCurDepth <= mMaxDepth) {
 				DescendUnitSpec(diff);
 			}
-			if (!skipLastPostprocess) {
+			if (!skipFirstElement) {
 				PostProcessUnitSpec(diff);
 				--mCurDepth;
 			}
@@ -831,7 +831,7 @@ namespace Vector.DiffModel220 {
 			}
 
 			// Pre and post hooks bracket the descent into children.
-			bool skipLastPostprocess = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement) {
 				mSkipFirstElement = false;
 			} else {
@@ -841,7 +841,7 @@ namespace Vector.DiffModel220 {
 			if (mCurDepth <= mMaxDepth) {
 				DescendSnref(diff);
 			}
-			if (!skipLastPostprocess) {
+			if (!skipFirstElement) {
 				PostProcessSnref(diff);
 				--mCurDepth;
 			}
@@ -878,7 +878,7 @@ namespace Vector.DiffModel220 {
 				return;
 			}
 
-			bool skipLastPostprocess = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement) {
 				mSkipFirstElement = false;
 			} else {
@@ -888,7 +888,7 @@ namespace Vector.DiffModel220 {
 			if (mCurDepth <= mMaxDepth) {
 				DescendCompanyDocInfoCollection(diff);
 			}
-			if (!skipLastPostprocess) {
+			if (!skipFirstElement) {
 				PostProcessCompanyDocInfoCollection(diff);
 				--mCurDepth;
 			}
@@ -923,7 +923,7 @@ namespace Vector.DiffModel220 {
 				return;
 			}
 
-			bool skipLastPostprocess = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement) {
 				mSkipFirstElement = false;
 			} else {
@@ -933,7 +933,7 @@ namespace Vector.DiffModel220 {
 			if (mCurDepth <= mMaxDepth) {
 				DescendStateTransitionCollection(diff);
 			}
-			if (!skipLastPostprocess) {
+			if (!skipFirstElement) {
 				PostProcessStateTransitionCollection(diff);
 				--mCurDepth;
 			}
@@ -965,7 +965,7 @@ namespace Vector.DiffModel220 {
 				return;
 			}
 
-			bool skipLastPostprocess = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement) {
 				mSkipFirstElement = false;
 			} else {
@@ -975,7 +975,7 @@ namespace Vector.DiffModel220 {
 			if (mCurDepth <= mMaxDepth) {
 				DescendInputParamCollection(diff);
 			}
-			if (!skipLastPostprocess) {
+			if (!skipFirstElement) {
 				PostProcessInputParamCollection(diff);
 				--mCurDepth;
 			}
@@ -1006,7 +1006,7 @@ namespace Vector.DiffModel220 {
 				return;
 			}
 
-			bool skipLastPostprocess = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement) {
 				mSkipFirstElement = false;
 			} else {
@@ -1016,7 +1016,7 @@ namespace Vector.DiffModel220 {
 			if (mCurDepth <= mMaxDepth) {
 				DescendOutParamIfLinkCollection(diff);
 			}
-			if (!skipLastPostprocess) {
+			if (!skipFirstElement) {
 				PostProcessOutParamIfLinkCollection(diff);
 				--mCurDepth;
 			}
@@ -1044,7 +1044,7 @@ namespace Vector.DiffModel220 {
 				return;
 			}
 
-			bool skipLastPostprocess = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement) {
 				mSkipFirstElement = false;
 			} else {
@@ -1054,7 +1054,7 @@ namespace Vector.DiffModel220 {
 			if (mCurDepth <= mMaxDepth) {
 				DescendSessionCollection(diff);
 			}
-			if (!skipLastPostprocess) {
+			if (!skipFirstElement) {
 				PostProcessSessionCollection(diff);
 				--mCurDepth;
 			}
@@ -1082,7 +1082,7 @@ namespace Vector.DiffModel220 {
 				return;
 			}
 
-			bool skipLastPostprocess = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement) {
 				mSkipFirstElement = false;
 			} else {
@@ -1092,7 +1092,7 @@ namespace Vector.DiffModel220 {
 			if (mCurDepth <= mMaxDepth) {
 				DescendTeamMemberCollection(diff);
 			}
-			if (!skipLastPostprocess) {
+			if (!skipFirstElement) {
 				PostProcessTeamMemberCollection(diff);
 				--mCurDepth;
 			}
@@ -1120,7 +1120,7 @@ namespace Vector.DiffModel220 {
 				return;
 			}
 
-			bool skipLastPostprocess = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement) {
 				mSkipFirstElement = false;
 			} else {
@@ -1130,7 +1130,7 @@ namespace Vector.DiffModel220 {
 			if (mCurDepth <= mMaxDepth) {
 				DescendSubComponentPatternCollection(diff);
 			}
-			if (!skipLastPostprocess) {
+			if (!skipFirstElement) {
 				PostProcessSubComponentPatternCollection(diff);
 				--mCurDepth;
 			}
@@ -1161,7 +1161,7 @@ namespace Vector.DiffModel220 {
 				return;
 			}
 
-			bool skipLastPostprocess = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement) {
 				mSkipFirstElement = false;
 			} else {
@@ -1171,7 +1171,7 @@ namespace Vector.DiffModel220 {
 			if (mCurDepth <= mMaxDepth) {
 				DescendModificationCollection(diff);
 			}
-			if (!skipLastPostprocess) {
+			if (!skipFirstElement) {
 				PostProcessModificationCollection(diff);
 				--mCurDepth;
 			}
@@ -1199,7 +1199,7 @@ namespace Vector.DiffModel220 {
 				return;
 			}
 
-			bool skipLastPostprocess = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement) {
 				mSkipFirstElement = false;
 			} else {
@@ -1209,7 +1209,7 @@ namespace Vector.DiffModel220 {
 			if (mCurDepth <= mMaxDepth) {
 				DescendCompanyDataCollection(diff);
 			}
-			if (!skipLastPostprocess) {
+			if (!skipFirstElement) {
 				PostProcessCompanyDataCollection(diff);
 				--mCurDepth;
 			}
@@ -1237,7 +1237,7 @@ namespace Vector.DiffModel220 {
 				return;
 			}
 
-			bool skipLastPostprocess = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement) {
 				mSkipFirstElement = false;
 			} else {
@@ -1247,7 +1247,7 @@ namespace Vector.DiffModel220 {
 			if (mCurDepth <= mMaxDepth) {
 				DescendTableCollection(diff);
 			}
-			if (!skipLastPostprocess) {
+			if (!skipFirstElement) {
 				PostProcessTableCollection(diff);
 				--mCurDepth;
 			}

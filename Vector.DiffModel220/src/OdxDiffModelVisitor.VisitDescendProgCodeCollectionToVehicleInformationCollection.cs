@@ -19,10 +19,10 @@ namespace Vector.DiffModel220
 			if (IsFiltered(diff)) return;
 			// The first element visited after mSkipFirstElement is set gets no PreProcess or
 			// PostProcess call and no depth change. Its children are still descended, one level
-			// shallower than a normal visit would place them. suppressIO records this choice so
+			// shallower than a normal visit would place them. skipFirstElement records this choice so
 			// the exit steps stay paired with the entry steps even after the flag is cleared
 			// below.
-			bool suppressIO = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement)
 			{
 				// The flag is cleared before descending so that only this element is skipped.
@@ -43,11 +43,11 @@ namespace Vector.DiffModel220
 			// here, so it is compared at its caller's depth.
 			if (mCurDepth <= mMaxDepth)
 				DescendProgCodeCollection(diff);
-			// This check uses the recorded suppressIO, not the current flag, because a child visit
+			// This check uses the recorded skipFirstElement, not the current flag, because a child visit
 			// may have reset or changed mSkipFirstElement during the descent. PostProcess runs
 			// before the decrement, so it sees the same depth PreProcess saw. If the hooks or the
 			// descent throw, the decrement is not reached and mCurDepth stays raised.
-			if (!suppressIO)
+			if (!skipFirstElement)
 			{
 				PostProcessProgCodeCollection(diff);
 				--mCurDepth;
@@ -75,7 +75,7 @@ namespace Vector.DiffModel220
             if (diff == null) return;
 			if ((null == diff.Left || diff.Left.Count() == 0) && (null == diff.Right || diff.Right.Count() == 0)) return;
 			if (IsFiltered(diff)) return;
-			bool suppressIO = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement)
 			{
 				mSkipFirstElement = false;
@@ -87,7 +87,7 @@ namespace Vector.DiffModel220
 			}
 			if (mCurDepth <= mMaxDepth)
 				DescendTableRowConnectorCollection(diff);
-			if (!suppressIO)
+			if (!skipFirstElement)
 			{
 				PostProcessTableRowConnectorCollection(diff);
 				--mCurDepth;
@@ -109,7 +109,7 @@ namespace Vector.DiffModel220
             if (diff == null) return;
 			if ((null == diff.Left || diff.Left.Count() == 0) && (null == diff.Right || diff.Right.Count() == 0)) return;
 			if (IsFiltered(diff)) return;
-			bool suppressIO = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement)
 			{
 				mSkipFirstElement = false;
@@ -121,7 +121,7 @@ namespace Vector.DiffModel220
 			}
 			if (mCurDepth <= mMaxDepth)
 				DescendBaseFunctionNodeCollection(diff);
-			if (!suppressIO)
+			if (!skipFirstElement)
 			{
 				PostProcessBaseFunctionNodeCollection(diff);
 				--mCurDepth;
@@ -143,7 +143,7 @@ namespace Vector.DiffModel220
             if (diff == null) return;
 			if ((null == diff.Left || diff.Left.Count() == 0) && (null == diff.Right || diff.Right.Count() == 0)) return;
 			if (IsFiltered(diff)) return;
-			bool suppressIO = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement)
 			{
 				mSkipFirstElement = false;
@@ -155,7 +155,7 @@ namespace Vector.DiffModel220
 			}
 			if (mCurDepth <= mMaxDepth)
 				DescendDiagLayerLinkCollection(diff);
-			if (!suppressIO)
+			if (!skipFirstElement)
 			{
 				PostProcessDiagLayerLinkCollection(diff);
 				--mCurDepth;
@@ -177,7 +177,7 @@ namespace Vector.DiffModel220
             if (diff == null) return;
 			if ((null == diff.Left || diff.Left.Count() == 0) && (null == diff.Right || diff.Right.Count() == 0)) return;
 			if (IsFiltered(diff)) return;
-			bool suppressIO = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement)
 			{
 				mSkipFirstElement = false;
@@ -189,7 +189,7 @@ namespace Vector.DiffModel220
 			}
 			if (mCurDepth <= mMaxDepth)
 				DescendReadParamValueCollection(diff);
-			if (!suppressIO)
+			if (!skipFirstElement)
 			{
 				PostProcessReadParamValueCollection(diff);
 				--mCurDepth;
@@ -211,7 +211,7 @@ namespace Vector.DiffModel220
             if (diff == null) return;
 			if ((null == diff.Left || diff.Left.Count() == 0) && (null == diff.Right || diff.Right.Count() == 0)) return;
 			if (IsFiltered(diff)) return;
-			bool suppressIO = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement)
 			{
 				mSkipFirstElement = false;
@@ -223,7 +223,7 @@ namespace Vector.DiffModel220
 			}
 			if (mCurDepth <= mMaxDepth)
 				DescendScaleConstrCollection(diff);
-			if (!suppressIO)
+			if (!skipFirstElement)
 			{
 				PostProcessScaleConstrCollection(diff);
 				--mCurDepth;
@@ -245,7 +245,7 @@ namespace Vector.DiffModel220
             if (diff == null) return;
 			if ((null == diff.Left || diff.Left.Count() == 0) && (null == diff.Right || diff.Right.Count() == 0)) return;
 			if (IsFiltered(diff)) return;
-			bool suppressIO = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement)
 			{
 				mSkipFirstElement = false;
@@ -257,7 +257,7 @@ namespace Vector.DiffModel220
 			}
 			if (mCurDepth <= mMaxDepth)
 				DescendPosResponseLinkCollection(diff);
-			if (!suppressIO)
+			if (!skipFirstElement)
 			{
 				PostProcessPosResponseLinkCollection(diff);
 				--mCurDepth;
@@ -279,7 +279,7 @@ namespace Vector.DiffModel220
             if (diff == null) return;
 			if ((null == diff.Left || diff.Left.Count() == 0) && (null == diff.Right || diff.Right.Count() == 0)) return;
 			if (IsFiltered(diff)) return;
-			bool suppressIO = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement)
 			{
 				mSkipFirstElement = false;
@@ -291,7 +291,7 @@ namespace Vector.DiffModel220
 			}
 			if (mCurDepth <= mMaxDepth)
 				DescendNegResponseLinkCollection(diff);
-			if (!suppressIO)
+			if (!skipFirstElement)
 			{
 				PostProcessNegResponseLinkCollection(diff);
 				--mCurDepth;
@@ -313,7 +313,7 @@ namespace Vector.DiffModel220
             if (diff == null) return;
 			if ((null == diff.Left || diff.Left.Count() == 0) && (null == diff.Right || diff.Right.Count() == 0)) return;
 			if (IsFiltered(diff)) return;
-			bool suppressIO = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement)
 			{
 				mSkipFirstElement = false;
@@ -325,7 +325,7 @@ namespace Vector.DiffModel220
 			}
 			if (mCurDepth <= mMaxDepth)
 				DescendFunctionNodeLinkCollection(diff);
-			if (!suppressIO)
+			if (!skipFirstElement)
 			{
 				PostProcessFunctionNodeLinkCollection(diff);
 				--mCurDepth;
@@ -347,7 +347,7 @@ namespace Vector.DiffModel220
             if (diff == null) return;
 			if ((null == diff.Left || diff.Left.Count() == 0) && (null == diff.Right || diff.Right.Count() == 0)) return;
 			if (IsFiltered(diff)) return;
-			bool suppressIO = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement)
 			{
 				mSkipFirstElement = false;
@@ -359,7 +359,7 @@ namespace Vector.DiffModel220
 			}
 			if (mCurDepth <= mMaxDepth)
 				DescendEcuMemConnectorCollection(diff);
-			if (!suppressIO)
+			if (!skipFirstElement)
 			{
 				PostProcessEcuMemConnectorCollection(diff);
 				--mCurDepth;
@@ -381,7 +381,7 @@ namespace Vector.DiffModel220
             if (diff == null) return;
 			if ((null == diff.Left || diff.Left.Count() == 0) && (null == diff.Right || diff.Right.Count() == 0)) return;
 			if (IsFiltered(diff)) return;
-			bool suppressIO = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement)
 			{
 				mSkipFirstElement = false;
@@ -393,7 +393,7 @@ namespace Vector.DiffModel220
 			}
 			if (mCurDepth <= mMaxDepth)
 				DescendSecurityCollection(diff);
-			if (!suppressIO)
+			if (!skipFirstElement)
 			{
 				PostProcessSecurityCollection(diff);
 				--mCurDepth;
@@ -415,7 +415,7 @@ namespace Vector.DiffModel220
             if (diff == null) return;
 			if ((null == diff.Left || diff.Left.Count() == 0) && (null == diff.Right || diff.Right.Count() == 0)) return;
 			if (IsFiltered(diff)) return;
-			bool suppressIO = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement)
 			{
 				mSkipFirstElement = false;
@@ -427,7 +427,7 @@ namespace Vector.DiffModel220
 			}
 			if (mCurDepth <= mMaxDepth)
 				DescendResponseCollection(diff);
-			if (!suppressIO)
+			if (!skipFirstElement)
 			{
 				PostProcessResponseCollection(diff);
 				--mCurDepth;
@@ -449,7 +449,7 @@ namespace Vector.DiffModel220
             if (diff == null) return;
 			if ((null == diff.Left || diff.Left.Count() == 0) && (null == diff.Right || diff.Right.Count() == 0)) return;
 			if (IsFiltered(diff)) return;
-			bool suppressIO = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement)
 			{
 				mSkipFirstElement = false;
@@ -461,7 +461,7 @@ namespace Vector.DiffModel220
 			}
 			if (mCurDepth <= mMaxDepth)
 				DescendProtStackCollection(diff);
-			if (!suppressIO)
+			if (!skipFirstElement)
 			{
 				PostProcessProtStackCollection(diff);
 				--mCurDepth;
@@ -483,7 +483,7 @@ namespace Vector.DiffModel220
             if (diff == null) return;
 			if ((null == diff.Left || diff.Left.Count() == 0) && (null == diff.Right || diff.Right.Count() == 0)) return;
 			if (IsFiltered(diff)) return;
-			bool suppressIO = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement)
 			{
 				mSkipFirstElement = false;
@@ -495,7 +495,7 @@ namespace Vector.DiffModel220
 			}
 			if (mCurDepth <= mMaxDepth)
 				DescendNotInheritedDopCollection(diff);
-			if (!suppressIO)
+			if (!skipFirstElement)
 			{
 				PostProcessNotInheritedDopCollection(diff);
 				--mCurDepth;
@@ -517,7 +517,7 @@ namespace Vector.DiffModel220
             if (diff == null) return;
 			if ((null == diff.Left || diff.Left.Count() == 0) && (null == diff.Right || diff.Right.Count() == 0)) return;
 			if (IsFiltered(diff)) return;
-			bool suppressIO = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement)
 			{
 				mSkipFirstElement = false;
@@ -529,7 +529,7 @@ namespace Vector.DiffModel220
 			}
 			if (mCurDepth <= mMaxDepth)
 				DescendWriteParamValueCollection(diff);
-			if (!suppressIO)
+			if (!skipFirstElement)
 			{
 				PostProcessWriteParamValueCollection(diff);
 				--mCurDepth;
@@ -551,7 +551,7 @@ namespace Vector.DiffModel220
             if (diff == null) return;
 			if ((null == diff.Left || diff.Left.Count() == 0) && (null == diff.Right || diff.Right.Count() == 0)) return;
 			if (IsFiltered(diff)) return;
-			bool suppressIO = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement)
 			{
 				mSkipFirstElement = false;
@@ -563,7 +563,7 @@ namespace Vector.DiffModel220
 			}
 			if (mCurDepth <= mMaxDepth)
 				DescendVehicleConnectorCollection(diff);
-			if (!suppressIO)
+			if (!skipFirstElement)
 			{
 				PostProcessVehicleConnectorCollection(diff);
 				--mCurDepth;
@@ -589,7 +589,7 @@ namespace Vector.DiffModel220
             if (diff == null) return;
 			if ((null == diff.Left || diff.Left.Count() == 0) && (null == diff.Right || diff.Right.Count() == 0)) return;
 			if (IsFiltered(diff)) return;
-			bool suppressIO = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement)
 			{
 				mSkipFirstElement = false;
@@ -601,7 +601,7 @@ namespace Vector.DiffModel220
 			}
 			if (mCurDepth <= mMaxDepth)
 				DescendStringCollection(diff);
-			if (!suppressIO)
+			if (!skipFirstElement)
 			{
 				PostProcessStringCollection(diff);
 				--mCurDepth;
@@ -629,7 +629,7 @@ namespace Vector.DiffModel220
             if (diff == null) return;
 			if ((null == diff.Left || diff.Left.Count() == 0) && (null == diff.Right || diff.Right.Count() == 0)) return;
 			if (IsFiltered(diff)) return;
-			bool suppressIO = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement)
 			{
 				mSkipFirstElement = false;
@@ -641,7 +641,7 @@ namespace Vector.DiffModel220
 			}
 			if (mCurDepth <= mMaxDepth)
 				DescendDoubleCollection(diff);
-			if (!suppressIO)
+			if (!skipFirstElement)
 			{
 				PostProcessDoubleCollection(diff);
 				--mCurDepth;
@@ -668,7 +668,7 @@ namespace Vector.DiffModel220
             if (diff == null) return;
 			if ((null == diff.Left || diff.Left.Count() == 0) && (null == diff.Right || diff.Right.Count() == 0)) return;
 			if (IsFiltered(diff)) return;
-			bool suppressIO = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement)
 			{
 				mSkipFirstElement = false;
@@ -680,7 +680,7 @@ namespace Vector.DiffModel220
 			}
 			if (mCurDepth <= mMaxDepth)
 				DescendPhysicalDimensionCollection(diff);
-			if (!suppressIO)
+			if (!skipFirstElement)
 			{
 				PostProcessPhysicalDimensionCollection(diff);
 				--mCurDepth;
@@ -706,7 +706,7 @@ namespace Vector.DiffModel220
             if (diff == null) return;
 			if ((null == diff.Left || diff.Left.Count() == 0) && (null == diff.Right || diff.Right.Count() == 0)) return;
 			if (IsFiltered(diff)) return;
-			bool suppressIO = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement)
 			{
 				mSkipFirstElement = false;
@@ -718,7 +718,7 @@ namespace Vector.DiffModel220
 			}
 			if (mCurDepth <= mMaxDepth)
 				DescendComparamComplexComparamChoiceCollection(diff);
-			if (!suppressIO)
+			if (!skipFirstElement)
 			{
 				PostProcessComparamComplexComparamChoiceCollection(diff);
 				--mCurDepth;
@@ -740,7 +740,7 @@ namespace Vector.DiffModel220
             if (diff == null) return;
 			if ((null == diff.Left || diff.Left.Count() == 0) && (null == diff.Right || diff.Right.Count() == 0)) return;
 			if (IsFiltered(diff)) return;
-			bool suppressIO = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement)
 			{
 				mSkipFirstElement = false;
@@ -752,7 +752,7 @@ namespace Vector.DiffModel220
 			}
 			if (mCurDepth <= mMaxDepth)
 				DescendComplexValueCollection(diff);
-			if (!suppressIO)
+			if (!skipFirstElement)
 			{
 				PostProcessComplexValueCollection(diff);
 				--mCurDepth;
@@ -774,7 +774,7 @@ namespace Vector.DiffModel220
             if (diff == null) return;
 			if ((null == diff.Left || diff.Left.Count() == 0) && (null == diff.Right || diff.Right.Count() == 0)) return;
 			if (IsFiltered(diff)) return;
-			bool suppressIO = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement)
 			{
 				mSkipFirstElement = false;
@@ -786,7 +786,7 @@ namespace Vector.DiffModel220
 			}
 			if (mCurDepth <= mMaxDepth)
 				DescendStateTransitionRefCollection(diff);
-			if (!suppressIO)
+			if (!skipFirstElement)
 			{
 				PostProcessStateTransitionRefCollection(diff);
 				--mCurDepth;
@@ -808,7 +808,7 @@ namespace Vector.DiffModel220
             if (diff == null) return;
 			if ((null == diff.Left || diff.Left.Count() == 0) && (null == diff.Right || diff.Right.Count() == 0)) return;
 			if (IsFiltered(diff)) return;
-			bool suppressIO = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement)
 			{
 				mSkipFirstElement = false;
@@ -820,7 +820,7 @@ namespace Vector.DiffModel220
 			}
 			if (mCurDepth <= mMaxDepth)
 				DescendSubComponentParamConnectorCollection(diff);
-			if (!suppressIO)
+			if (!skipFirstElement)
 			{
 				PostProcessSubComponentParamConnectorCollection(diff);
 				--mCurDepth;
@@ -842,7 +842,7 @@ namespace Vector.DiffModel220
             if (diff == null) return;
 			if ((null == diff.Left || diff.Left.Count() == 0) && (null == diff.Right || diff.Right.Count() == 0)) return;
 			if (IsFiltered(diff)) return;
-			bool suppressIO = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement)
 			{
 				mSkipFirstElement = false;
@@ -854,7 +854,7 @@ namespace Vector.DiffModel220
 			}
 			if (mCurDepth <= mMaxDepth)
 				DescendUnitCollection(diff);
-			if (!suppressIO)
+			if (!skipFirstElement)
 			{
 				PostProcessUnitCollection(diff);
 				--mCurDepth;
@@ -876,7 +876,7 @@ namespace Vector.DiffModel220
             if (diff == null) return;
 			if ((null == diff.Left || diff.Left.Count() == 0) && (null == diff.Right || diff.Right.Count() == 0)) return;
 			if (IsFiltered(diff)) return;
-			bool suppressIO = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement)
 			{
 				mSkipFirstElement = false;
@@ -888,7 +888,7 @@ namespace Vector.DiffModel220
 			}
 			if (mCurDepth <= mMaxDepth)
 				DescendEcuVariantLinkCollection(diff);
-			if (!suppressIO)
+			if (!skipFirstElement)
 			{
 				PostProcessEcuVariantLinkCollection(diff);
 				--mCurDepth;
@@ -910,7 +910,7 @@ namespace Vector.DiffModel220
             if (diff == null) return;
 			if ((null == diff.Left || diff.Left.Count() == 0) && (null == diff.Right || diff.Right.Count() == 0)) return;
 			if (IsFiltered(diff)) return;
-			bool suppressIO = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement)
 			{
 				mSkipFirstElement = false;
@@ -922,7 +922,7 @@ namespace Vector.DiffModel220
 			}
 			if (mCurDepth <= mMaxDepth)
 				DescendValidBaseVariantCollection(diff);
-			if (!suppressIO)
+			if (!skipFirstElement)
 			{
 				PostProcessValidBaseVariantCollection(diff);
 				--mCurDepth;
@@ -944,7 +944,7 @@ namespace Vector.DiffModel220
             if (diff == null) return;
 			if ((null == diff.Left || diff.Left.Count() == 0) && (null == diff.Right || diff.Right.Count() == 0)) return;
 			if (IsFiltered(diff)) return;
-			bool suppressIO = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement)
 			{
 				mSkipFirstElement = false;
@@ -956,7 +956,7 @@ namespace Vector.DiffModel220
 			}
 			if (mCurDepth <= mMaxDepth)
 				DescendFlashCollection(diff);
-			if (!suppressIO)
+			if (!skipFirstElement)
 			{
 				PostProcessFlashCollection(diff);
 				--mCurDepth;
@@ -978,7 +978,7 @@ namespace Vector.DiffModel220
             if (diff == null) return;
 			if ((null == diff.Left || diff.Left.Count() == 0) && (null == diff.Right || diff.Right.Count() == 0)) return;
 			if (IsFiltered(diff)) return;
-			bool suppressIO = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement)
 			{
 				mSkipFirstElement = false;
@@ -990,7 +990,7 @@ namespace Vector.DiffModel220
 			}
 			if (mCurDepth <= mMaxDepth)
 				DescendDiagLayerCollection(diff);
-			if (!suppressIO)
+			if (!skipFirstElement)
 			{
 				PostProcessDiagLayerCollection(diff);
 				--mCurDepth;
@@ -1012,7 +1012,7 @@ namespace Vector.DiffModel220
             if (diff == null) return;
 			if ((null == diff.Left || diff.Left.Count() == 0) && (null == diff.Right || diff.Right.Count() == 0)) return;
 			if (IsFiltered(diff)) return;
-			bool suppressIO = mSkipFirstElement;
+			bool skipFirstElement = mSkipFirstElement;
 			if (mSkipFirstElement)
 			{
 				mSkipFirstElement = false;
@@ -1024,7 +1024,7 @@ namespace Vector.DiffModel220
 			}
 			if (mCurDepth <= mMaxDepth)
 				DescendVehicleInformationCollection(diff);
-			if (!suppressIO)
+			if (!skipFirstElement)
 			{
 				PostProcessVehicleInformationCollection(diff);
 				--mCurDepth;

@@ -53,11 +53,11 @@ namespace Vector.ODXStudio.ModelCommands
             // Entries that are not function node links are skipped and the command still succeeds.
             for (int i = 0; i < mFunctionNodeLinkList.Count; i++)
             {
-                VFunctionNodeLink fns = mFunctionNodeLinkList[i] as VFunctionNodeLink;
+                VFunctionNodeLink fnl = mFunctionNodeLinkList[i] as VFunctionNodeLink;
 
-                if (fns != null)
+                if (fnl != null)
                 {
-                    mFunctionNodeLinkCollection.Remove(fns);
+                    mFunctionNodeLinkCollection.Remove(fnl);
                 }
             }
 

@@ -48,8 +48,8 @@ namespace Vector.ODXToolset.ODX201Model
 
             if ( iRhs.HasLink() )
             {
-                ILink tmpmpLink = iRhs.GetLink().CloneLink( this );
-                InnerSetLink( tmpmpLink );
+                ILink lnk = iRhs.GetLink().CloneLink( this );
+                InnerSetLink( lnk );
             }
         }
         public VGatewayLogicalLinkLink Clone( VOdxElement iParent )
