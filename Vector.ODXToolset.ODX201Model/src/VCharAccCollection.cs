@@ -4,8 +4,8 @@ using System.Collections.Generic;
 namespace Vector.ODXToolset.ODX201Model
 {
     /// <summary>
-    /// Stand-in for a collection of character accesses, the type the 2.0.1 diff model's CharAccDiff
-    /// compares. It has no way to add items and nothing fills it, so Count() is always 0; the
+    /// Collection of character accesses, the type the 2.0.1 diff model's CharAccDiff compares. It
+    /// has no way to add items and nothing fills it, so Count() is always 0; the
     /// traverser's VisitCharAccCollection does nothing with it.
     /// </summary>
     [Serializable]

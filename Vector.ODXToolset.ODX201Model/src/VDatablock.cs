@@ -138,7 +138,7 @@ namespace Vector.ODXToolset.ODX201Model
             return !(mFlashdataRef == null);
         }
 
-        // QR1279 Target Address Offset
+        // Target Address Offset
             //TargetAddrOffset
         public VTargetAddrOffset GetTargetAddrOffset() 
         {

@@ -143,7 +143,7 @@ namespace Vector.ODXToolset.ODX201Model
                     // Only a null docRef takes this branch; an empty one with endDoctype goes on
                     // and is compared as it is.
                     if (iDocRef == null)
-                    {   // #238587 
+                    {
                         // Without a docRef the type becomes DO_Container and the docRef is taken
                         // from the category of the link being resolved.
                         iDocType = VDoctype.DO_Container;

@@ -117,7 +117,7 @@ namespace Vector.ODXToolset.ODX201Model
         return (resolvedOutParameter != null);
       }
 
-      // Fix DE00032763 - "Concurrent load of cached ODX file resources of the same class in an ODX model fails"
+      // Locked so that concurrent loads of cached ODX file resources of the same class in one model do not fail
       lock (this)
       {
         // Second check under the lock, because another thread may have built the cache between the
@@ -142,7 +142,7 @@ namespace Vector.ODXToolset.ODX201Model
               iDiagCommContext,
               (x, y) =>
               {
-                // Fix DE00032763 - "Concurrent load of cached ODX file resources of the same class in an ODX model fails"
+                // Locked so that concurrent loads of cached ODX file resources of the same class in one model do not fail
                 lock (this)
                 {
                   // The factory lambda locks this again; it runs on the same thread while the
