@@ -65,8 +65,8 @@ namespace Odx.Tests
             d.CleanUp();
 
             Assert.NotNull(d.CompuScale);
-            Assert.Null(((OdxElementDiff)d.CompuScale[0]).Properties);
-            Assert.NotNull(((OdxElementDiff)d.CompuScale[1]).Properties["ShortLabel"]);
+            Assert.Null(d.CompuScale[0].Properties);
+            Assert.NotNull(d.CompuScale[1].Properties["ShortLabel"]);
         }
 
         [Fact]

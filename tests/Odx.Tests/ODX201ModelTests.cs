@@ -48,7 +48,7 @@ namespace Odx.Tests
         }
 
         [Fact]
-        public void Job1_FactoryTreeNavigatesBack()
+        public void FactoryTreeNavigatesBack()
         {
             VDiagLayerContainer container = odx.DiagLayerContainerCollection()[0];
             Assert.Equal("DLC", container.GetShortName());
@@ -58,7 +58,7 @@ namespace Odx.Tests
         }
 
         [Fact]
-        public void Job2_ReadProtocolFillsAndAttaches()
+        public void ReadProtocolFillsAndAttaches()
         {
             VDiagDataDictionarySpec ddds = F.MakeDiagDataDictionarySpec(bv1, VOdxTagEnum.OT_DiagDataDictionarySpec);
             VDataObjectProp dop = F.MakeDataObjectProp(ddds.DopBaseCollection(), VOdxTagEnum.OT_DataObjectProp);
@@ -79,7 +79,7 @@ namespace Odx.Tests
         }
 
         [Fact]
-        public void Job3_IdsRegisterAndOdxlinkResolves()
+        public void IdsRegisterAndOdxlinkResolves()
         {
             odx.Accept(new IdRefMapAdder(odx));
             odx.Accept(new OdxlinkResolver(odx));
@@ -92,7 +92,7 @@ namespace Odx.Tests
         }
 
         [Fact]
-        public void Job4_SnrefResolvesThroughCallersResolver()
+        public void SnrefResolvesThroughCallersResolver()
         {
             VDataObjectProp dop = F.MakeDataObjectProp(bv1, VOdxTagEnum.OT_DataObjectProp);
             var resolver = new Mock<VAbstractSnrefResolver>();
@@ -111,7 +111,7 @@ namespace Odx.Tests
         }
 
         [Fact]
-        public void Job5_TraverserVisitsAllAndPublishesOneTraceEventEach()
+        public void TraverserVisitsAllAndPublishesOneTraceEventEach()
         {
             var events = new List<VOdxBaseEvent>();
             var publisher = new Mock<IEventPublisher>();
@@ -128,7 +128,7 @@ namespace Odx.Tests
         }
 
         [Fact]
-        public void Job6_EditModeAddAndRemoveKeepIdMapAndLinkSet()
+        public void EditModeAddAndRemoveKeepIdMapAndLinkSet()
         {
             odx.ModelMode = VOdx.VModelMode.MM_EditMode;
             uint revision = odx.RevisionNumber;
@@ -152,7 +152,7 @@ namespace Odx.Tests
         }
 
         [Fact]
-        public void Job7_XPathPositionalAndByShortNameAndTagNames()
+        public void XPathPositionalAndByShortNameAndTagNames()
         {
             Assert.Equal("ODX/DIAG-LAYER-CONTAINER[SHORT-NAME='DLC']/BASE-VARIANTS/BASE-VARIANT[2]", bv2.GetXPath(VXPathType.Positional));
             Assert.Equal("ODX/DIAG-LAYER-CONTAINER[SHORT-NAME='DLC']/BASE-VARIANTS/BASE-VARIANT[SHORT-NAME='BV_2']", bv2.GetXPath(VXPathType.ShortName));
@@ -161,7 +161,7 @@ namespace Odx.Tests
         }
 
         [Fact]
-        public void Job8_CloneCopiesSubtreeAndWholeModel()
+        public void CloneCopiesSubtreeAndWholeModel()
         {
             VDiagLayerContainer copy = dlc.Clone(odx);
             Assert.Equal(2, copy.DiagLayerCollection().Count());
@@ -195,7 +195,7 @@ namespace Odx.Tests
         }
 
         [Fact]
-        public void Job9_ModelCacheValidUntilTheModelChanges()
+        public void ModelCacheValidUntilTheModelChanges()
         {
             IModelCache<VDiagLayer> cache = odx.GetModelCacheFactory().CreateRefModelCache<VDiagLayer>(bv1, bv1);
             VDiagLayer cached;
