@@ -311,8 +311,7 @@ namespace Vector.ODXToolset.ODX201Model
         {
             // Unlike the other collections, the name is fixed and does not depend on the caller's
             // tag.
-            string name = "INFO-COMPONENTS";
-            return name;
+            return "INFO-COMPONENTS";
         }
 
         public override void Accept(VOdxElementVisitor visitor)

@@ -53,8 +53,7 @@ namespace Vector.ODXToolset.ODX201Model
             // The root element is the only one built with a null parent, and its tag is always
             // OT_Odx. Code that walks up the parent chain should expect null to mark the top of
             // the tree.
-            VOdx lVOdx = new VOdx( element, VOdxTagEnum.OT_Odx );
-            return lVOdx;
+            return new VOdx( element, VOdxTagEnum.OT_Odx );
         }
 
         /// <summary>
