@@ -10,6 +10,7 @@ namespace Vector.ODXStudio.ModelCommands
    public class CmdSetProgCode : Command
    {
       private VProgCode mOldProgCode;
+      private ICompuScalesProgCodeChoice mOldChoice;
       private readonly VProgCode mNewProgCode;
 
       private readonly VOdxElement mParent;
@@ -30,11 +31,12 @@ namespace Vector.ODXStudio.ModelCommands
          {
             if (((VCompuInternalToPhys)mParent).HasCompuScalesProgCodeChoice())
             {
-               // The old prog code is taken from the current choice before it is overwritten, so
-               // Undo can put it back.
+               // The old prog code is taken from the current choice before it is overwritten, for
+               // the command name.
                mOldProgCode = ((VCompuInternalToPhys)mParent).GetCompuScalesProgCodeChoice().GetAsProgCode();
             }
 
+            mOldChoice = ((VCompuInternalToPhys)mParent).GetCompuScalesProgCodeChoice();
             ((VCompuInternalToPhys)mParent).SetCompuScalesProgCodeChoice(mNewProgCode);
          }
          else if (mParent is VCompuPhysToInternal)
@@ -44,6 +46,7 @@ namespace Vector.ODXStudio.ModelCommands
                mOldProgCode = ((VCompuPhysToInternal)mParent).GetCompuScalesProgCodeChoice().GetAsProgCode();
             }
 
+            mOldChoice = ((VCompuPhysToInternal)mParent).GetCompuScalesProgCodeChoice();
             ((VCompuPhysToInternal)mParent).SetCompuScalesProgCodeChoice(mNewProgCode);
          }
          else
@@ -56,18 +59,17 @@ namespace Vector.ODXStudio.ModelCommands
       }
 
       /// <summary>
-      /// A null mOldProgCode sets the choice to null, restoring the state where no prog code
-      /// existed.
+      /// Writes back the whole choice read by Execute, be it a prog code, compu scales or null.
       /// </summary>
       public override bool Undo()
       {
          if (mParent is VCompuInternalToPhys)
          {
-            ((VCompuInternalToPhys)mParent).SetCompuScalesProgCodeChoice(mOldProgCode);
+            ((VCompuInternalToPhys)mParent).SetCompuScalesProgCodeChoice(mOldChoice);
          }
          else if (mParent is VCompuPhysToInternal)
          {
-            ((VCompuPhysToInternal)mParent).SetCompuScalesProgCodeChoice(mOldProgCode);
+            ((VCompuPhysToInternal)mParent).SetCompuScalesProgCodeChoice(mOldChoice);
          }
          else
          {

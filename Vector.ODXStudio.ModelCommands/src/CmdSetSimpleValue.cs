@@ -7,9 +7,13 @@ namespace Vector.ODXStudio.ModelCommands {
     /// </summary>
     public class CmdSetSimpleValue : Command {
         /// <summary>
-        /// Null when the parent held no choice or held a complex value. Undo then writes null back.
+        /// Null when the parent held no choice or held a complex value; only the comment uses it.
         /// </summary>
         private VSimpleValue mOldSimpleValue;
+        /// <summary>
+        /// The choice held before Execute, whatever it held; Undo writes it back.
+        /// </summary>
+        private ISimpleValueComplexValueChoice mOldChoice;
         private readonly VSimpleValue mNewSimpleValue;
         private readonly VOdxElement mParent;
 
@@ -41,14 +45,14 @@ namespace Vector.ODXStudio.ModelCommands {
             // VLinkComparamRef is tested before VComparamRef, and the first matching branch wins.
             if (mParent is VLinkComparamRef) {
                 var xLinkComparamRef = mParent as VLinkComparamRef;
-                // Reset so that a value from an earlier Execute cannot be restored by mistake.
+                // Reset so that a value from an earlier Execute cannot show in the comment.
                 mOldSimpleValue = null;
-                // Only a simple value is kept as the backup. A complex value held before is not
-                // recorded, so Undo writes null in its place.
+                // Only a simple value is kept for the comment; Undo uses the whole choice.
                 if (xLinkComparamRef.HasSimpleValueComplexValueChoice()
                     && xLinkComparamRef.GetSimpleValueComplexValueChoice().IsSimpleValue()) {
                     mOldSimpleValue = xLinkComparamRef.GetSimpleValueComplexValueChoice().GetAsSimpleValue();
                 }
+                mOldChoice = xLinkComparamRef.GetSimpleValueComplexValueChoice();
                 xLinkComparamRef.SetSimpleValueComplexValueChoice(mNewSimpleValue);
             }
             else if (mParent is VComparamRef) {
@@ -58,6 +62,7 @@ namespace Vector.ODXStudio.ModelCommands {
                     && xComparamRef.GetSimpleValueComplexValueChoice().IsSimpleValue()) {
                     mOldSimpleValue = xComparamRef.GetSimpleValueComplexValueChoice().GetAsSimpleValue();
                 }
+                mOldChoice = xComparamRef.GetSimpleValueComplexValueChoice();
                 xComparamRef.SetSimpleValueComplexValueChoice(mNewSimpleValue);
             }
             else {
@@ -77,11 +82,11 @@ namespace Vector.ODXStudio.ModelCommands {
             // Mirrors the type tests in Execute, so the same setter is used to restore.
             if (mParent is VLinkComparamRef) {
                 var xLinkComparamRef = mParent as VLinkComparamRef;
-                xLinkComparamRef.SetSimpleValueComplexValueChoice(mOldSimpleValue);
+                xLinkComparamRef.SetSimpleValueComplexValueChoice(mOldChoice);
             }
             else if (mParent is VComparamRef) {
                 var xComparamRef = mParent as VComparamRef;
-                xComparamRef.SetSimpleValueComplexValueChoice(mOldSimpleValue);
+                xComparamRef.SetSimpleValueComplexValueChoice(mOldChoice);
             }
             else {
                 return false;

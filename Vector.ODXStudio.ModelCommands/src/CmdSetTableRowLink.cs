@@ -13,6 +13,7 @@ namespace Vector.ODXStudio.ModelCommands
     public class CmdSetTableRowLink : Command
     {
         private VTableRowLink mOldTableRowLink;
+        private IOdxlinkToTableSnrefToTableTableRowLinkChoice mOldTableKeyChoice;
         private readonly VTableRowLink mNewTableRowLink;
         private readonly VOdxElement mParent;
 
@@ -95,9 +96,8 @@ namespace Vector.ODXStudio.ModelCommands
             }
             else if (mParent is VTableKey)
             {
-                // The table key holds a choice value, and the old link is read from it as a table
-                // row ref.
-                mOldTableRowLink = (mParent as VTableKey).GetOdxlinkToTableSnrefToTableTableRowRefChoice().GetAsTableRowRef();
+                // The table key holds a choice value, which is kept whole, whatever it holds.
+                mOldTableKeyChoice = (mParent as VTableKey).GetOdxlinkToTableSnrefToTableTableRowRefChoice();
                 (mParent as VTableKey).SetOdxlinkToTableSnrefToTableTableRowRefChoice(mNewTableRowLink);
             }
             else
@@ -159,7 +159,7 @@ namespace Vector.ODXStudio.ModelCommands
             }
             else if (mParent is VTableKey)
             {
-                (mParent as VTableKey).SetOdxlinkToTableSnrefToTableTableRowRefChoice(mOldTableRowLink);
+                (mParent as VTableKey).SetOdxlinkToTableSnrefToTableTableRowRefChoice(mOldTableKeyChoice);
             }
             else
             {

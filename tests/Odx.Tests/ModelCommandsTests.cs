@@ -405,5 +405,30 @@ namespace Odx.Tests
             alg.Execute();
             Assert.Equal(("New Checksum's Algorithm", "CRC16"), (alg.CommandName, alg.Comment));
         }
+
+        [Fact]
+        public void SetOneKindOfChoice_UndoRestoresAChoiceOfAnotherKind()
+        {
+            var compu = new VCompuInternalToPhys(null);
+            var scales = new VCompuScaleCollection(compu);
+            compu.SetCompuScalesProgCodeChoice(scales);
+            var progCode = new CmdSetProgCode(compu, new VProgCode(compu), Cat);
+            Assert.True(progCode.Execute() && progCode.Undo());
+            Assert.Same(scales, compu.GetCompuScalesProgCodeChoice());
+
+            var comparam = new VComparamRef(null);
+            var complex = new VComplexValue(comparam);
+            comparam.SetSimpleValueComplexValueChoice(complex);
+            var simple = new CmdSetSimpleValue(comparam, new VSimpleValue(comparam), Cat);
+            Assert.True(simple.Execute() && simple.Undo());
+            Assert.Same(complex, comparam.GetSimpleValueComplexValueChoice());
+
+            var key = new VTableKey(null);
+            var toTable = new VOdxlinkToTable(key);
+            key.SetOdxlinkToTableSnrefToTableTableRowRefChoice(toTable);
+            var rowLink = new CmdSetTableRowLink(key, new VTableRowLink(key), Cat);
+            Assert.True(rowLink.Execute() && rowLink.Undo());
+            Assert.Same(toTable, key.GetOdxlinkToTableSnrefToTableTableRowRefChoice());
+        }
     }
 }
